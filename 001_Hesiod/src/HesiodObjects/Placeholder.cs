@@ -1,0 +1,9 @@
+/*
+ * Declares an empty class with only a parameterless constructor and no state.
+ */
+namespace HesiodObjects {
+    public class Placeholder {
+        public Placeholder() {
+        }
+    }
+}

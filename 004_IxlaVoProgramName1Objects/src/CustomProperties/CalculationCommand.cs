@@ -1,0 +1,4 @@
+namespace IxlaVo.ProgramName1.Objects.CustomProperties
+{
+    public enum CalculationCommand { None, Plus, Minus, Multiplication, Division };
+}

@@ -1,0 +1,7 @@
+using System;
+using IxlaVo.ProgramName1.Objects.DataStructures;
+
+namespace IxlaVo.ProgramName1.Objects.DataStructures.Enums
+{
+    public enum DayOfWeek { Sunday, Monday }
+}

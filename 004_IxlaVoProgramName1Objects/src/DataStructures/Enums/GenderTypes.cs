@@ -1,0 +1,6 @@
+using IxlaVo.ProgramName1.Objects.DataStructures;
+
+namespace IxlaVo.ProgramName1.Objects.DataStructures.Enums
+{
+    public enum GenderTypes { Male, Female }
+}

@@ -1,0 +1,4 @@
+namespace IxlaVo.ProgramName1.Objects.DataStructures.Enums
+{
+    public enum RunTypes { Light, Trial, Full }
+}

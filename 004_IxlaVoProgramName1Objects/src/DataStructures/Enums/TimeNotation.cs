@@ -1,0 +1,4 @@
+namespace IxlaVo.ProgramName1.Objects.DataStructures.Enums
+{
+    public enum TimeNotation { Twelve, TwentyFour }
+}

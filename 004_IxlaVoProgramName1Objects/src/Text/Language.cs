@@ -1,0 +1,4 @@
+namespace IxlaVo.ProgramName1.Objects.Text
+{
+    public enum Language { EnglischGB, Dutch }
+}
