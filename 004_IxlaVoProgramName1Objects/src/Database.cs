@@ -1304,19 +1304,19 @@ namespace IxlaVo.ProgramName1.Objects
                     // Tasks first, then projects and clients, then the three document lists and
                     // the privacy filters.
                     this.SaveTaskList(
-                        MC.Directory + @"\" + MC.Database.TasksXMLFileName);
+                        Path.Combine(MC.Directory, MC.Database.TasksXMLFileName));
                     this.SaveProjectList(
-                        MC.Directory + @"\" + MC.Database.ProjectsXMLFileName);
+                        Path.Combine(MC.Directory, MC.Database.ProjectsXMLFileName));
                     this.SaveClientList(
-                        MC.Directory + @"\" + MC.Database.ClientsXMLFileName);
+                        Path.Combine(MC.Directory, MC.Database.ClientsXMLFileName));
                     this.SaveExportDocuments(
-                        MC.Directory + @"\" + MC.Database.ExportDocumentListXMLFileName);
+                        Path.Combine(MC.Directory, MC.Database.ExportDocumentListXMLFileName));
                     this.SaveDocumentCustomProperties(
-                        MC.Directory + @"\" + MC.Database.DocumentCustomPropertiesXMLFileName);
+                        Path.Combine(MC.Directory, MC.Database.DocumentCustomPropertiesXMLFileName));
                     this.SaveDocumentTableList(
-                        MC.Directory + @"\" + MC.Database.DocumentTablesXMLFileName);
+                        Path.Combine(MC.Directory, MC.Database.DocumentTablesXMLFileName));
                     this.SavePrivacyFilterList(
-                        MC.Directory + @"\" + MC.Database.PrivacyFilterXMLFileName);
+                        Path.Combine(MC.Directory, MC.Database.PrivacyFilterXMLFileName));
                 }
             }
         }
@@ -1334,19 +1334,19 @@ namespace IxlaVo.ProgramName1.Objects
                 if (MC.Database != null)
                 {
                     this.LoadTaskList(
-                        MC.Directory + @"\" + MC.Database.TasksXMLFileName);
+                        Path.Combine(MC.Directory, MC.Database.TasksXMLFileName));
                     this.LoadProjectList(
-                        MC.Directory + @"\" + MC.Database.ProjectsXMLFileName);
+                        Path.Combine(MC.Directory, MC.Database.ProjectsXMLFileName));
                     this.LoadClientList(
-                        MC.Directory + @"\" + MC.Database.ClientsXMLFileName);
+                        Path.Combine(MC.Directory, MC.Database.ClientsXMLFileName));
                     this.LoadExportDocuments(
-                        MC.Directory + @"\" + MC.Database.ExportDocumentListXMLFileName);
+                        Path.Combine(MC.Directory, MC.Database.ExportDocumentListXMLFileName));
                     this.LoadDocumentCustomProperties(
-                        MC.Directory + @"\" + MC.Database.DocumentCustomPropertiesXMLFileName);
+                        Path.Combine(MC.Directory, MC.Database.DocumentCustomPropertiesXMLFileName));
                     this.LoadDocumentTableList(
-                        MC.Directory + @"\" + MC.Database.DocumentTablesXMLFileName);
+                        Path.Combine(MC.Directory, MC.Database.DocumentTablesXMLFileName));
                     this.LoadPrivacyFilterList(
-                        MC.Directory + @"\" + MC.Database.PrivacyFilterXMLFileName);
+                        Path.Combine(MC.Directory, MC.Database.PrivacyFilterXMLFileName));
                 }
             }
         }
@@ -1482,7 +1482,7 @@ namespace IxlaVo.ProgramName1.Objects
                 if (MC.Database != null)
                 {
                     this.SaveTaskList(
-                        MC.Directory + @"\" + MC.Database.TasksXMLFileName);
+                        Path.Combine(MC.Directory, MC.Database.TasksXMLFileName));
                 }
             }
         }
@@ -1543,7 +1543,7 @@ namespace IxlaVo.ProgramName1.Objects
                 if (MC.Database != null)
                 {
                     this.SaveProjectList(
-                        MC.Directory + @"\" + MC.Database.ProjectsXMLFileName);
+                        Path.Combine(MC.Directory, MC.Database.ProjectsXMLFileName));
                 }
             }
         }
@@ -1607,7 +1607,7 @@ namespace IxlaVo.ProgramName1.Objects
                 if (MC.Database != null)
                 {
                     this.SaveClientList(
-                        MC.Directory + @"\" + MC.Database.ClientsXMLFileName);
+                        Path.Combine(MC.Directory, MC.Database.ClientsXMLFileName));
                 }
             }
         }
@@ -1811,9 +1811,7 @@ namespace IxlaVo.ProgramName1.Objects
             // null.
             EDL = new ExportDocumentList();
 
-            executingDll = Path.GetDirectoryName(
-                     (Assembly.GetExecutingAssembly()).GetName().CodeBase) + @"\";
-            executingDll = executingDll.Substring(6);
+            executingDll = AppDomain.CurrentDomain.BaseDirectory;
 
 
             // A fresh ExportDocument is created for each default entry instead of reusing the
@@ -3012,7 +3010,7 @@ namespace IxlaVo.ProgramName1.Objects
                 if (MC.Database != null)
                 {
                     this.SavePrivacyFilterList(
-                        MC.Directory + @"\" + MC.Database.PrivacyFilterXMLFileName);
+                        Path.Combine(MC.Directory, MC.Database.PrivacyFilterXMLFileName));
                 }
             }
         }
@@ -3027,7 +3025,7 @@ namespace IxlaVo.ProgramName1.Objects
                 if (MC.Database != null)
                 {
                     this.SaveDocumentCustomProperties(
-                        MC.Directory + @"\" + MC.Database.DocumentCustomPropertiesXMLFileName);
+                        Path.Combine(MC.Directory, MC.Database.DocumentCustomPropertiesXMLFileName));
                 }
             }
         }
@@ -3042,7 +3040,7 @@ namespace IxlaVo.ProgramName1.Objects
                 if (MC.Database != null)
                 {
                     this.SaveExportDocuments(
-                        MC.Directory + @"\" + MC.Database.ExportDocumentListXMLFileName);
+                        Path.Combine(MC.Directory, MC.Database.ExportDocumentListXMLFileName));
                 }
             }
         }
@@ -3107,7 +3105,7 @@ namespace IxlaVo.ProgramName1.Objects
                 if (MC.Database != null)
                 {
                     this.SaveDocumentTableList(
-                        MC.Directory + @"\" + MC.Database.DocumentTablesXMLFileName);
+                        Path.Combine(MC.Directory, MC.Database.DocumentTablesXMLFileName));
                 }
             }
         }

@@ -115,10 +115,7 @@ namespace IxlaVo.ProgramName1.Objects
             string path = null;
             writer = null;
             XmlSerializer serout = null;
-            File = Path.GetDirectoryName(Assembly.GetExecutingAssembly().GetName().CodeBase) + @"\" + ConfigurationFilename;
-            // Removing the first six characters ("file:\") leaves "C:\App\MainConfiguration.xml"
-            // in the example above.
-            File = File.Substring(6);
+            File = GetConfigurationPath(ConfigurationFilename);
             if (File.Length > 0)
             {
                 path = Path.GetDirectoryName(File);
@@ -151,8 +148,7 @@ namespace IxlaVo.ProgramName1.Objects
             string path = null;
             writer = null;
             XmlSerializer serout = null;
-            File = Path.GetDirectoryName(Assembly.GetExecutingAssembly().GetName().CodeBase) + @"\" + ServiceConfigurationFilename;
-            File = File.Substring(6);
+            File = GetConfigurationPath(ServiceConfigurationFilename);
             if (File.Length > 0)
             {
                 path = Path.GetDirectoryName(File);

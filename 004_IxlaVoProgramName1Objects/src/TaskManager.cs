@@ -314,16 +314,16 @@ namespace IxlaVo.ProgramName1.Objects {
                                     ret=false;
                                 }
                                 else {
-                                    if(Task.StartDateTime.Year!=Task.EndDateTime.Year && Task.StartDateTime.Month!=Task.EndDateTime.Month&& Task.StartDateTime.Day!=Task.EndDateTime.Day) {
+                                    if(Task.StartDateTime.Year!=Task.EndDateTime.Year || Task.StartDateTime.Month!=Task.EndDateTime.Month|| Task.StartDateTime.Day!=Task.EndDateTime.Day) {
                                         ret=false;
                                     }
                                     else {
-                                        if(Task.StartDateTime.Hour==Task.EndDateTime.Hour&& Task.StartDateTime.Minute!=Task.EndDateTime.Minute) {
+                                        if(Task.StartDateTime.Hour==Task.EndDateTime.Hour&& Task.StartDateTime.Minute==Task.EndDateTime.Minute) {
                                             ret=false;
                                         }
                                         else {
-                                            // Compares minutes of the day, so the end may equal
-                                            // the start but may not come before it.
+                                            // Compares minutes of the day, so the end may not
+                                            // come before the start.
                                             if((Task.StartDateTime.Hour*60+Task.StartDateTime.Minute)>(Task.EndDateTime.Hour*60+Task.EndDateTime.Minute)) {
                                                 ret=false;
                                             }

@@ -16,16 +16,10 @@ using System.IO;
 using WS = System.Windows.Forms;
 using WDO = Microsoft.Office.Interop.Word;
 using COMObj = System.Runtime.InteropServices;
-using Headers;
-using IxlaVo.ProgramName1.EventHandlers;
 using IxlaVo.ProgramName1.Objects;
-using IxlaVo.ProgramName1.Objects.ConfigurationClasses;
 using IxlaVo.ProgramName1.Objects.DataStructures;
-using IxlaVo.ProgramName1.Objects.Exportinterfaces;
-using IxlaVo.ProgramName1.Objects.MyExceptions;
 using IxlaVo.ProgramName1.Objects.Documents.DataStructures;
 using IxlaVo.ProgramName1.Objects.Plugin;
-using IxlaVo.ProgramName1.Objects.GeneralFunctions.DataTransformFunction;
 using Microsoft.Win32;
 
 

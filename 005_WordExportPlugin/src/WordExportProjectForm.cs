@@ -5,7 +5,6 @@ using System.Windows.Forms;
 using System.Collections.Generic;
 using IxlaVo.ProgramName1.Objects.Documents.DataStructures;
 using IxlaVo.ProgramName1.Objects.DataStructures;
-using IxlaVo.ProgramName1.Prememberr.ClientUserInterface.Controls;
 using IxlaVo.ProgramName1.Objects.Controls;
 
 namespace WordExportPlugin

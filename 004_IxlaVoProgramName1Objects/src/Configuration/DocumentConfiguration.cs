@@ -1,4 +1,3 @@
-using IxlaVo.ProgramName1.Objects.Security.Cryptography;
 using IxlaVo.ProgramName1.Objects.Text;
 
 namespace IxlaVo.ProgramName1.Objects.Configuration

@@ -3,13 +3,10 @@ using System.ComponentModel;
 using System.Drawing;
 using System.Drawing.Drawing2D;
 using System.Windows.Forms;
-using IxlaVo.ProgramName1.Objects.Calander;
 using IxlaVo.ProgramName1.Objects.Configuration;
 using IxlaVo.ProgramName1.Objects.DataStructures;
 using IxlaVo.ProgramName1.Objects.DataStructures.Enums;
-using IxlaVo.ProgramName1.Objects.Database;
 using IxlaVo.ProgramName1.Objects.Forms;
-using IxlaVo.ProgramName1.Objects.Functions;
 
 namespace IxlaVo.ProgramName1.Objects.Controls
 {

@@ -5,7 +5,6 @@ using System.Data;
 using System.Drawing;
 using System.Windows.Forms;
 using Aga.Controls.Tree;
-using IxlaVo.ProgramName1.Objects.Documents.TheDocumentManager;
 using IxlaVo.ProgramName1.Objects.DataStructures;
 using IxlaVo.ProgramName1.Objects.Configuration;
 using IxlaVo.ProgramName1.Objects.Documents.DataStructures;

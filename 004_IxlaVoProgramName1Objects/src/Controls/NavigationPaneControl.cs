@@ -6,15 +6,7 @@ using IxlaVo.ProgramName1.Objects;
 using IxlaVo.ProgramName1.Objects.Controls;
 using IxlaVo.ProgramName1.Objects.DataStructures;
 using IxlaVo.ProgramName1.Objects.Configuration;
-using IxlaVo.ProgramName1.Objects.Controls.ToolbarButtons;
-using IxlaVo.ProgramName1.Objects.Controls.ControlButtons;
-using IxlaVo.ProgramName1.Objects.Controls.AllControls;
-using IxlaVo.ProgramName1.Objects.Controls.Forms;
-using IxlaVo.ProgramName1.Objects.Controls.Dialog;
-using IxlaVo.ProgramName1.Objects.Controls.Editors;
 using IxlaVo.ProgramName1.Objects.Font;
-using IxlaVo.ProgramName1.Objects.Hesiod;
-using IxlaVo.ProgramName1.Objects.Rocson.Documents;
 
 namespace IxlaVo.ProgramName1.Objects.Controls
 {

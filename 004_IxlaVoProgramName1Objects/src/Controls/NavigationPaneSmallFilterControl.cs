@@ -1,6 +1,5 @@
 using System.ComponentModel;
 using System.Windows.Forms;
-using IxlaVo.ProgramName1.Language;
 
 
 

@@ -3,10 +3,8 @@ using System.ComponentModel;
 using System.Windows.Forms;
 using System.Drawing;
 using System.Drawing.Drawing2D;
-using IxlaVo.ProgramName1.Graphics;
 using System.Drawing.Text;
 using System.Drawing.Imaging;
-using IxlaVo.ProgramName1.Language;
 
 
 

@@ -1,7 +1,6 @@
 using System;
 using System.Linq;
 using System.Windows.Forms;
-using IxlaVo.ProgramName1.Objects.Classes;
 using IxlaVo.ProgramName1.Objects.DataStructures;
 using IxlaVo.ProgramName1.Objects.DataStructures.Enums;
 using IxlaVo.ProgramName1.Objects.Forms;

@@ -4,7 +4,6 @@ using System.Xml.Schema;
 
 
 using IxlaVo.ProgramName1.Objects.Documents.DataStructures;
-using IxlaVo.ProgramName1.Objects.Configuration.Documents;
 using IxlaVo.ProgramName1.Objects.Forms;
 using IxlaVo.ProgramName1.Objects.DataStructures.Enums;
 using IxlaVo.ProgramName1.Objects.Documents;

@@ -15,10 +15,8 @@ using System.Data;
 using System.Windows.Forms;
 using Aga.Controls.Tree;
 using IxlaVo.ProgramName1.Objects.DataStructures;
-using IxlaVo.ProgramName1.Objects.Enums;
 using IxlaVo.ProgramName1.Objects.Configuration;
 using IxlaVo.ProgramName1.Objects.DataStructures.Enums;
-using IxlaVo.ProgramName1.Objects.DataStructures.Interfaces;
 
 
 namespace IxlaVo.ProgramName1.Objects.Controls

@@ -11,8 +11,6 @@ namespace IxlaVo.ProgramName1.Objects.DataStructures
         private double CalculatedValue;
         private bool IsValueCalculated;
 
-        public string Name;
-        public string Command;
         public Enums.CustomPropertyTypes CustomPropertyType;
         public Enums.CustomPropertyDisplayString CustomPropertyDisplayString;
 

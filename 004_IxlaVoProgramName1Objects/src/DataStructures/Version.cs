@@ -1,8 +1,6 @@
 using System;
 using System.Collections.Generic;
 
-using IxlaVo.ProgramName1.Objects.ExceptionHandler;
-using IxlaVo.ProgramName1.Objects.ExceptionHandler.Common;
 
 
 namespace IxlaVo.ProgramName1.Objects.DataStructures

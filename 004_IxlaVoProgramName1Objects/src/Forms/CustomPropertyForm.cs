@@ -8,12 +8,10 @@ using System.Drawing.Drawing2D;
 
 using IxlaVo.ProgramName1.Objects;
 using IxlaVo.ProgramName1.Objects.Forms;
-using IxlaVo.ProgramName1.Objects.Language;
 using IxlaVo.ProgramName1.Objects.Documents;
 using IxlaVo.ProgramName1.Objects.DataStructures;
 using IxlaVo.ProgramName1.Objects.DataStructures.Enums;
 using IxlaVo.ProgramName1.Objects.Documents.DataStructures;
-using IxlaVo.ProgramName1.Objects.CommunicationListener;
 
 using System.Resources;
 

@@ -6,9 +6,7 @@ using System.Windows.Forms;
 using IxlaVo.ProgramName1.Objects;
 using IxlaVo.ProgramName1.Objects.Controls;
 using IxlaVo.ProgramName1.Objects.DataStructures;
-using IxlaVo.ProgramName1.Objects.HelperClasses;
 using IxlaVo.ProgramName1.Objects.Documents.DataStructures;
-using IxlaVo.ProgramName1.Objects.Documents.ExportproceduresInterface;
 
 namespace IxlaVo.ProgramName1.Objects.Forms
 {

@@ -38,7 +38,7 @@ namespace IxlaVo.ProgramName1.Objects.Forms
                 }
 
 
-                FullPath = Location + "\\" + Form.Name + ".xml";
+                FullPath = Path.Combine(Location, Form.Name + ".xml");
 
                 if (FullPath != string.Empty)
                 {
@@ -88,7 +88,7 @@ namespace IxlaVo.ProgramName1.Objects.Forms
             }
             
 
-                FullPath = Location + "\\" + Form.Name + ".xml";
+                FullPath = Path.Combine(Location, Form.Name + ".xml");
 
                 if (FullPath != string.Empty)
                 {
@@ -137,7 +137,7 @@ namespace IxlaVo.ProgramName1.Objects.Forms
                 data.Splitter = new SplitterLayoutData(splitter.SplitPosition);
             }
             
-                FullPath = Location + "\\" + Form.Name + ".xml";
+                FullPath = Path.Combine(Location, Form.Name + ".xml");
 
                 if (FullPath != string.Empty)
                 {
@@ -180,7 +180,7 @@ namespace IxlaVo.ProgramName1.Objects.Forms
         public static void SaveFormLayout(String ApplicationName, Form Form, List<int> AdditionalData)
         {
             String Location = "";
-            Location = Environment.GetFolderPath(Environment.SpecialFolder.LocalApplicationData) + "\\" + ApplicationName;
+            Location = Path.Combine(Environment.GetFolderPath(Environment.SpecialFolder.LocalApplicationData), ApplicationName);
 
             SaveFormLayout(Form, new Splitter(), Location, AdditionalData);
         }
@@ -188,7 +188,7 @@ namespace IxlaVo.ProgramName1.Objects.Forms
         {
 
             String Location = "";
-            Location = Environment.GetFolderPath(Environment.SpecialFolder.LocalApplicationData) + "\\" + ApplicationName;
+            Location = Path.Combine(Environment.GetFolderPath(Environment.SpecialFolder.LocalApplicationData), ApplicationName);
 
             SaveFormLayout(Form, splitContainer, Location, AdditionalData);
         }
@@ -204,7 +204,7 @@ namespace IxlaVo.ProgramName1.Objects.Forms
         public static List<int> LoadFormLayout(String ApplicationName, Form Form)
         {
             String Location = "";
-            Location = Environment.GetFolderPath(Environment.SpecialFolder.LocalApplicationData) + "\\" + ApplicationName;
+            Location = Path.Combine(Environment.GetFolderPath(Environment.SpecialFolder.LocalApplicationData), ApplicationName);
 
             var data= LoadFormLayout(Form, new Splitter(), Location);
 
@@ -213,7 +213,7 @@ namespace IxlaVo.ProgramName1.Objects.Forms
         public static List<int> LoadFormLayout(String ApplicationName, SplitContainer splitContainer, Form Form)
         {
             String Location = "";
-            Location = Environment.GetFolderPath(Environment.SpecialFolder.LocalApplicationData) + "\\" + ApplicationName;
+            Location = Path.Combine(Environment.GetFolderPath(Environment.SpecialFolder.LocalApplicationData), ApplicationName);
 
             var data = LoadFormLayout(Form, splitContainer, Location);
 

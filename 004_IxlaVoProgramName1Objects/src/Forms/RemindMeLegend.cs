@@ -2,12 +2,8 @@ using System;
 using System.Windows.Forms;
 using System.Windows.Forms.Design;
 using System.Drawing;
-using IxlaVo.ProgramName1.Objects.DataAccess;
 using IxlaVo.ProgramName1.Objects.DataStructures;
-using IxlaVo.ProgramName1.Objects.ExecutionContext;
 using IxlaVo.ProgramName1.Objects.Controls;
-using IxlaVo.ProgramName1.Objects.Common;
-using IxlaVo.ProgramName1.Objects.GlobalProxies;
 using IxlaVo.ProgramName1.Objects.Font;
 
 namespace IxlaVo.ProgramName1.Objects.Forms

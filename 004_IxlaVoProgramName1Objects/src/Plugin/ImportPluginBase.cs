@@ -1,7 +1,6 @@
 using System;
 using System.Collections.Generic;
 using System.Windows.Forms;
-using Hesiod.Objects.Common.DataStructures;
 
 namespace IxlaVo.ProgramName1.Objects.Plugin
 {

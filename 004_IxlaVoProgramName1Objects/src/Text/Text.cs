@@ -8,7 +8,6 @@ using System;
 using System.Data.SqlClient;
 using System.Windows.Forms;
 
-using Premember.Database;
 namespace IxlaVo.ProgramName1.Objects.Text
 {	
 	public class Text : IDisposable

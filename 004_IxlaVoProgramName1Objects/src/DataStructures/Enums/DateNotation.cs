@@ -2,5 +2,5 @@ using IxlaVo.ProgramName1.Objects.DataStructures;
 
 namespace IxlaVo.ProgramName1.Objects.DataStructures.Enums
 {
-    public enum DateNotation { American, European, International }
+    public enum DateNotation { American, European, International, NonFixed }
 }
