@@ -63,6 +63,16 @@ namespace IxlaVo.ProgramName1.Objects.Controls
             InitializeControls();
         }
 
+        public TaskCategory GetSeletedTaskCategory()
+        {
+            return TaskCatcomboBox.SelectedItem as TaskCategory;
+        }
+
+        public Project GetSeletedProject()
+        {
+            return ProjectcomboBox.SelectedItem as Project;
+        }
+
         public void SetProjectVisible(bool Visible)
         {
             ProjectcomboBox.Visible = Visible;
@@ -95,7 +105,7 @@ namespace IxlaVo.ProgramName1.Objects.Controls
             ClientcomboBox.Items.Add(UnassignedClient);
 
 
-            if (SelectedClientList.Count > 0)
+            if (ClientcomboBox.Items.Count > 0)
             {
                 if (ClientcomboBox.Items.Count > 0)
                 {
@@ -118,7 +128,7 @@ namespace IxlaVo.ProgramName1.Objects.Controls
                             {
                                 if (SelectedProjectList[0].TCL.Count > 0)
                                 {
-                                    TaskCatcomboBox.SelectedItem = SelectedProjectList[0].TCL[0];
+                                    TaskCatcomboBox.SelectedIndex = TaskCatcomboBox.Items.Count > 0 ? 0 : -1;
                                 }
                             }
                         }
@@ -164,13 +174,13 @@ namespace IxlaVo.ProgramName1.Objects.Controls
                 return false;
             }
 
-            for (int CLCounter = 0; CLCounter < SelectedClientList.Count; CLCounter++)
+            for (int CLCounter = 0; CLCounter < ClientcomboBox.Items.Count; CLCounter++)
             {
-                for (int pidlcounter = 0; pidlcounter < SelectedClientList[CLCounter].ProjectIdList.Count; pidlcounter++)
+                for (int pidlcounter = 0; pidlcounter < (ClientcomboBox.Items[CLCounter] as Client).ProjectIdList.Count; pidlcounter++)
                 {
-                    if ( SelectedClientList[CLCounter].ProjectIdList[pidlcounter] == ProjectID)
+                    if ( (ClientcomboBox.Items[CLCounter] as Client).ProjectIdList[pidlcounter] == ProjectID)
                     {
-                        SetSelectedClient(SelectedClientList[CLCounter].id);
+                        ClientcomboBox.SelectedIndex = CLCounter;
                         return true;
                     }
 

@@ -41,6 +41,17 @@ namespace IxlaVo.ProgramName1.Objects.Controls
             SetImages();
         }
 
+        /// <summary>
+        /// There are no icon files for clients, projects and task categories in the
+        /// configuration, so they get blank images.
+        /// </summary>
+        private void SetImages()
+        {
+            ClientImageIcon = new Bitmap(16, 16);
+            ProjectImageIcon = new Bitmap(16, 16);
+            TaskCatImageIcon = new Bitmap(16, 16);
+        }
+
         public void SetClientList(ClientList Clist)
         {
             clientlist = Clist;
@@ -59,7 +70,7 @@ namespace IxlaVo.ProgramName1.Objects.Controls
 
         public void SetSelectedids(List<int> idlist1, List<int> idlist2)
         {
-            if (SelectedExportType != ExportTypes.NotSet)
+            if (SelectedExportType != ExportTypes.Overview)
             {
                 for (int i = 0; i < model.Nodes.Count; i++)
                 {
@@ -289,7 +300,7 @@ namespace IxlaVo.ProgramName1.Objects.Controls
         public List<int> GetSelectedids1()
         {
             List<int> tempids = new List<int>(0);
-            if (SelectedExportType == ExportTypes.NotSet)
+            if (SelectedExportType == ExportTypes.Overview)
             {
                 return tempids;
             }
@@ -324,7 +335,7 @@ namespace IxlaVo.ProgramName1.Objects.Controls
         public List<int> GetSelectedids2()
         {
             List<int> tempids = new List<int>(0);
-            if (SelectedExportType == ExportTypes.NotSet || SelectedExportType == ExportTypes.Client || SelectedExportType == ExportTypes.Project)
+            if (SelectedExportType == ExportTypes.Overview || SelectedExportType == ExportTypes.Client || SelectedExportType == ExportTypes.Project)
             {
                 return tempids;
             }

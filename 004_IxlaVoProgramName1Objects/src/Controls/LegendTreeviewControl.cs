@@ -314,6 +314,66 @@ namespace IxlaVo.ProgramName1.Objects.Controls
         }
 
 
+        /// <summary>
+        /// The legend has no icon files in the configuration, so clients, projects and task
+        /// categories get blank images of the colour column's size.
+        /// </summary>
+        private void SetImages()
+        {
+            ClientImageIcon = new Bitmap(ColorColumnWidth, 16);
+            ProjectImageIcon = new Bitmap(ColorColumnWidth, 16);
+            TaskCatImageIcon = new Bitmap(ColorColumnWidth, 16);
+        }
+
+        /// <summary>
+        /// The minutes a task category of ProjectHours holds in its first custom property.
+        /// </summary>
+        private int GetTaskCategoryMinutes(TaskCategory TaskCat)
+        {
+            int Minutes = 0;
+            if (TaskCat.CPL != null && TaskCat.CPL.Count > 0)
+            {
+                Minutes = System.Convert.ToInt32(TaskCat.CPL[0].GetCalculatedValue());
+            }
+            return Minutes;
+        }
+
+        /// <summary>
+        /// A swatch of the task category's fill colour for the colour column.
+        /// </summary>
+        private Image CreateTaskCategoryImage(TaskCategory TaskCat)
+        {
+            Bitmap myBitMap = new Bitmap(ColorColumnWidth, 16);
+            using (Graphics graph = Graphics.FromImage(myBitMap))
+            using (SolidBrush brush = new SolidBrush(TaskCat.FillColor.GetColor()))
+            {
+                graph.FillRectangle(brush, new Rectangle(0, 0, ColorColumnWidth, 16));
+            }
+            return myBitMap;
+        }
+
+        /// <summary>
+        /// Given a treecollection and a task category, adds the task category with its colour and time.
+        /// </summary>
+        public int AddTaskCategoryToTreeNode(Collection<Aga.Controls.Tree.Node> TreeNodeCollection, TaskCategory TaskCat, int clientid)
+        {
+            CustomProperty cp = new CustomProperty();
+            int TotalTime = GetTaskCategoryMinutes(TaskCat);
+            TreeNodeCollection.Add(new Node(TaskCat.Name, TaskCat.Name, cp.TimeInMinutesToHourMinString(TotalTime), CreateTaskCategoryImage(TaskCat), clientid, TaskCat.Projectid, TaskCat.id, CheckState.Checked));
+            return TotalTime;
+        }
+
+        /// <summary>
+        /// Updates the time of a task category node.
+        /// </summary>
+        public int UpdateTaskCategoryNode(Node SelectedTreeNode, TaskCategory TaskCat, int clientid)
+        {
+            CustomProperty cp = new CustomProperty();
+            int TotalTime = GetTaskCategoryMinutes(TaskCat);
+            SelectedTreeNode.Time = cp.TimeInMinutesToHourMinString(TotalTime);
+            return TotalTime;
+        }
+
         public void SetProjectList(ProjectList ProjList)
         {  
             int i,j,k ;
