@@ -27,7 +27,9 @@ namespace ProgramName1.Tests
                     return;
                 Known.Add(Dialog);
                 Seen.Add(Dialog.Text);
-                this.Answers.Dequeue()(Dialog);
+                // Answered after the tick returns, so that a dialog the answer opens gets its turn.
+                Action<Form> Answer = this.Answers.Dequeue();
+                Dialog.BeginInvoke((Action)(() => Answer(Dialog)));
             };
             Poll.Start();
         }

@@ -101,9 +101,6 @@ namespace IxlaVo.ProgramName1.Objects.Controls
 			NavigationPaneSmallBaseControlList[2].Size = NavigationPaneSmallBaseControl1.Size;
 			NavigationPaneSmallBaseControlList[2].ControlChanged += NavigationPaneSmallBaseControl_Changed;
 
-			NavigationPaneSmallBaseControlList.Add(new NavigationPaneSmallFilterControl());
-			NavigationPaneSmallBaseControlList[3].Size = NavigationPaneSmallBaseControl1.Size;
-			NavigationPaneSmallBaseControlList[3].ControlChanged += NavigationPaneSmallBaseControl_Changed;
 
 
 			NavigationPaneSmallBaseControlList.Add(new NavigationPaneSmalDocumentControl());
@@ -305,6 +302,58 @@ namespace IxlaVo.ProgramName1.Objects.Controls
 			OptionButtonClickColors.Add(new PrememberColor(Color.FromArgb(254, 219, 116)));
 			OptionButtonClickColors.Add(new PrememberColor(Color.FromArgb(254, 222, 119)));
 			OptionButtonClickColors.Add(new PrememberColor(Color.FromArgb(254, 225, 122)));
+		}
+		#endregion
+
+		#region Option Buttons
+		private void Optionbutton_Click(object sender, EventArgs e)
+		{
+			Button btn = sender as Button;
+			PreviousSelectedOption = SelectedOption;
+			SelectedOption = int.Parse(btn.Name);
+			SelectSmallBasedControl(SelectedOption);
+			raise_OptionControlChanged(SelectedOption, -1, null);
+			Refresh();
+		}
+		private void Optionbutton_MouseHover(object sender, EventArgs e)
+		{
+			SelectedHoverButton = int.Parse((sender as Button).Name);
+			(sender as Button).Invalidate();
+		}
+		private void Optionbutton_MouseLeave(object sender, EventArgs e)
+		{
+			SelectedHoverButton = -1;
+			(sender as Button).Invalidate();
+		}
+		private void Optionbutton_MouseDown(object sender, MouseEventArgs e)
+		{
+			(sender as Button).Tag = true;
+			(sender as Button).Invalidate();
+		}
+		private void Optionbutton_MouseUp(object sender, MouseEventArgs e)
+		{
+			(sender as Button).Tag = null;
+			(sender as Button).Invalidate();
+		}
+		/// <summary>
+		/// Draws the button as a gradient, one line a colour: the click colours while it is pressed
+		/// or selected, the hover colours under the mouse, else the standard ones; then its text.
+		/// </summary>
+		private void Optionbutton_Paint(object sender, PaintEventArgs e)
+		{
+			Button btn = sender as Button;
+			int id = int.Parse(btn.Name);
+			List<PrememberColor> Colors = OptionButtonStandardColors;
+			if (btn.Tag != null || id == SelectedOption)
+				Colors = OptionButtonClickColors;
+			else if (id == SelectedHoverButton)
+				Colors = OptionButtonHoverColors;
+			for (int i = 0; i < Colors.Count; i++)
+			{
+				using (Pen pen = new Pen(Colors[i].GetColor()))
+					e.Graphics.DrawLine(pen, 0, i, btn.Width, i);
+			}
+			TextRenderer.DrawText(e.Graphics, btn.Text, btn.Font, new Point(IconImageXoffset, (btn.Height - btn.Font.Height) / 2), Color.Black);
 		}
 		#endregion
 	}

@@ -118,6 +118,79 @@ namespace IxlaVo.ProgramName1.Objects.Controls
 		#endregion
 
 
+        /// <summary>
+        /// Controlid 1 fills the lists (at start), 0 only moves them; both select the year and
+        /// week of the date without raising ControlChanged.
+        /// </summary>
+        public override void SetControl(int Controlid, object value)
+        {
+            DateTime Monday = GetMondayOfWeek((DateTime)value);
+            int Year = Monday.AddDays(3).Year;
+            DontRaiseEvent = true;
+            if (Controlid == 1 || YearcomboBox.Items.Count == 0)
+            {
+                YearcomboBox.Items.Clear();
+                for (int i = StartYear; i < Math.Max(StartYear + NrOffYearsVisible, DateTime.Today.Year + 2); i++)
+                {
+                    YearcomboBox.Items.Add(i);
+                }
+            }
+            YearcomboBox.SelectedItem = Year;
+            WeekcomboBox.SelectedIndex = (Monday - GetFirstMondayOfYear(Year)).Days / 7;
+            DontRaiseEvent = false;
+        }
+
+        /// <summary>
+        /// Weeks are counted as in ISO 8601: they start on Monday, and week 1 holds the year's
+        /// first Thursday.
+        /// </summary>
+        private static DateTime GetMondayOfWeek(DateTime Date)
+        {
+            return Date.Date.AddDays(-(((int)Date.DayOfWeek + 6) % 7));
+        }
+
+        private static DateTime GetFirstMondayOfYear(int Year)
+        {
+            return GetMondayOfWeek(new DateTime(Year, 1, 4));
+        }
+
+        private void FillWeeks(int Year)
+        {
+            WeekcomboBox.Items.Clear();
+            DateTime Monday = GetFirstMondayOfYear(Year);
+            for (int Week = 1; Monday < GetFirstMondayOfYear(Year + 1); Week++, Monday = Monday.AddDays(7))
+            {
+                WeekcomboBox.Items.Add("Week " + Week.ToString() + " : " + Monday.Day.ToString() + " " + GetMonthString(Monday.Month));
+            }
+        }
+
+        private DateTime GetSelectedMonday()
+        {
+            return GetFirstMondayOfYear((int)YearcomboBox.SelectedItem).AddDays(7 * Math.Max(0, WeekcomboBox.SelectedIndex));
+        }
+
+        private void YearcomboBox_SelectedIndexChanged(object sender, EventArgs e)
+        {
+            int Week = WeekcomboBox.SelectedIndex;
+            bool Raise = !DontRaiseEvent;
+            DontRaiseEvent = true;
+            FillWeeks((int)YearcomboBox.SelectedItem);
+            WeekcomboBox.SelectedIndex = Math.Min(Math.Max(0, Week), WeekcomboBox.Items.Count - 1);
+            DontRaiseEvent = !Raise;
+            if (Raise)
+            {
+                raise_ControlChanged(0, 0, GetSelectedMonday());
+            }
+        }
+
+        private void WeekcomboBox_SelectedIndexChanged(object sender, EventArgs e)
+        {
+            if (!DontRaiseEvent)
+            {
+                raise_ControlChanged(0, 1, GetSelectedMonday());
+            }
+        }
+
         private string GetMonthString(int MonthOfYear)
         {
             string s;

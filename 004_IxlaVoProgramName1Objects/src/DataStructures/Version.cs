@@ -138,11 +138,16 @@ namespace IxlaVo.ProgramName1.Objects.DataStructures
 
         public Version Version;
         public ProgramParts ProgramParts;
+        /// <summary>
+        /// The file name of the program that installs this version, beside the update information.
+        /// </summary>
+        public string Updater;
 
         public ProgramInfo(ProgramInfo ProgramInfo)
         {
             this.Version = ProgramInfo.Version.Clone() as Version;
             this.ProgramParts = ProgramInfo.ProgramParts.Clone() as ProgramParts;
+            this.Updater = ProgramInfo.Updater;
         }
 
         public ProgramInfo()
