@@ -110,7 +110,7 @@ namespace IxlaVo.ProgramName1.Objects.Controls
                     }
                     else
                     {
-                        if (Hour12(i + TopVisibleHour) < 10)
+                        if (PrememberDateTime.ConvertTo12Hour(i + TopVisibleHour) < 10)
                         {
                             timestring = "  ";
                         }
@@ -118,7 +118,7 @@ namespace IxlaVo.ProgramName1.Objects.Controls
                         {
                             timestring = "";
                         }
-                        timestring = timestring + Hour12(i + TopVisibleHour).ToString() + " " + AMPM(i + TopVisibleHour);
+                        timestring = timestring + PrememberDateTime.ConvertTo12Hour(i + TopVisibleHour).ToString() + " " + PrememberDateTime.GetAmPmDesignator(i + TopVisibleHour);
                     }
                 }
                 else
@@ -583,6 +583,225 @@ namespace IxlaVo.ProgramName1.Objects.Controls
             Refresh();
         }
 
+        /// <summary>
+        /// is run when the add menu item is clicked: a new task at the clicked day and quarter hour, an hour long
+        /// or up to the next task, bounded by the nearest earlier and later tasks of that day
+        /// </summary>
+        /// <param name="sender"></param>
+        /// <param name="e"></param>
+        private void AddMenuItem_Click(object sender, EventArgs e)
+        {
+            PrememberDateTime Start = GetTimeAtPosition(MouseButtonXPos, MouseButtonYPos);
+            int Minutes = Math.Min(Start.Hour * 60 + Start.Minute, MaxHour * 60 - TaskMinimumSizeinMinutes) / 15 * 15;
+            Start.Hour = Minutes / 60;
+            Start.Minute = Minutes % 60;
+            if (TM.GetTaskAtTime(Start) != null)
+            {
+                return;
+            }
+            Task belowtask = TM.GetNearestLaterTask(Start);
+            Task abovetask = TM.GetNearestEalierTask(Start);
+            PrememberDateTime End = new PrememberDateTime(Start);
+            Minutes = Math.Min(Minutes + 60, belowtask == null ? MaxHour * 60 : belowtask.StartDateTime.Hour * 60 + belowtask.StartDateTime.Minute);
+            End.Hour = Minutes / 60;
+            End.Minute = Minutes % 60;
+
+            TaskForm AddTaskForm = new TaskForm(MC.Timenotation, new Task(-1, -1, -1, "", "", Start, End), TM, abovetask == null ? new PrememberDateTime(2008, 1, 1, MinHour, 0) : abovetask.EndDateTime, belowtask == null ? new PrememberDateTime(2008, 1, 1, MaxHour, 0) : belowtask.StartDateTime);
+            if (AddTaskForm.ShowDialog() == DialogResult.OK)
+            {
+                TM.AddTask(AddTaskForm.Task);
+                raise_CalendarDataChanged(TM.GetAllTasks());
+                Refresh();
+            }
+        }
+
+        public void AddSelectedItem()
+        {
+            AddMenuItem_Click(this, EventArgs.Empty);
+        }
+
+        public void EditSelectedItem()
+        {
+            EditMenuItem_Click(this, EventArgs.Empty);
+        }
+
+        public void DeleteSelectedItem()
+        {
+            deleteToolStripMenuItem_Click(this, EventArgs.Empty);
+        }
+
+        /// <summary>
+        /// returns the date and the time (to the minute) shown at the position
+        /// </summary>
+        protected PrememberDateTime GetTimeAtPosition(int x, int y)
+        {
+            PrememberDateTime Time = new PrememberDateTime(GetDateAtPosition(x));
+            int Minutes = TopVisibleHour * 60 + (y - HeaderHeight) * NrVisibleHours * 60 / Math.Max(1, this.Height - HeaderHeight - FooterHeight);
+            Minutes = Math.Max(MinHour * 60, Math.Min(MaxHour * 60, Minutes));
+            Time.Hour = Minutes / 60;
+            Time.Minute = Minutes % 60;
+            return Time;
+        }
+
+        /// <summary>
+        /// Selects the task under the mouse (the child controls' MouseDown handlers call this) and remembers
+        /// where it was grabbed: its edge for a resize, or the distance from its start for a move
+        /// </summary>
+        protected void SelectTaskAtMouse(MouseEventArgs e)
+        {
+            MouseButtonXPos = e.X;
+            MouseButtonYPos = e.Y;
+            PrememberDateTime Time = GetTimeAtPosition(e.X, e.Y);
+            CurrentSelectedTask = e.Y < HeaderHeight ? null : TM.GetTaskAtTime(Time);
+            if (CurrentSelectedTask != null)
+            {
+                TaskResizePosition = GetPositionInsideTask(CurrentSelectedTask, Time);
+                DragOffsetInMinutes = Time.Hour * 60 + Time.Minute - (CurrentSelectedTask.StartDateTime.Hour * 60 + CurrentSelectedTask.StartDateTime.Minute);
+            }
+            Refresh();
+        }
+
+        /// <summary>
+        /// Starts dragging the selected task once the mouse has moved with the left button down (the child
+        /// controls' MouseMove handlers call this); Link is a resize, Move a move
+        /// </summary>
+        protected void DragSelectedTask(MouseEventArgs e)
+        {
+            if (e.Button != MouseButtons.Left || CurrentSelectedTask == null || GhostTask != null)
+            {
+                return;
+            }
+            if (Math.Abs(e.X - MouseButtonXPos) < SystemInformation.DragSize.Width && Math.Abs(e.Y - MouseButtonYPos) < SystemInformation.DragSize.Height)
+            {
+                return;
+            }
+            DoDragDrop(CurrentSelectedTask, TaskResizePosition == Position.Middle ? DragDropEffects.Move : DragDropEffects.Link);
+        }
+
+        /// <summary>
+        /// is run when the mouse moves: shows the time under it, and the resize cursor over a task's edges
+        /// </summary>
+        private void CalanderBaseControl_MouseMove(object sender, MouseEventArgs e)
+        {
+            if (MC == null || TM == null || e.Y < HeaderHeight)
+            {
+                return;
+            }
+            PrememberDateTime Time = GetTimeAtPosition(e.X, e.Y);
+            FireTimeChangedEvent(Time);
+            Task Task = TM.GetTaskAtTime(Time);
+            Cursor = Task != null && GetPositionInsideTask(Task, Time) != Position.Middle ? Cursors.HSplit : Cursors.Default;
+        }
+
+        /// <summary>
+        /// is run on a click: the right button shows the context menu, Edit and Delete only on a task
+        /// </summary>
+        private void CalanderBaseControl_MouseClick(object sender, MouseEventArgs e)
+        {
+            if (e.Button == MouseButtons.Right)
+            {
+                EditMenuItem.Enabled = CurrentSelectedTask != null;
+                DeleteMenuItem.Enabled = CurrentSelectedTask != null;
+                contextMenuStrip.Show(this, e.Location);
+            }
+        }
+
+        private void CalanderBaseControl_DragEnter(object sender, DragEventArgs e)
+        {
+            e.Effect = e.Data.GetDataPresent(typeof(Task)) ? e.AllowedEffect : DragDropEffects.None;
+        }
+
+        /// <summary>
+        /// is run while a task is dragged: hides it and shows the ghost of its new place or size (on the quarter
+        /// hour, at least TaskMinimumSizeinMinutes long), and scrolls when near the top or bottom
+        /// </summary>
+        private void CalanderBaseControl_DragOver(object sender, DragEventArgs e)
+        {
+            Task Dragged = e.Data.GetData(typeof(Task)) as Task;
+            if (Dragged == null)
+            {
+                return;
+            }
+            Point Mouse = PointToClient(new Point(e.X, e.Y));
+            PrememberDateTime Time = GetTimeAtPosition(Mouse.X, Mouse.Y);
+            int Start = Dragged.StartDateTime.Hour * 60 + Dragged.StartDateTime.Minute;
+            int End = Dragged.EndDateTime.Hour * 60 + Dragged.EndDateTime.Minute;
+            int MouseMinutes = (Time.Hour * 60 + Time.Minute + 7) / 15 * 15;
+            GhostTask = new Task(Dragged.id, Dragged);
+            if (TaskResizePosition == Position.Top)
+            {
+                Start = Math.Min(MouseMinutes, End - TaskMinimumSizeinMinutes);
+            }
+            else if (TaskResizePosition == Position.Bottom)
+            {
+                End = Math.Max(MouseMinutes, Start + TaskMinimumSizeinMinutes);
+            }
+            else
+            {
+                End = End - Start;
+                Start = Math.Max(MinHour * 60, Math.Min(MaxHour * 60 - End, (Time.Hour * 60 + Time.Minute - DragOffsetInMinutes + 7) / 15 * 15));
+                End = Start + End;
+                GhostTask.StartDateTime = new PrememberDateTime(Time);
+                GhostTask.EndDateTime = new PrememberDateTime(Time);
+            }
+            GhostTask.StartDateTime.Hour = Start / 60;
+            GhostTask.StartDateTime.Minute = Start % 60;
+            GhostTask.EndDateTime.Hour = End / 60;
+            GhostTask.EndDateTime.Minute = End % 60;
+            HiddenTask = Dragged;
+
+            CalendarMovementDirection = AtWhatPositionAreWeInsideCalendar(Time);
+            CalendarMovementtimer.Enabled = CalendarMovementDirection != Position.Middle;
+            e.Effect = e.AllowedEffect;
+            Refresh();
+        }
+
+        /// <summary>
+        /// is run when a dragged task is dropped: the ghost is stored unless it overlaps another task of its day
+        /// </summary>
+        private void CalanderBaseControl_DragDrop(object sender, DragEventArgs e)
+        {
+            CalendarMovementtimer.Enabled = false;
+            if (GhostTask != null)
+            {
+                bool overlaps = false;
+                int Start = GhostTask.StartDateTime.Hour * 60 + GhostTask.StartDateTime.Minute;
+                int End = GhostTask.EndDateTime.Hour * 60 + GhostTask.EndDateTime.Minute;
+                PrememberDateTime DayEnd = new PrememberDateTime(GhostTask.StartDateTime);
+                DayEnd.Hour = 24;
+                DayEnd.Minute = 0;
+                foreach (Task Other in TM.GetTasks(new PrememberDateTime(GhostTask.StartDateTime.Year, GhostTask.StartDateTime.Month, GhostTask.StartDateTime.Day, 0, 0), DayEnd))
+                {
+                    overlaps = overlaps || (Other.id != GhostTask.id && Other.StartDateTime.Hour * 60 + Other.StartDateTime.Minute < End && Start < Other.EndDateTime.Hour * 60 + Other.EndDateTime.Minute);
+                }
+                if (!overlaps)
+                {
+                    TM.EditTask(GhostTask);
+                    CurrentSelectedTask = GhostTask;
+                    raise_CalendarDataChanged(TM.GetAllTasks());
+                }
+            }
+            HiddenTask = null;
+            GhostTask = null;
+            Refresh();
+        }
+
+        private void ZoomInButton_Paint(object sender, PaintEventArgs e)
+        {
+            if (SelectedZoomInImage != null)
+            {
+                e.Graphics.DrawImage(SelectedZoomInImage, 0, 0, ZoomInButton.Width, ZoomInButton.Height);
+            }
+        }
+
+        private void ZoomOutButton_Paint(object sender, PaintEventArgs e)
+        {
+            if (SelectedZoomOutImage != null)
+            {
+                e.Graphics.DrawImage(SelectedZoomOutImage, 0, 0, ZoomOutButton.Width, ZoomOutButton.Height);
+            }
+        }
+
         #region Calendar movement
 
 
@@ -845,6 +1064,7 @@ namespace IxlaVo.ProgramName1.Objects.Controls
         {
             this.AutoAddTasks();
             raise_CalendarDataChanged(TM.GetAllTasks());
+            Refresh();
         }
 
 
@@ -860,49 +1080,49 @@ namespace IxlaVo.ProgramName1.Objects.Controls
 
         private void ZoomInButton_MouseDown(object sender, MouseEventArgs e)
         {
-            SelectedZoomInImage = Image.FromFile(MC.Directory + @"\" + MC.Image.FolderName + @"\" + MC.Image.ZoomInClickButtonFileName);
+            SelectedZoomInImage = Image.FromFile(System.IO.Path.Combine(MC.Directory, MC.Image.FolderName, MC.Image.ZoomInClickButtonFileName));
             ZoomInButton.Refresh();
         }
 
         private void ZoomInButton_MouseHover(object sender, EventArgs e)
         {
-            SelectedZoomInImage = Image.FromFile(MC.Directory + @"\" + MC.Image.FolderName + @"\" + MC.Image.ZoomInHoverButtonFileName);
+            SelectedZoomInImage = Image.FromFile(System.IO.Path.Combine(MC.Directory, MC.Image.FolderName, MC.Image.ZoomInHoverButtonFileName));
             ZoomInButton.Refresh();
         }
 
         private void ZoomInButton_MouseLeave(object sender, EventArgs e)
         {
-            SelectedZoomInImage = Image.FromFile(MC.Directory + @"\" + MC.Image.FolderName + @"\" + MC.Image.ZoomInStandardButtonFileName);
+            SelectedZoomInImage = Image.FromFile(System.IO.Path.Combine(MC.Directory, MC.Image.FolderName, MC.Image.ZoomInStandardButtonFileName));
             ZoomInButton.Refresh();
         }
 
         private void ZoomInButton_MouseUp(object sender, MouseEventArgs e)
         {
-            SelectedZoomInImage = Image.FromFile(MC.Directory + @"\" + MC.Image.FolderName + @"\" + MC.Image.ZoomInStandardButtonFileName);
+            SelectedZoomInImage = Image.FromFile(System.IO.Path.Combine(MC.Directory, MC.Image.FolderName, MC.Image.ZoomInStandardButtonFileName));
             ZoomInButton.Refresh();
         }
 
         private void ZoomOutButton_MouseDown(object sender, MouseEventArgs e)
         {
-            SelectedZoomOutImage = Image.FromFile(MC.Directory + @"\" + MC.Image.FolderName + @"\" + MC.Image.ZoomOutClickButtonFileName);
+            SelectedZoomOutImage = Image.FromFile(System.IO.Path.Combine(MC.Directory, MC.Image.FolderName, MC.Image.ZoomOutClickButtonFileName));
             ZoomOutButton.Refresh();
         }
 
         private void ZoomOutButton_MouseHover(object sender, EventArgs e)
         {
-            SelectedZoomOutImage = Image.FromFile(MC.Directory + @"\" + MC.Image.FolderName + @"\" + MC.Image.ZoomOutHoverButtonFileName);
+            SelectedZoomOutImage = Image.FromFile(System.IO.Path.Combine(MC.Directory, MC.Image.FolderName, MC.Image.ZoomOutHoverButtonFileName));
             ZoomOutButton.Refresh();
         }
 
         private void ZoomOutButton_MouseLeave(object sender, EventArgs e)
         {
-            SelectedZoomOutImage = Image.FromFile(MC.Directory + @"\" + MC.Image.FolderName + @"\" + MC.Image.ZoomOutStandardButtonFileName);
+            SelectedZoomOutImage = Image.FromFile(System.IO.Path.Combine(MC.Directory, MC.Image.FolderName, MC.Image.ZoomOutStandardButtonFileName));
             ZoomOutButton.Refresh();
         }
 
         private void ZoomOutButton_MouseUp(object sender, MouseEventArgs e)
         {
-            SelectedZoomOutImage = Image.FromFile(MC.Directory + @"\" + MC.Image.FolderName + @"\" + MC.Image.ZoomOutStandardButtonFileName);
+            SelectedZoomOutImage = Image.FromFile(System.IO.Path.Combine(MC.Directory, MC.Image.FolderName, MC.Image.ZoomOutStandardButtonFileName));
             ZoomOutButton.Refresh();
         }
         #endregion Unknown code
@@ -1091,6 +1311,7 @@ namespace IxlaVo.ProgramName1.Objects.Controls
         protected int TaskMinimumSizeinMinutes;
         protected int TaskSizeTop, TaskSizeBottom;
         protected Task GhostTask;
+        protected int DragOffsetInMinutes;
         protected Task HiddenTask;
         protected bool LastRefreshedWithHiddenTask;
         protected int FooterHeight;

@@ -12,6 +12,7 @@ namespace IxlaVo.ProgramName1.Objects.Controls
     public partial class DayCalander : CalanderBaseControl
     {
         #region Events
+        public delegate void DayChangedHandler(System.ValueType value0, System.ValueType value1);
         public event DayChangedHandler DayChanged;
 
         protected void raise_DayChanged(System.ValueType value0, System.ValueType value1)
@@ -51,10 +52,10 @@ namespace IxlaVo.ProgramName1.Objects.Controls
         {
             SelectedDateTime = new PrememberDateTime(CurrentDateTime);
             Set(TaskMan, MainConfig);
-            SelectedNextImage = System.Drawing.Image.FromFile(MC.Directory + @"\" + MC.Image.FolderName + @"\" + MC.Image.BlueRoundNextStandardButtonFileName);
-            SelectedPreviousImage = System.Drawing.Image.FromFile(MC.Directory + @"\" + MC.Image.FolderName + @"\" + MC.Image.BlueRoundBackStandardButtonFileName);
-            SelectedZoomInImage = System.Drawing.Image.FromFile(MC.Directory + @"\" + MC.Image.FolderName + @"\" + MC.Image.ZoomInStandardButtonFileName);
-            SelectedZoomOutImage = System.Drawing.Image.FromFile(MC.Directory + @"\" + MC.Image.FolderName + @"\" + MC.Image.ZoomOutStandardButtonFileName);
+            SelectedNextImage = System.Drawing.Image.FromFile(System.IO.Path.Combine(MC.Directory, MC.Image.FolderName, MC.Image.BlueRoundNextStandardButtonFileName));
+            SelectedPreviousImage = System.Drawing.Image.FromFile(System.IO.Path.Combine(MC.Directory, MC.Image.FolderName, MC.Image.BlueRoundBackStandardButtonFileName));
+            SelectedZoomInImage = System.Drawing.Image.FromFile(System.IO.Path.Combine(MC.Directory, MC.Image.FolderName, MC.Image.ZoomInStandardButtonFileName));
+            SelectedZoomOutImage = System.Drawing.Image.FromFile(System.IO.Path.Combine(MC.Directory, MC.Image.FolderName, MC.Image.ZoomOutStandardButtonFileName));
         }
         #endregion
 
@@ -206,7 +207,7 @@ namespace IxlaVo.ProgramName1.Objects.Controls
         #region nextButton_MouseDown
         private void nextButton_MouseDown(object sender, MouseEventArgs e)
         {
-            SelectedNextImage = System.Drawing.Image.FromFile(MC.Directory + @"\" + MC.Image.FolderName + @"\" + MC.Image.BlueRoundNextClickButtonFileName);
+            SelectedNextImage = System.Drawing.Image.FromFile(System.IO.Path.Combine(MC.Directory, MC.Image.FolderName, MC.Image.BlueRoundNextClickButtonFileName));
             nextButton.Refresh();
         }
         #endregion
@@ -214,7 +215,7 @@ namespace IxlaVo.ProgramName1.Objects.Controls
         #region nextButton_MouseHover
         private void nextButton_MouseHover(object sender, EventArgs e)
         {
-            SelectedNextImage = System.Drawing.Image.FromFile(MC.Directory + @"\" + MC.Image.FolderName + @"\" + MC.Image.BlueRoundNextHoverButtonFileName);
+            SelectedNextImage = System.Drawing.Image.FromFile(System.IO.Path.Combine(MC.Directory, MC.Image.FolderName, MC.Image.BlueRoundNextHoverButtonFileName));
             nextButton.Refresh();
         }
         #endregion
@@ -222,7 +223,7 @@ namespace IxlaVo.ProgramName1.Objects.Controls
         #region nextButton_MouseLeave
         private void nextButton_MouseLeave(object sender, EventArgs e)
         {
-            SelectedNextImage = System.Drawing.Image.FromFile(MC.Directory + @"\" + MC.Image.FolderName + @"\" + MC.Image.BlueRoundNextStandardButtonFileName);
+            SelectedNextImage = System.Drawing.Image.FromFile(System.IO.Path.Combine(MC.Directory, MC.Image.FolderName, MC.Image.BlueRoundNextStandardButtonFileName));
             nextButton.Refresh();
         }
         #endregion
@@ -230,7 +231,7 @@ namespace IxlaVo.ProgramName1.Objects.Controls
         #region nextButton_MouseUp
         private void nextButton_MouseUp(object sender, MouseEventArgs e)
         {
-            SelectedNextImage = System.Drawing.Image.FromFile(MC.Directory + @"\" + MC.Image.FolderName + @"\" + MC.Image.BlueRoundNextStandardButtonFileName);
+            SelectedNextImage = System.Drawing.Image.FromFile(System.IO.Path.Combine(MC.Directory, MC.Image.FolderName, MC.Image.BlueRoundNextStandardButtonFileName));
             nextButton.Refresh();
         }
         #endregion
@@ -238,7 +239,7 @@ namespace IxlaVo.ProgramName1.Objects.Controls
         #region backButton_MouseDown
         private void backButton_MouseDown(object sender, MouseEventArgs e)
         {
-            SelectedPreviousImage = System.Drawing.Image.FromFile(MC.Directory + @"\" + MC.Image.FolderName + @"\" + MC.Image.BlueRoundBackClickButtonFileName);
+            SelectedPreviousImage = System.Drawing.Image.FromFile(System.IO.Path.Combine(MC.Directory, MC.Image.FolderName, MC.Image.BlueRoundBackClickButtonFileName));
             backButton.Refresh();
         }
         #endregion
@@ -246,7 +247,7 @@ namespace IxlaVo.ProgramName1.Objects.Controls
         #region backButton_MouseHover
         private void backButton_MouseHover(object sender, EventArgs e)
         {
-            SelectedPreviousImage = System.Drawing.Image.FromFile(MC.Directory + @"\" + MC.Image.FolderName + @"\" + MC.Image.BlueRoundBackHoverButtonFileName);
+            SelectedPreviousImage = System.Drawing.Image.FromFile(System.IO.Path.Combine(MC.Directory, MC.Image.FolderName, MC.Image.BlueRoundBackHoverButtonFileName));
             backButton.Refresh();
         }
         #endregion
@@ -254,7 +255,7 @@ namespace IxlaVo.ProgramName1.Objects.Controls
         #region backButton_MouseLeave
         private void backButton_MouseLeave(object sender, EventArgs e)
         {
-            SelectedPreviousImage = System.Drawing.Image.FromFile(MC.Directory + @"\" + MC.Image.FolderName + @"\" + MC.Image.BlueRoundBackStandardButtonFileName);
+            SelectedPreviousImage = System.Drawing.Image.FromFile(System.IO.Path.Combine(MC.Directory, MC.Image.FolderName, MC.Image.BlueRoundBackStandardButtonFileName));
             backButton.Refresh();
         }
         #endregion
@@ -262,7 +263,7 @@ namespace IxlaVo.ProgramName1.Objects.Controls
         #region backButton_MouseUp
         private void backButton_MouseUp(object sender, MouseEventArgs e)
         {
-            SelectedPreviousImage = System.Drawing.Image.FromFile(MC.Directory + @"\" + MC.Image.FolderName + @"\" + MC.Image.BlueRoundBackStandardButtonFileName);
+            SelectedPreviousImage = System.Drawing.Image.FromFile(System.IO.Path.Combine(MC.Directory, MC.Image.FolderName, MC.Image.BlueRoundBackStandardButtonFileName));
             backButton.Refresh();
         }
         #endregion
@@ -302,6 +303,74 @@ namespace IxlaVo.ProgramName1.Objects.Controls
             SetHourScrollBar();
             this.Refresh();
         }
+        #endregion
+
+        #region Day header and navigation
+        /// <summary>
+        /// Draws the day's name and date above the hour grid, and the hour lines.
+        /// </summary>
+        protected override void PaintCalanderItems(Graphics Graphics)
+        {
+            string daystring = ((DateTime)SelectedDateTime.GetDateTime()).DayOfWeek.ToString() + " " + SelectedDateTime.Day + " " + GetMonthString(SelectedDateTime.Month) + " " + SelectedDateTime.Year;
+            Graphics.DrawString(daystring, FontFactory.CreatFont(Graphics, this.Width - DayDisplayHeaderLeft, DayDisplayHeaderHeight, daystring), new SolidBrush((Color)HeaderColor), DayDisplayHeaderLeft, DayDisplayHeaderTop);
+            for (int count = 0; count < NrVisibleHours; count++)
+            {
+                pen.Color = (Color)DarkLineColor;
+                int yline = HeaderHeight + (this.Height - HeaderHeight - FooterHeight) * count / NrVisibleHours;
+                Graphics.DrawLine(pen, TimeBarWidth, yline, HourScrollBar.Left, yline);
+            }
+        }
+
+        /// <summary>
+        /// Shows the day before or after (days = -1 or 1) and tells the DayChanged listeners.
+        /// </summary>
+        private void ChangeDay(int days)
+        {
+            SelectedDateTime = new PrememberDateTime(((DateTime)SelectedDateTime.GetDateTime()).AddDays(days));
+            Refresh();
+            raise_DayChanged(SelectedDateTime.GetDateTime(), SelectedDateTime.GetDateTime());
+        }
+
+        private void backButton_Click(object sender, EventArgs e)
+        {
+            ChangeDay(-1);
+        }
+
+        private void nextButton_Click(object sender, EventArgs e)
+        {
+            ChangeDay(1);
+        }
+
+        private void backButton_Paint(object sender, PaintEventArgs e)
+        {
+            if (SelectedPreviousImage != null)
+                e.Graphics.DrawImage(SelectedPreviousImage, 0, 0, backButton.Width, backButton.Height);
+        }
+
+        private void nextButton_Paint(object sender, PaintEventArgs e)
+        {
+            if (SelectedNextImage != null)
+                e.Graphics.DrawImage(SelectedNextImage, 0, 0, nextButton.Width, nextButton.Height);
+        }
+
+        private void DayCalander_MouseDown(object sender, MouseEventArgs e)
+        {
+            SelectTaskAtMouse(e);
+        }
+
+        private void DayCalander_MouseMove(object sender, MouseEventArgs e)
+        {
+            DragSelectedTask(e);
+        }
+        #endregion
+
+        #region Declarations
+        private Button backButton;
+        private Button nextButton;
+        protected Pen pen;
+        protected PrememberDateTime SelectedDateTime;
+        protected int DayDisplayHeaderLeft, DayDisplayHeaderHeight, DayDisplayHeaderTop;
+        protected Image SelectedNextImage, SelectedPreviousImage;
         #endregion
     }
 }

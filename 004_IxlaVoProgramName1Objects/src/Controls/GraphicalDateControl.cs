@@ -285,6 +285,42 @@ namespace IxlaVo.ProgramName1.Objects.Controls
 
         #endregion
 
+        #region Constructor
+        /**
+        <summary>Sets the standard colours, margins and sizes. The period is today until SetDate sets it.</summary>
+        */
+        public GraphicalDateControl()
+        {
+            InitializeComponent();
+            ProjTaskCatIgnoreList = new List<ProjTaskCatIgnore>();
+            GraphLineColor = Color.FromArgb(101, 147, 207);
+            GraphBackgroundColor = Color.White;
+            GraphTextColor = Color.Black;
+            ControlBackgroundColor = Color.FromArgb(227, 239, 255);
+            DarkBackGroundColor = Color.FromArgb(92, 130, 181);
+            pen = new Pen(Color.Black);
+            GraphTop = 40;
+            GraphLeftMargin = 10;
+            GraphRightMargin = 10;
+            WeekYAxisWidth = 25;
+            WeekFooterHeigt = 20;
+            HeadertextLeft = 10;
+            HeadertextTop = 10;
+            LegendGraphDistance = 10;
+            GraphMinHeight = 100;
+            BarWidthPercent = 60;
+            GridlinesVisible = true;
+            Starthour = 0;
+            Endhour = 24;
+            NumberDaysVisible = 7;
+            StartDayofweek = DataStructures.Enums.DayOfWeek.Monday;
+            TotalHoursVariableName = "TotalHours";
+            FirstDay = DateTime.Today;
+            LastDay = DateTime.Today;
+            GraphBottomMargin = this.Height - splitter1.Top + LegendGraphDistance;
+        }
+        #endregion
+
         #region Public Methods
         /**
         <summary>Used to store the options and configuration data for this application.  </summary>
@@ -292,9 +328,20 @@ namespace IxlaVo.ProgramName1.Objects.Controls
         */
         public void SetConfiguration(MainConfiguration MainConfig)
         {
-            // Only forwards the configuration to the legend; the graph itself keeps nothing from
-            // it.
+            // Forwards the configuration to the legend; the graph keeps the calendar's first day
+            // of the week and number of days, so its week is the calendar's.
             treeView1.SetConfiguration(MainConfig);
+            StartDayofweek = MainConfig.Calander.StartDayOfWeek;
+            NumberDaysVisible = MainConfig.Calander.NrOfVisibleDays;
+        }
+
+        /**
+        <summary>Sets the hours the graph's scale spans, e.g. 0 and 24.</summary>
+        */
+        public void SetHours(int Starthour, int Endhour)
+        {
+            this.Starthour = Starthour;
+            this.Endhour = Endhour;
         }
 
         /**
@@ -370,6 +417,75 @@ namespace IxlaVo.ProgramName1.Objects.Controls
                         break;
                     }
             }
+        }
+
+        /**
+        <summary>Paints the days of the week, named, under the week's dates.</summary>
+        */
+        private void PaintWeekGraph(Graphics value)
+        {
+            DateTime First = (DateTime)FirstDay;
+            DateTime Last = (DateTime)LastDay;
+            PaintDayGraph(value, First.Day + " " + GetMonthString(First.Month) + " - " + Last.Day + " " + GetMonthString(Last.Month) + " " + Last.Year, true);
+        }
+
+        /**
+        <summary>Paints the days of the month, numbered, under the month's name.</summary>
+        */
+        private void PaintMonthGraph(Graphics value)
+        {
+            DateTime First = (DateTime)FirstDay;
+            PaintDayGraph(value, GetMonthString(First.Month) + " " + First.Year, false);
+        }
+
+        /**
+        <summary>Paints one bar a day of PeriodicTaskCategories: the hours of the task categories not in
+        ProjTaskCatIgnoreList stacked in their fill colours, on a scale of Endhour - Starthour hours.</summary>
+        */
+        private void PaintDayGraph(Graphics value, string Header, bool DayNames)
+        {
+            int Left = GraphLeftMargin + WeekYAxisWidth;
+            int Right = this.Width - GraphRightMargin;
+            int Bottom = this.Height - GraphBottomMargin - WeekFooterHeigt;
+            int Height = Bottom - GraphTop;
+            int Hours = Math.Max(1, Endhour - Starthour);
+            if (PeriodicTaskCategories == null || PeriodicTaskCategories.Count == 0 || Height <= 0)
+            {
+                return;
+            }
+            float DayWidth = (float)(Right - Left) / PeriodicTaskCategories.Count;
+            SolidBrush TextBrush = new SolidBrush((Color)GraphTextColor);
+            pen.Color = (Color)GraphLineColor;
+            value.FillRectangle(new SolidBrush((Color)GraphBackgroundColor), Left, GraphTop, Right - Left, Height);
+            value.DrawString(Header, new System.Drawing.Font(this.Font.FontFamily, 12), TextBrush, HeadertextLeft, HeadertextTop);
+
+            // A label and grid line every Step hours, at least 15 pixels apart.
+            int Step = Math.Max(1, (Hours * 15 + Height - 1) / Height);
+            for (int Hour = 0; Hour <= Hours; Hour += Step)
+            {
+                int y = Bottom - Height * Hour / Hours;
+                if (GridlinesVisible)
+                {
+                    value.DrawLine(pen, Left, y, Right, y);
+                }
+                value.DrawString(Hour.ToString(), this.Font, TextBrush, GraphLeftMargin, y - 7);
+            }
+            for (int Day = 0; Day < PeriodicTaskCategories.Count; Day++)
+            {
+                float Top = Bottom;
+                foreach (TaskCategory TaskCat in PeriodicTaskCategories[Day])
+                {
+                    if (GetIgnoreProjTaskPositions(TaskCat.Projectid, TaskCat.id) == -1)
+                    {
+                        float BarHeight = (float)(TaskCat.CPL[0].GetCalculatedValue() * Height / (Hours * 60));
+                        Top = Top - BarHeight;
+                        DrawRoundedRectangle(value, (int)(Left + DayWidth * Day + DayWidth * (100 - BarWidthPercent) / 200), (int)Top, (int)(DayWidth * BarWidthPercent / 100), (int)BarHeight, TaskCat.FillColor.GetColor(), TaskCat.LineColor.GetColor());
+                    }
+                }
+                DateTime Date = ((DateTime)FirstDay).AddDays(Day);
+                value.DrawString(DayNames ? GetDayString(((int)Date.DayOfWeek + 6) % 7).Substring(0, 3) : Date.Day.ToString(), this.Font, TextBrush, Left + DayWidth * Day, Bottom + 2);
+            }
+            value.DrawRectangle(pen, Left, GraphTop, Right - Left, Height);
         }
 
         /**
@@ -732,6 +848,85 @@ namespace IxlaVo.ProgramName1.Objects.Controls
                         break;
                     }
             }
+        }
+
+        /**
+        <summary>The first day of the week (Monday, or Sunday by StartDayofweek) on or before the date.</summary>
+        */
+        private ValueType GetFirstDayOfWeek(ValueType Date)
+        {
+            DateTime Day = ((DateTime)Date).Date;
+            int Start = StartDayofweek == DataStructures.Enums.DayOfWeek.Sunday ? 0 : 1;
+            return Day.AddDays(-(((int)Day.DayOfWeek - Start + 7) % 7));
+        }
+
+        private ValueType GetLastDayOfWeek(ValueType Date, int NumberOfDays)
+        {
+            return ((DateTime)GetFirstDayOfWeek(Date)).AddDays(NumberOfDays - 1);
+        }
+
+        /**
+        <summary>Sets FirstDay and LastDay to the first and last day of the date's month.</summary>
+        */
+        private void SetMonthBeginAndEndDate(ValueType Date)
+        {
+            DateTime Day = (DateTime)Date;
+            FirstDay = new DateTime(Day.Year, Day.Month, 1);
+            LastDay = new DateTime(Day.Year, Day.Month, 1).AddMonths(1).AddDays(-1);
+        }
+
+        /**
+        <summary>Rebuilds ProjectHours, every project with every task category holding its minutes in the
+        period as the calculated value of CPL[0], and PeriodicTaskCategories, for each day of the period
+        the task categories worked on that day with that day's minutes in CPL[0].</summary>
+        */
+        private void FillProjectHoursWithDays(ValueType FirstDay, ValueType LastDay)
+        {
+            DateTime First = ((DateTime)FirstDay).Date;
+            int NumberOfDays = ((DateTime)LastDay).Date.Subtract(First).Days + 1;
+            ProjectHours = new ProjectList();
+            PeriodicTaskCategories = new TaskCategoryListList();
+            foreach (Project Proj in CompleteProjectList)
+            {
+                Project Hours = Proj.Clone() as Project;
+                foreach (TaskCategory TaskCat in Hours.TCL)
+                {
+                    TaskCat.CPL = NewTotalHours();
+                }
+                ProjectHours.Add(Hours);
+            }
+            for (int i = 0; i < NumberOfDays; i++)
+            {
+                PeriodicTaskCategories.Add(new TaskCategoryList());
+            }
+            foreach (Task task in CompleteTaskList)
+            {
+                int Day = new DateTime(task.StartDateTime.Year, task.StartDateTime.Month, task.StartDateTime.Day).Subtract(First).Days;
+                int ProjPos = GetProjectPositionFromProjectId(ProjectHours, task.Projectid);
+                int CatPos = ProjPos == -1 ? -1 : GetTaskCategoryPosition(task.Projectid, task.Categoryid, ProjectHours[ProjPos].TCL);
+                if (Day < 0 || Day >= NumberOfDays || CatPos == -1)
+                {
+                    continue;
+                }
+                int Minutes = (task.EndDateTime.Hour * 60 + task.EndDateTime.Minute) - (task.StartDateTime.Hour * 60 + task.StartDateTime.Minute);
+                TaskCategory TaskCat = ProjectHours[ProjPos].TCL[CatPos];
+                TaskCat.CPL[0].AddValueToCalculatedValue(Minutes);
+                int DayPos = GetTaskCategoryPosition(task.Projectid, task.Categoryid, PeriodicTaskCategories[Day]);
+                if (DayPos == -1)
+                {
+                    DayPos = PeriodicTaskCategories[Day].Count;
+                    PeriodicTaskCategories[Day].Add(new TaskCategory(TaskCat));
+                    PeriodicTaskCategories[Day][DayPos].CPL = NewTotalHours();
+                }
+                PeriodicTaskCategories[Day][DayPos].CPL[0].AddValueToCalculatedValue(Minutes);
+            }
+        }
+
+        private CustomPropertyList NewTotalHours()
+        {
+            CustomPropertyList TotalHours = new CustomPropertyList();
+            TotalHours.Add(new CustomProperty("Total Hours", TotalHoursVariableName, CustomPropertyTypes.Integer, CustomPropertyDisplayString.HourMin, 0.0));
+            return TotalHours;
         }
 
         /**

@@ -36,7 +36,7 @@ namespace IxlaVo.ProgramName1.Objects.Controls
 
             if (MC != null)
             {
-                this.SelectedQuestionmarkImage = System.Drawing.Image.FromFile(MC.Directory + "\\" + this.MC.Image.FolderName + "\\" + MC.Image.QuestionmarkStandardButtonFileName);
+                this.SelectedQuestionmarkImage = System.Drawing.Image.FromFile(System.IO.Path.Combine(MC.Directory, this.MC.Image.FolderName, MC.Image.QuestionmarkStandardButtonFileName));
             }
             
             GP = new GraphicsPath();
@@ -106,7 +106,7 @@ namespace IxlaVo.ProgramName1.Objects.Controls
 
             else
             {
-                this.SelectedQuestionmarkImage = System.Drawing.Image.FromFile(MC.Directory + "\\" + this.MC.Image.FolderName + "\\" + MC.Image.QuestionmarkHoverButtonFileName);
+                this.SelectedQuestionmarkImage = System.Drawing.Image.FromFile(System.IO.Path.Combine(MC.Directory, this.MC.Image.FolderName, MC.Image.QuestionmarkHoverButtonFileName));
                 this.Questionmarkbutton.Refresh();
             }
 
@@ -122,7 +122,7 @@ namespace IxlaVo.ProgramName1.Objects.Controls
 
             else
             {
-                this.SelectedQuestionmarkImage = System.Drawing.Image.FromFile(MC.Directory + "\\" + this.MC.Image.FolderName + "\\" + MC.Image.QuestionmarkStandardButtonFileName);
+                this.SelectedQuestionmarkImage = System.Drawing.Image.FromFile(System.IO.Path.Combine(MC.Directory, this.MC.Image.FolderName, MC.Image.QuestionmarkStandardButtonFileName));
                 this.Questionmarkbutton.Refresh();
             }
         }
@@ -138,11 +138,33 @@ namespace IxlaVo.ProgramName1.Objects.Controls
 
             else
             {
-                this.SelectedQuestionmarkImage = System.Drawing.Image.FromFile(MC.Directory + "\\" + this.MC.Image.FolderName + "\\" + MC.Image.QuestionmarkClickButtonFileName);
+                this.SelectedQuestionmarkImage = System.Drawing.Image.FromFile(System.IO.Path.Combine(MC.Directory, this.MC.Image.FolderName, MC.Image.QuestionmarkClickButtonFileName));
                 this.Questionmarkbutton.Refresh();
             }
         }
        
+
+        /// <summary>
+        /// Opens the help page of the topic, which lies beside the program.
+        /// </summary>
+        private void Questionmarkbutton_Click(object sender, EventArgs e)
+        {
+            try
+            {
+                System.Diagnostics.Process.Start(System.IO.Path.Combine(AppDomain.CurrentDomain.BaseDirectory, SelectedTopic));
+            }
+            catch (Exception)
+            {
+            }
+        }
+
+        private void Questionmarkbutton_Paint(object sender, PaintEventArgs e)
+        {
+            if (this.SelectedQuestionmarkImage != null)
+            {
+                e.Graphics.DrawImage(this.SelectedQuestionmarkImage, 0, 0, this.Questionmarkbutton.Width, this.Questionmarkbutton.Height);
+            }
+        }
 
         private void Questionmarkbutton_MouseUp(object sender, MouseEventArgs e)
         {
@@ -153,7 +175,7 @@ namespace IxlaVo.ProgramName1.Objects.Controls
 
             else
             {
-                this.SelectedQuestionmarkImage = System.Drawing.Image.FromFile(MC.Directory + "\\" + this.MC.Image.FolderName + "\\" + MC.Image.QuestionmarkStandardButtonFileName);
+                this.SelectedQuestionmarkImage = System.Drawing.Image.FromFile(System.IO.Path.Combine(MC.Directory, this.MC.Image.FolderName, MC.Image.QuestionmarkStandardButtonFileName));
                 this.Questionmarkbutton.Refresh();
             }
         }

@@ -54,7 +54,7 @@ namespace IxlaVo.ProgramName1.Objects.Controls
             PrememberDateTime ToReturn = null;
             ToReturn = new PrememberDateTime();
 
-            if (UsedTimeNotation == TimeNotation.TwelveHour)
+            if (UsedTimeNotation == TimeNotation.Twelve)
             {
                 if (HourcomboBox.SelectedItem == (object)MidnightText)
                 {
@@ -102,7 +102,7 @@ namespace IxlaVo.ProgramName1.Objects.Controls
 
         public void SetTime(int hour, int minutes)
         {
-            if (UsedTimeNotation == TimeNotation.TwelveHour)
+            if (UsedTimeNotation == TimeNotation.Twelve)
             {
                 if (hour >= 0 && hour < 12)//An Hour is set
                 {
@@ -148,7 +148,7 @@ namespace IxlaVo.ProgramName1.Objects.Controls
             HourcomboBox.Items.Clear();
             DayPartcomboBox.Items.Clear();
 
-            if (TimeType == TimeNotation.TwelveHour)
+            if (TimeType == TimeNotation.Twelve)
             {
                 if ((MinTime.Hour <= 11 && MinTime.Hour >= 0) || (MaxTime.Hour <= 11 && MaxTime.Hour >= 0) )
                 {
@@ -304,7 +304,7 @@ namespace IxlaVo.ProgramName1.Objects.Controls
             int selection = MinutecomboBox.SelectedIndex;
 
 
-            if (UsedTimeNotation == TimeNotation.TwelveHour)
+            if (UsedTimeNotation == TimeNotation.Twelve)
             {
                 if (Convert.ToString(DayPartcomboBox.SelectedItem) == AMText) //am 
                 {

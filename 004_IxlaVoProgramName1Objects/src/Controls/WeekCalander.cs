@@ -24,6 +24,8 @@ namespace IxlaVo.ProgramName1.Objects.Controls
 public partial class WeekCalander : CalanderBaseControl 
 {
 
+public delegate void RemindMeButtonClickedHandler (ValueType day);
+public delegate void WeekChangedHandler (ValueType firstDayOfWeek);
 public event RemindMeButtonClickedHandler RemindMeButtonClicked;
 public event WeekChangedHandler WeekChanged;
 
@@ -834,13 +836,13 @@ protected override void SetChildConfiguration (CalanderConfiguration CalConfig)
     this.Saturdaybutton.Visible = false; 
     this.Sundaybutton.Visible = false;  
     
-    // Each path joins MC.Directory, the image folder name and a file name with backslashes.
+    // Each path joins MC.Directory, the image folder name and a file name.
     // Image.FromFile throws if a file is missing, which stops the rest of this method, including
     // the Questionmark setup.
-    SelectedNextImage = System.Drawing.Image.FromFile (MC.Directory + "\\" + MC.Image.FolderName + "\\" +  MC.Image.BlueRoundNextStandardButtonFileName);
-    SelectedPreviousImage = System.Drawing.Image.FromFile (MC.Directory + "\\" + MC.Image.FolderName + "\\" +  MC.Image.BlueRoundBackStandardButtonFileName);
-    SelectedZoomInImage = System.Drawing.Image.FromFile (MC.Directory + "\\" + MC.Image.FolderName + "\\" +  MC.Image.ZoomInStandardButtonFileName);
-    SelectedZoomOutImage = System.Drawing.Image.FromFile (MC.Directory + "\\" + MC.Image.FolderName + "\\" +  MC.Image.ZoomOutStandardButtonFileName);
+    SelectedNextImage = System.Drawing.Image.FromFile (System.IO.Path.Combine (MC.Directory, MC.Image.FolderName, MC.Image.BlueRoundNextStandardButtonFileName));
+    SelectedPreviousImage = System.Drawing.Image.FromFile (System.IO.Path.Combine (MC.Directory, MC.Image.FolderName, MC.Image.BlueRoundBackStandardButtonFileName));
+    SelectedZoomInImage = System.Drawing.Image.FromFile (System.IO.Path.Combine (MC.Directory, MC.Image.FolderName, MC.Image.ZoomInStandardButtonFileName));
+    SelectedZoomOutImage = System.Drawing.Image.FromFile (System.IO.Path.Combine (MC.Directory, MC.Image.FolderName, MC.Image.ZoomOutStandardButtonFileName));
     Questionmark.SetConfiguration(MC);
 }
 
@@ -879,19 +881,19 @@ private void WeekCalander_DragLeave(object sender, System.EventArgs e)
 /// </summary>
 private void nextButton_MouseHover(object sender, System.EventArgs e)
 {
-    SelectedNextImage = System.Drawing.Image.FromFile (MC.Directory + "\\" + MC.Image.FolderName + "\\" +  MC.Image.BlueRoundNextHoverButtonFileName);
+    SelectedNextImage = System.Drawing.Image.FromFile (System.IO.Path.Combine (MC.Directory, MC.Image.FolderName, MC.Image.BlueRoundNextHoverButtonFileName));
     nextButton.Refresh();
 }
 
 private void nextButton_MouseLeave(object sender, System.EventArgs e)
 {
-    SelectedNextImage = System.Drawing.Image.FromFile (MC.Directory + "\\" + MC.Image.FolderName + "\\" +  MC.Image.BlueRoundNextStandardButtonFileName);
+    SelectedNextImage = System.Drawing.Image.FromFile (System.IO.Path.Combine (MC.Directory, MC.Image.FolderName, MC.Image.BlueRoundNextStandardButtonFileName));
     nextButton.Refresh();
 }
 
 private void nextButton_MouseDown(object sender, System.Windows.Forms.MouseEventArgs e)
 {
-    SelectedNextImage = System.Drawing.Image.FromFile (MC.Directory + "\\" + MC.Image.FolderName + "\\" +  MC.Image.BlueRoundNextClickButtonFileName);
+    SelectedNextImage = System.Drawing.Image.FromFile (System.IO.Path.Combine (MC.Directory, MC.Image.FolderName, MC.Image.BlueRoundNextClickButtonFileName));
     nextButton.Refresh();
 }
 
@@ -903,13 +905,13 @@ private void nextButton_MouseDown(object sender, System.Windows.Forms.MouseEvent
 /// </summary>
 private void nextButton_MouseUp(object sender, System.Windows.Forms.MouseEventArgs e)
 {
-    SelectedNextImage = System.Drawing.Image.FromFile (MC.Directory + "\\" + MC.Image.FolderName + "\\" +  MC.Image.BlueRoundNextStandardButtonFileName);
+    SelectedNextImage = System.Drawing.Image.FromFile (System.IO.Path.Combine (MC.Directory, MC.Image.FolderName, MC.Image.BlueRoundNextStandardButtonFileName));
     nextButton.Refresh();
 }
 
 private void backButton_MouseHover(object sender, System.EventArgs e)
 {
-    SelectedPreviousImage = System.Drawing.Image.FromFile (MC.Directory + "\\" + MC.Image.FolderName + "\\" +  MC.Image.BlueRoundBackHoverButtonFileName);
+    SelectedPreviousImage = System.Drawing.Image.FromFile (System.IO.Path.Combine (MC.Directory, MC.Image.FolderName, MC.Image.BlueRoundBackHoverButtonFileName));
     backButton.Refresh();
 }
 
@@ -918,19 +920,19 @@ private void backButton_MouseHover(object sender, System.EventArgs e)
 /// </summary>
 private void backButton_MouseUp(object sender, System.Windows.Forms.MouseEventArgs e)
 {
-    SelectedPreviousImage = System.Drawing.Image.FromFile (MC.Directory + "\\" + MC.Image.FolderName + "\\" +  MC.Image.BlueRoundBackStandardButtonFileName);
+    SelectedPreviousImage = System.Drawing.Image.FromFile (System.IO.Path.Combine (MC.Directory, MC.Image.FolderName, MC.Image.BlueRoundBackStandardButtonFileName));
     backButton.Refresh();
 }
 
 private void backButton_MouseDown(object sender, System.Windows.Forms.MouseEventArgs e)
 {
-    SelectedPreviousImage = System.Drawing.Image.FromFile (MC.Directory + "\\" + MC.Image.FolderName + "\\" +  MC.Image.BlueRoundBackClickButtonFileName);
+    SelectedPreviousImage = System.Drawing.Image.FromFile (System.IO.Path.Combine (MC.Directory, MC.Image.FolderName, MC.Image.BlueRoundBackClickButtonFileName));
     backButton.Refresh();
 }
 
 private void backButton_MouseLeave(object sender, System.EventArgs e)
 {
-    SelectedPreviousImage = System.Drawing.Image.FromFile (MC.Directory + "\\" + MC.Image.FolderName + "\\" +  MC.Image.BlueRoundBackStandardButtonFileName);
+    SelectedPreviousImage = System.Drawing.Image.FromFile (System.IO.Path.Combine (MC.Directory, MC.Image.FolderName, MC.Image.BlueRoundBackStandardButtonFileName));
     backButton.Refresh();
 }
 
@@ -1002,5 +1004,212 @@ protected override void ZoomOut ()
         this.Refresh();
     }
 }
+
+/// <summary>
+/// The Monday on or before the date, without its time.
+/// </summary>
+protected ValueType GetFirstDayOfWeek (ValueType Date)
+{
+    DateTime Day = ((DateTime)Date).Date;
+    return (Day.AddDays (-(((int)Day.DayOfWeek + 6) % 7)));
+}
+
+/// <summary>
+/// The last of numberofdaysinweek days from the Monday on or before the date.
+/// </summary>
+protected ValueType GetLastDayOfWeek (ValueType Date, int numberofdaysinweek)
+{
+    return (((DateTime)GetFirstDayOfWeek (Date)).AddDays (numberofdaysinweek - 1));
+}
+
+/// <summary>
+/// The Sunday on or before the date, without its time.
+/// </summary>
+protected ValueType GetFirstDayOfWeekStartSunday (ValueType Date)
+{
+    DateTime Day = ((DateTime)Date).Date;
+    return (Day.AddDays (-(int)Day.DayOfWeek));
+}
+
+/// <summary>
+/// The Saturday after the Sunday on or before the date.
+/// </summary>
+protected ValueType GetLastDayOfWeekStartSunday (ValueType Date)
+{
+    return (((DateTime)GetFirstDayOfWeekStartSunday (Date)).AddDays (6));
+}
+
+/// <summary>
+/// The date shown in column n (0 is the first day of the shown range).
+/// </summary>
+private ValueType GetShownDay (int n)
+{
+    return (((DateTime)FirstDayOfWeek.GetDateTime ()).AddDays (n));
+}
+
+/// <summary>
+/// Shows the week after the shown one and tells the WeekChanged listeners its first day.
+/// </summary>
+public void NextWeek ()
+{
+    FirstDayOfWeek = new IxlaVo.ProgramName1.Objects.DataStructures.PrememberDateTime (GetShownDay (7));
+    LastDayOfWeek = new IxlaVo.ProgramName1.Objects.DataStructures.PrememberDateTime (((DateTime)LastDayOfWeek.GetDateTime ()).AddDays (7));
+    this.Refresh ();
+    raise_WeekChanged (FirstDayOfWeek.GetDateTime ());
+}
+
+/// <summary>
+/// Shows the week before the shown one and tells the WeekChanged listeners its first day.
+/// </summary>
+public void PreviousWeek ()
+{
+    FirstDayOfWeek = new IxlaVo.ProgramName1.Objects.DataStructures.PrememberDateTime (GetShownDay (-7));
+    LastDayOfWeek = new IxlaVo.ProgramName1.Objects.DataStructures.PrememberDateTime (((DateTime)LastDayOfWeek.GetDateTime ()).AddDays (-7));
+    this.Refresh ();
+    raise_WeekChanged (FirstDayOfWeek.GetDateTime ());
+}
+
+/// <summary>
+/// The column under x gives the date; positions left or right of the columns give the first or last
+/// column.
+/// </summary>
+protected override ValueType GetDateAtPosition (int x)
+{
+    int width = Math.Max (1, (HourScrollBar.Left - TimeBarWidth) / NrVisibleDays);
+    return (GetShownDay (Math.Max (0, Math.Min (NrVisibleDays - 1, (x - TimeBarWidth) / width))));
+}
+
+/// <summary>
+/// Draws each visible day's tasks in its column, leaving out the task being dragged, and the ghost of
+/// the dragged task in the column of its date.
+/// </summary>
+protected override void PaintCalanderTasks (Graphics value)
+{
+    if (TM == null)
+    {
+        return;
+    }
+    int width = (HourScrollBar.Left - TimeBarWidth) / NrVisibleDays;
+    for (int count = 0; count < NrVisibleDays; count++)
+    {
+        IxlaVo.ProgramName1.Objects.DataStructures.PrememberDateTime begin = new IxlaVo.ProgramName1.Objects.DataStructures.PrememberDateTime (GetShownDay (count));
+        IxlaVo.ProgramName1.Objects.DataStructures.PrememberDateTime end = new IxlaVo.ProgramName1.Objects.DataStructures.PrememberDateTime (begin);
+        end.Hour = 23;
+        end.Minute = 59;
+        foreach (Task task in TM.GetTasks (begin, end))
+        {
+            if (HiddenTask == null || HiddenTask.id != task.id)
+            {
+                PaintTask (value, task, TimeBarWidth + width * count, width);
+            }
+        }
+        if (GhostTask != null && GhostTask.StartDateTime.Year == begin.Year && GhostTask.StartDateTime.Month == begin.Month && GhostTask.StartDateTime.Day == begin.Day)
+        {
+            PaintTask (value, GhostTask, TimeBarWidth + width * count, width);
+        }
+    }
+}
+
+/// <summary>
+/// Draws one task in its task category's colours in the column at left, the selected task with a dark
+/// border.
+/// </summary>
+private void PaintTask (Graphics value, Task task, int left, int width)
+{
+    int begin = GetPositionFromTime (task.StartDateTime);
+    int end = GetPositionFromTime (task.EndDateTime);
+    TaskCategory category = TM.GetTaskCategory (task.Projectid, task.Categoryid);
+    if (category == null || end <= HeaderHeight || begin >= this.Height)
+    {
+        return;
+    }
+    DrawRoundedRectangle (value, left + 1, begin, width - 2, end - begin, category.FillColor.GetColor (), category.LineColor.GetColor ());
+    if (CurrentSelectedTask != null && CurrentSelectedTask.id == task.id)
+    {
+        value.DrawRectangle (new Pen ((Color)DarkLineColor, 2), left + 1, begin, width - 2, end - begin);
+    }
+    value.DrawString (task.Title, Objects.Font.FontFactory.CreatFont (value, width - 2, Math.Min (end - begin, DayHeaderHeight), task.Title), new SolidBrush (category.TextColor.GetColor ()), left + 1, begin);
+}
+
+private void Tuesdaybutton_Click (object sender, System.EventArgs e)
+{
+    raise_RemindMeButtonClicked (GetShownDay (1));
+}
+
+private void Wednesdaybutton_Click (object sender, System.EventArgs e)
+{
+    raise_RemindMeButtonClicked (GetShownDay (2));
+}
+
+private void Thursdaybutton_Click (object sender, System.EventArgs e)
+{
+    raise_RemindMeButtonClicked (GetShownDay (3));
+}
+
+private void Fridaybutton_Click (object sender, System.EventArgs e)
+{
+    raise_RemindMeButtonClicked (GetShownDay (4));
+}
+
+private void Saturdaybutton_Click (object sender, System.EventArgs e)
+{
+    raise_RemindMeButtonClicked (GetShownDay (5));
+}
+
+private void Sundaybutton_Click (object sender, System.EventArgs e)
+{
+    raise_RemindMeButtonClicked (GetShownDay (6));
+}
+
+private void nextButton_Paint (object sender, System.Windows.Forms.PaintEventArgs e)
+{
+    if (SelectedNextImage != null)
+    {
+        e.Graphics.DrawImage (SelectedNextImage, 0, 0, nextButton.Width, nextButton.Height);
+    }
+}
+
+private void backButton_Paint (object sender, System.Windows.Forms.PaintEventArgs e)
+{
+    if (SelectedPreviousImage != null)
+    {
+        e.Graphics.DrawImage (SelectedPreviousImage, 0, 0, backButton.Width, backButton.Height);
+    }
+}
+
+private void WeekCalander_MouseDown (object sender, System.Windows.Forms.MouseEventArgs e)
+{
+    SelectTaskAtMouse (e);
+}
+
+private void WeekCalander_MouseMove (object sender, System.Windows.Forms.MouseEventArgs e)
+{
+    DragSelectedTask (e);
+}
+
+#region Declarations
+private System.ComponentModel.IContainer components;
+private QuestionmarkControl Questionmark;
+private System.Windows.Forms.Button Mondaybutton;
+private System.Windows.Forms.Button Tuesdaybutton;
+private System.Windows.Forms.Button Wednesdaybutton;
+private System.Windows.Forms.Button Thursdaybutton;
+private System.Windows.Forms.Button Fridaybutton;
+private System.Windows.Forms.Button Saturdaybutton;
+private System.Windows.Forms.Button Sundaybutton;
+private System.Windows.Forms.Button nextButton;
+private System.Windows.Forms.Button backButton;
+private System.Windows.Forms.ImageList BlueRoundButtonList;
+
+protected Pen el = new Pen (Color.Black);
+protected int DayHeaderHeight, WeekButtonsTopPosition, NrVisibleDays, StartDayOfWeek;
+protected int WeekDisplayHeaderLeft, WeekDisplayHeaderTop, WeekDisplayHeaderHeight;
+protected IxlaVo.ProgramName1.Objects.DataStructures.PrememberDateTime FirstDayOfWeek, LastDayOfWeek;
+protected ValueType DayHeaderLine1Color, DayHeaderLine2Color, DayHeaderLine3Color, DayHeaderLine4Color;
+protected ValueType DayHeaderLine5Color, DayHeaderLine6Color, DayHeaderLine7Color, DayHeaderLine8Color;
+protected ValueType DayHeaderLine9Color, DayHeaderLine10Color, DayHeaderLine11Color, DayHeaderLine12Color;
+protected ValueType DayHeaderLine13Color, DayHeaderLine14Color, DayHeaderLine15Color, DayHeaderLine16Color;
+protected Image SelectedNextImage, SelectedPreviousImage;
+#endregion
 }
 }
