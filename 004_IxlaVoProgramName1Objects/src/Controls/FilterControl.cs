@@ -9,6 +9,7 @@ using IxlaVo.ProgramName1.Objects.Forms;
 using IxlaVo.ProgramName1.Objects.Forms.Wizard;
 using IxlaVo.ProgramName1.Objects.RemindMe;
 using IxlaVo.ProgramName1.Objects.DataStructures;
+using IxlaVo.ProgramName1.Objects.DataStructures.Enums;
 using IxlaVo.ProgramName1.Objects.Text.FormsAndControls;
 using IxlaVo.ProgramName1.Objects.Text;
 
@@ -180,7 +181,7 @@ namespace IxlaVo.ProgramName1.Objects.Controls
             switch(FiltertabControl.SelectedIndex)
             {
                 case 0:
-                    if(RunTypeManager.GetCurrentRunType() == RunType.Light_Nroff && ScreenShotDisplayFilterList.Count == RunTypeManager.LightNroffScreenshotFilters)
+                    if(RunTypeManager.GetCurrentRunType() == RunTypes.Light && ScreenShotDisplayFilterList.Count == RunTypeManager.LightNroffScreenshotFilters)
                     {
                         int filters = RunTypeManager.LightNroffScreenshotFilters;
                         MessageBox.Show("Maximum number of screenshots filters reached. This version of premember only allows " + filters.ToString()
@@ -241,7 +242,7 @@ namespace IxlaVo.ProgramName1.Objects.Controls
         {
             FilterWizardForm CurForm = null;
 
-            if (RunTypeManager.GetCurrentRunType() == RunType.Light_Nroff && ScreenShotDisplayFilterList.Count == RunTypeManager.LightNroffScreenshotFilters)
+            if (RunTypeManager.GetCurrentRunType() == RunTypes.Light && ScreenShotDisplayFilterList.Count == RunTypeManager.LightNroffScreenshotFilters)
             {
                 int filters = RunTypeManager.LightNroffScreenshotFilters;
                 MessageBox.Show("Maximum number of screenshots filters reached. This version of premember only allows " + filters.ToString()
@@ -331,7 +332,7 @@ namespace IxlaVo.ProgramName1.Objects.Controls
                         break;
                     }
 
-                    ScrForm = new ScreenShotFilterForm(DateTime.Now, RemindMeManager, ScreenShotDisplayFilterList[ScreenShotFilterlistView.SelectedIndices[0]], CurText,RemindMeConfig,TaskManager.GetAllProjects(),TaskManager.GetAllClients());
+                    ScrForm = new ScreenShotFilterForm(DateTime.Now, RemindMeManager, ScreenShotDisplayFilterList[ScreenShotFilterlistView.SelectedIndices[0]].Clone() as RemindMeScreenShotDisplayFilter, CurText,RemindMeConfig,TaskManager.GetAllProjects(),TaskManager.GetAllClients());
                     if (ScrForm.ShowDialog() == DialogResult.OK)
                     {
                         ScreenShotDisplayFilterList[ScreenShotFilterlistView.SelectedIndices[0]] = 
@@ -484,6 +485,11 @@ namespace IxlaVo.ProgramName1.Objects.Controls
         {
             e.Effect = DragDropEffects.Move;
         }
+
+        private void ScreenShotFilterlistView_DragEnter(object sender, DragEventArgs e)
+        {
+            e.Effect = DragDropEffects.Move;
+        }
         private void ScreenShotFilterlistView_DragDrop(object sender, DragEventArgs e)
         {
             int selectedRow;
@@ -515,6 +521,8 @@ namespace IxlaVo.ProgramName1.Objects.Controls
 
 
             FillScreenShotFilterlistView();
+            RemindMeManager.SetScreenShotFilterList(ScreenShotDisplayFilterList);
+            RemindMeManager.SaveScreenShotDisplayFilterListFileName();
 
         }
         private void splitContainer1_Resize(object sender, EventArgs e)

@@ -11,7 +11,6 @@ using IxlaVo.ProgramName1.Objects.Forms;
 using IxlaVo.ProgramName1.Objects.Font;
 using IxlaVo.ProgramName1.Objects.Configuration;
 using IxlaVo.ProgramName1.Objects.RemindMe;
-using HesiodObjectsMigration.Helpers;
 using System.IO;
 
 namespace IxlaVo.ProgramName1.Objects.Controls
@@ -246,10 +245,10 @@ namespace IxlaVo.ProgramName1.Objects.Controls
             MC = MainConfig;
             SetManager(RemindMeManager);
             Questionmark.SetConfiguration(MainConfig);
-            SelectedZoomInImage = Image.FromFile(MC.Directory + "\\" + MC.Image.FolderName + "\\" + MC.Image.ZoomInStandardButtonFileName);
-            SelectedZoomOutImage = Image.FromFile(MC.Directory + "\\" + MC.Image.FolderName + "\\" + MC.Image.ZoomOutStandardButtonFileName);
-            SelectedDayZoomInImage = Image.FromFile(MC.Directory + "\\" + MC.Image.FolderName + "\\" + MC.Image.ZoomInStandardButtonFileName);
-            SelectedDayZoomOutImage = Image.FromFile(MC.Directory + "\\" + MC.Image.FolderName + "\\" + MC.Image.ZoomOutStandardButtonFileName);
+            SelectedZoomInImage = Image.FromFile(Path.Combine(MC.Directory, MC.Image.FolderName, MC.Image.ZoomInStandardButtonFileName));
+            SelectedZoomOutImage = Image.FromFile(Path.Combine(MC.Directory, MC.Image.FolderName, MC.Image.ZoomOutStandardButtonFileName));
+            SelectedDayZoomInImage = Image.FromFile(Path.Combine(MC.Directory, MC.Image.FolderName, MC.Image.ZoomInStandardButtonFileName));
+            SelectedDayZoomOutImage = Image.FromFile(Path.Combine(MC.Directory, MC.Image.FolderName, MC.Image.ZoomOutStandardButtonFileName));
             StandardFilterLegend.Set(this.RemindMeManager.GetCurrentDateTime(), this.RemindMeManager, this.RunTypeManager, this.TaskMan, this.Text, MC);
         }
 
@@ -291,7 +290,7 @@ namespace IxlaVo.ProgramName1.Objects.Controls
                 }
                 else
                 {
-                    int Hour = TimeConvertion.TwentyFourHourToAmPm(i);
+                    int Hour = PrememberDateTime.ConvertTo12Hour(i);
                     HourString = Hour + "";
                 }
                 HourSecond = (i) * 3600 - (MinHour) * 3600;
@@ -301,11 +300,12 @@ namespace IxlaVo.ProgramName1.Objects.Controls
                 pen.Color = (Color)DarkLineColor;
                 g.DrawLine(pen, x1, (TimeScrollBar.Top + TimeScrollBar.Height), x1, TimeScrollBar.Top + TimeScrollBar.Height + DayTimeBarHeight);
                 int PerHourWidth = (int)((x2 * 3600) / _SecondsDay);
-                DayTimeFont = FontFactory.CreatFont(CreateGraphics(), PerHourWidth, DayTimeBarHeight - DayHourLabelOffsety, "00");
+                DayTimeFont = FontFactory.CreatFont(g, PerHourWidth, DayTimeBarHeight - DayHourLabelOffsety, "00");
                 if (i != MaxHour)
                     g.DrawString(HourString, DayTimeFont, new SolidBrush((Color)DarkLineColor), x1 + DayHourLabelOffsetx, TimeScrollBar.Top + TimeScrollBar.Height + DayHourLabelOffsety);
             }
-            ScreenShotFilters = RemindMeManager.GetScreenShotFilters();
+            // A preview draws its title once, as one filter that is on.
+            ScreenShotFilters = PaintTempFilter ? new RemindMeScreenShotDisplayFilterList { new RemindMeScreenShotDisplayFilter() } : RemindMeManager.GetScreenShotFilters();
             VisibleScreenShotFilters = new RemindMeScreenShotDisplayFilterList();
             for (i = 0; i < ScreenShotFilters.Count; i++)
             {
@@ -394,12 +394,12 @@ namespace IxlaVo.ProgramName1.Objects.Controls
                 }
                 else
                 {
-                    if (TimeConvertion.TwentyFourHourToAmPm(i + TopMostHour) < 10)
+                    if (PrememberDateTime.ConvertTo12Hour(i + TopMostHour) < 10)
                         Timestring = "  ";
                     else
                         Timestring = "";
-                    int TwentyFourHour = TimeConvertion.TwentyFourHourToAmPm(i + TopMostHour);
-                    Timestring = Timestring + TwentyFourHour + ":00 " + DateTimeConvertor.Get12HourNotationAM_PM(i + TopMostHour);
+                    int TwentyFourHour = PrememberDateTime.ConvertTo12Hour(i + TopMostHour);
+                    Timestring = Timestring + TwentyFourHour + ":00 " + PrememberDateTime.GetAmPmDesignator(i + TopMostHour);
                 }
                 if (i != NrVisibleHours)
                 {
@@ -454,7 +454,7 @@ namespace IxlaVo.ProgramName1.Objects.Controls
                 ScreenCount = 0;
                 RemindMeMetaDataList = new RemindMeMetaDataList();
             }
-            ScreenShotFilters = RemindMeManager.GetScreenShotFilters();
+            ScreenShotFilters = PaintTempFilter ? new RemindMeScreenShotDisplayFilterList { new RemindMeScreenShotDisplayFilter() } : RemindMeManager.GetScreenShotFilters();
             for (i = 0; i < ScreenShotFilters.Count; i++)
             {
                 if (ScreenShotFilters[i].Active)
@@ -530,7 +530,7 @@ namespace IxlaVo.ProgramName1.Objects.Controls
             Graphics.FillRectangle(Brushes.White, BackGround);
             Graphics.DrawString(ScreenShotTime, ScreenShotTimeFonts, Brushes.Red, xPosTimeLabel, FontHeight + yPosDateLabel);
             Graphics.DrawString(CurrentTime, ScreenShotTimeFonts, Brushes.LimeGreen, xPosTimeLabel + bigFontWidth, FontHeight + yPosDateLabel);
-            ScreenShotTimeFonts = FontFactory.CreatFont(CreateGraphics(), bigFontWidth * (3), yPosTimeLabel - FontHeight, ScreenShotTitle);
+            ScreenShotTimeFonts = FontFactory.CreatFont(Graphics, bigFontWidth * (3), yPosTimeLabel - FontHeight, ScreenShotTitle);
             yPosDateLabel = yPosTimeLabel - ScreenShotTimeFonts.Height;
             Graphics.DrawString(ScreenShotTitle, ScreenShotTimeFonts, Brushes.Black, xPosTimeLabel + bigFontWidth * 2, FontHeight + yPosDateLabel);
         }
@@ -579,6 +579,7 @@ namespace IxlaVo.ProgramName1.Objects.Controls
             this.ScreenShotpictureBox.SizeMode = System.Windows.Forms.PictureBoxSizeMode.Zoom;
             this.ScreenShotpictureBox.TabIndex = 1;
             this.ScreenShotpictureBox.TabStop = false;
+            this.ScreenShotpictureBox.ContextMenuStrip = this.contextMenuStrip;
             this.ScreenShotpictureBox.MouseMove += new MouseEventHandler(ScreenShotpictureBox_MouseMove);
             this.ScreenShotpictureBox.MouseDown += new MouseEventHandler(ScreenShotpictureBox_MouseDown);
             this.ScreenShotpictureBox.Paint += new PaintEventHandler(ScreenShotpictureBox_Paint);
@@ -918,105 +919,316 @@ namespace IxlaVo.ProgramName1.Objects.Controls
             Refresh();
         }
 
+        /// <summary>
+        /// Shows the screenshot at or before the chosen time.
+        /// </summary>
+        private void HourScrollBar_ValueChanged(object sender, EventArgs e)
+        {
+            if (null == RemindMeManager)
+                return;
+            CurrentTime = TimeToString(new ExtendedPrememberDateTime(0, 0, 0, HourScrollBar.Value / 3600, HourScrollBar.Value / 60 % 60, HourScrollBar.Value % 60));
+            if (SetImage)
+                ShowScreenshot(RemindMeManager.GetScreenshotAtOrBefore(HourScrollBar.Value));
+            Refresh();
+        }
+
+        private void ShowScreenshot(RemindMeMetaData RemindMeMetaData)
+        {
+            Image Shown = ScreenShotpictureBox.Image;
+            Image Previous = OriginalImage;
+            CurrentRemindMeMetaData = RemindMeMetaData;
+            OriginalImage = RemindMeMetaData == null ? null : RemindMeManager.GetScreenshot(RemindMeMetaData);
+            ScreenShotpictureBox.Image = OriginalImage;
+            IsZoomedIn = false;
+            if (Shown != null && Shown != Previous)
+                Shown.Dispose();
+            if (Previous != null)
+                Previous.Dispose();
+            ScreenShotTime = RemindMeMetaData == null ? "" : TimeToString(RemindMeMetaData.ExtendedPrememberDateTime);
+            ScreenShotTitle = RemindMeMetaData == null ? "" : RemindMeMetaData.Title;
+        }
+
+        private string TimeToString(ExtendedPrememberDateTime Time)
+        {
+            if (MC.Timenotation == TimeNotation.TwentyFour)
+                return Time.ToHourMinuteSecondString();
+            return Time.ToHourMinuteSecondStringIn12Format();
+        }
+
+        private void SetNextImage()
+        {
+            if (null != RemindMeManager)
+                ShowNeighbourImage(RemindMeManager.GetNextScreenshot(CurrentRemindMeMetaData));
+        }
+
+        private void SetPreviousImage()
+        {
+            if (null != RemindMeManager)
+                ShowNeighbourImage(RemindMeManager.GetPreviousScreenshot(CurrentRemindMeMetaData));
+        }
+
+        /// <summary>
+        /// Shows the screenshot and moves the time bars to its time, without looking it up again.
+        /// </summary>
+        private void ShowNeighbourImage(RemindMeMetaData RemindMeMetaData)
+        {
+            if (null == RemindMeMetaData)
+                return;
+            int Seconds = RemindMeMetaData.ExtendedPrememberDateTime.TimeToSeconds();
+            SetImage = false;
+            if (Seconds >= TimeScrollBar.Minimum && Seconds <= TimeScrollBar.Maximum)
+                TimeScrollBar.Value = Seconds;
+            SetImage = true;
+            ShowScreenshot(RemindMeMetaData);
+            Refresh();
+        }
+
+        private void ScreenShotpictureBox_MouseDown(object sender, MouseEventArgs e)
+        {
+            Focus();
+            if (e.Button != MouseButtons.Left || ScreenShotpictureBox.Image == null)
+                return;
+            Zooming = true;
+            StartZoomPoint = e.Location;
+            EndZoomPoint = e.Location;
+        }
+
+        private void ScreenShotpictureBox_MouseMove(object sender, MouseEventArgs e)
+        {
+            if (!Zooming)
+                return;
+            EndZoomPoint = e.Location;
+            ScreenShotpictureBox.Invalidate();
+        }
+
+        /// <summary>
+        /// Zooms into the dragged rectangle, turned from the picture box into the image shown; a
+        /// click without dragging goes back to the whole screenshot.
+        /// </summary>
+        private void ScreenShotpictureBox_MouseUp(object sender, MouseEventArgs e)
+        {
+            if (!Zooming)
+                return;
+            Zooming = false;
+            Rectangle rect = Convert2PointsToValidRectangle(StartZoomPoint, e.Location);
+            Image Shown = ScreenShotpictureBox.Image;
+            if (rect.Width == 0 || rect.Height == 0)
+            {
+                if (IsZoomedIn)
+                {
+                    ScreenShotpictureBox.Image = OriginalImage;
+                    Shown.Dispose();
+                    IsZoomedIn = false;
+                }
+            }
+            else
+            {
+                float Scale = Math.Min((float)ScreenShotpictureBox.Width / Shown.Width, (float)ScreenShotpictureBox.Height / Shown.Height);
+                float Left = (ScreenShotpictureBox.Width - Shown.Width * Scale) / 2;
+                float Top = (ScreenShotpictureBox.Height - Shown.Height * Scale) / 2;
+                rect = Rectangle.Intersect(new Rectangle(0, 0, Shown.Width, Shown.Height),
+                    new Rectangle((int)((rect.X - Left) / Scale), (int)((rect.Y - Top) / Scale), (int)(rect.Width / Scale), (int)(rect.Height / Scale)));
+                Zoom(rect);
+                if (Shown != ScreenShotpictureBox.Image)
+                {
+                    if (Shown != OriginalImage)
+                        Shown.Dispose();
+                    IsZoomedIn = true;
+                }
+            }
+            ScreenShotpictureBox.Invalidate();
+        }
+
+        private Rectangle Convert2PointsToValidRectangle(ValueType First, ValueType Second)
+        {
+            Point a = (Point)First;
+            Point b = (Point)Second;
+            return new Rectangle(Math.Min(a.X, b.X), Math.Min(a.Y, b.Y), Math.Abs(a.X - b.X), Math.Abs(a.Y - b.Y));
+        }
+
+        private void ZoomInButton_Click(object sender, EventArgs e)
+        {
+            ZoomIn();
+        }
+
+        private void ZoomOutButton_Click(object sender, EventArgs e)
+        {
+            ZoomOut();
+        }
+
+        /// <summary>
+        /// Narrows the day's time bar by an hour at the end farther from the chosen time.
+        /// </summary>
+        private void DayZoomInButton_Click(object sender, EventArgs e)
+        {
+            int Selected = TimeScrollBar.Value;
+            if (MaxHour - MinHour <= NrVisibleHours)
+                return;
+            if (Selected / 3600 - MinHour > MaxHour - Selected / 3600)
+                SetTime(MinHour + 1, MaxHour, Math.Max(Selected, (MinHour + 1) * 3600), NrVisibleHours);
+            else
+                SetTime(MinHour, MaxHour - 1, Math.Min(Selected, (MaxHour - 1) * 3600), NrVisibleHours);
+            Refresh();
+        }
+
+        /// <summary>
+        /// Widens the day's time bar by an hour at both ends, up to the whole day.
+        /// </summary>
+        private void DayZoomOutButton_Click(object sender, EventArgs e)
+        {
+            SetTime(Math.Max(MinHour - 1, 0), Math.Min(MaxHour + 1, 24), TimeScrollBar.Value, NrVisibleHours);
+            Refresh();
+        }
+
+        private void ZoomInButton_Paint(object sender, PaintEventArgs e)
+        {
+            PaintButtonImage(e.Graphics, SelectedZoomInImage, ZoomInButton);
+        }
+
+        private void ZoomOutButton_Paint(object sender, PaintEventArgs e)
+        {
+            PaintButtonImage(e.Graphics, SelectedZoomOutImage, ZoomOutButton);
+        }
+
+        private void DayZoomInButton_Paint(object sender, PaintEventArgs e)
+        {
+            PaintButtonImage(e.Graphics, SelectedDayZoomInImage, DayZoomInButton);
+        }
+
+        private void DayZoomOutButton_Paint(object sender, PaintEventArgs e)
+        {
+            PaintButtonImage(e.Graphics, SelectedDayZoomOutImage, DayZoomOutButton);
+        }
+
+        private static void PaintButtonImage(Graphics Graphics, Image Image, Control Button)
+        {
+            if (Image != null)
+                Graphics.DrawImage(Image, 0, 0, Button.Width, Button.Height);
+        }
+
+        /// <summary>
+        /// Shows the floating legend of the filters, with the same effect on the view as the docked one.
+        /// </summary>
+        private void legendToolStripMenuItem_Click(object sender, EventArgs e)
+        {
+            if (SSFLForm != null && !SSFLForm.IsDisposed)
+            {
+                SSFLForm.Activate();
+                return;
+            }
+            SSFLForm = new ScreenShotFilterLegendForm(RemindMeManager.GetCurrentDateTime(), RunTypeManager, RemindMeManager, TaskMan, MC.RemindMe, Text);
+            SSFLForm.FilterHasBeenChanged += new ScreenShotFilterLegendForm.FilterHasBeenChangedHandler(ScreenShotFilterFilterHasBeenChanged);
+            SSFLForm.SelectedPreviewFilterChanged += new ScreenShotFilterLegendForm.SelectedPreviewFilterChangedHandler(SelectedPreviewFilterChanged);
+            SSFLForm.SelectedPreviewEnded += new ScreenShotFilterLegendForm.SelectedPreviewEndedHandler(SelectedPreviewEnded2);
+            SSFLForm.Show(Owner);
+        }
+
         private void ZoomInButton_MouseDown(object sender, MouseEventArgs e)
         {
-            SelectedZoomInImage = Image.FromFile(MC.Directory + "\\" + MC.Image.FolderName + "\\" + MC.Image.ZoomInClickButtonFileName);
+            SelectedZoomInImage = Image.FromFile(Path.Combine(MC.Directory, MC.Image.FolderName, MC.Image.ZoomInClickButtonFileName));
             ZoomInButton.Refresh();
         }
 
         private void ZoomInButton_MouseHover(object sender, EventArgs e)
         {
-            SelectedZoomInImage = Image.FromFile(MC.Directory + "\\" + MC.Image.FolderName + "\\" + MC.Image.ZoomInHoverButtonFileName);
+            SelectedZoomInImage = Image.FromFile(Path.Combine(MC.Directory, MC.Image.FolderName, MC.Image.ZoomInHoverButtonFileName));
             ZoomInButton.Refresh();
         }
 
         private void ZoomInButton_MouseLeave(object sender, EventArgs e)
         {
-            SelectedZoomInImage = Image.FromFile(MC.Directory + "\\" + MC.Image.FolderName + "\\" + MC.Image.ZoomInStandardButtonFileName);
+            SelectedZoomInImage = Image.FromFile(Path.Combine(MC.Directory, MC.Image.FolderName, MC.Image.ZoomInStandardButtonFileName));
             ZoomInButton.Refresh();
         }
 
         private void ZoomInButton_MouseUp(object sender, MouseEventArgs e)
         {
-            SelectedZoomInImage = Image.FromFile(MC.Directory + "\\" + MC.Image.FolderName + "\\" + MC.Image.ZoomInStandardButtonFileName);
+            SelectedZoomInImage = Image.FromFile(Path.Combine(MC.Directory, MC.Image.FolderName, MC.Image.ZoomInStandardButtonFileName));
             ZoomInButton.Refresh();
         }
 
         private void ZoomOutButton_MouseDown(object sender, MouseEventArgs e)
         {
-            SelectedZoomOutImage = Image.FromFile(MC.Directory + "\\" + MC.Image.FolderName + "\\" + MC.Image.ZoomOutClickButtonFileName);
+            SelectedZoomOutImage = Image.FromFile(Path.Combine(MC.Directory, MC.Image.FolderName, MC.Image.ZoomOutClickButtonFileName));
             ZoomOutButton.Refresh();
         }
 
         private void ZoomOutButton_MouseHover(object sender, EventArgs e)
         {
-            SelectedZoomOutImage = Image.FromFile(MC.Directory + "\\" + MC.Image.FolderName + "\\" + MC.Image.ZoomOutHoverButtonFileName);
+            SelectedZoomOutImage = Image.FromFile(Path.Combine(MC.Directory, MC.Image.FolderName, MC.Image.ZoomOutHoverButtonFileName));
             ZoomOutButton.Refresh();
         }
 
         private void ZoomOutButton_MouseLeave(object sender, EventArgs e)
         {
-            SelectedZoomOutImage = Image.FromFile(MC.Directory + "\\" + MC.Image.FolderName + "\\" + MC.Image.ZoomOutStandardButtonFileName);
+            SelectedZoomOutImage = Image.FromFile(Path.Combine(MC.Directory, MC.Image.FolderName, MC.Image.ZoomOutStandardButtonFileName));
             ZoomOutButton.Refresh();
         }
 
         private void ZoomOutButton_MouseUp(object sender, MouseEventArgs e)
         {
-            SelectedZoomOutImage = Image.FromFile(MC.Directory + "\\" + MC.Image.FolderName + "\\" + MC.Image.ZoomOutStandardButtonFileName);
+            SelectedZoomOutImage = Image.FromFile(Path.Combine(MC.Directory, MC.Image.FolderName, MC.Image.ZoomOutStandardButtonFileName));
             ZoomOutButton.Refresh();
         }
 
         private void DayZoomInButton_MouseDown(object sender, MouseEventArgs e)
         {
-            SelectedDayZoomInImage = Image.FromFile(MC.Directory + "\\" + MC.Image.FolderName + "\\" + MC.Image.ZoomInClickButtonFileName);
+            SelectedDayZoomInImage = Image.FromFile(Path.Combine(MC.Directory, MC.Image.FolderName, MC.Image.ZoomInClickButtonFileName));
             DayZoomInButton.Refresh();
         }
 
         private void DayZoomInButton_MouseHover(object sender, EventArgs e)
         {
-            SelectedDayZoomInImage = Image.FromFile(MC.Directory + "\\" + MC.Image.FolderName + "\\" + MC.Image.ZoomInHoverButtonFileName);
+            SelectedDayZoomInImage = Image.FromFile(Path.Combine(MC.Directory, MC.Image.FolderName, MC.Image.ZoomInHoverButtonFileName));
             DayZoomInButton.Refresh();
         }
 
         private void DayZoomInButton_MouseLeave(object sender, EventArgs e)
         {
-            SelectedDayZoomInImage = Image.FromFile(MC.Directory + "\\" + MC.Image.FolderName + "\\" + MC.Image.ZoomInStandardButtonFileName);
+            SelectedDayZoomInImage = Image.FromFile(Path.Combine(MC.Directory, MC.Image.FolderName, MC.Image.ZoomInStandardButtonFileName));
             DayZoomInButton.Refresh();
         }
 
         private void DayZoomInButton_MouseUp(object sender, MouseEventArgs e)
         {
-            SelectedDayZoomInImage = Image.FromFile(MC.Directory + "\\" + MC.Image.FolderName + "\\" + MC.Image.ZoomInStandardButtonFileName);
+            SelectedDayZoomInImage = Image.FromFile(Path.Combine(MC.Directory, MC.Image.FolderName, MC.Image.ZoomInStandardButtonFileName));
             DayZoomInButton.Refresh();
         }
 
         private void DayZoomOutButton_MouseDown(object sender, MouseEventArgs e)
         {
-            SelectedDayZoomOutImage = Image.FromFile(MC.Directory + "\\" + MC.Image.FolderName + "\\" + MC.Image.ZoomOutClickButtonFileName);
+            SelectedDayZoomOutImage = Image.FromFile(Path.Combine(MC.Directory, MC.Image.FolderName, MC.Image.ZoomOutClickButtonFileName));
             DayZoomOutButton.Refresh();
         }
 
         private void DayZoomOutButton_MouseHover(object sender, EventArgs e)
         {
-            SelectedDayZoomOutImage = Image.FromFile(MC.Directory + "\\" + MC.Image.FolderName + "\\" + MC.Image.ZoomOutHoverButtonFileName);
+            SelectedDayZoomOutImage = Image.FromFile(Path.Combine(MC.Directory, MC.Image.FolderName, MC.Image.ZoomOutHoverButtonFileName));
             DayZoomOutButton.Refresh();
         }
 
         private void DayZoomOutButton_MouseLeave(object sender, EventArgs e)
         {
-            SelectedDayZoomOutImage = Image.FromFile(MC.Directory + "\\" + MC.Image.FolderName + "\\" + MC.Image.ZoomOutStandardButtonFileName);
+            SelectedDayZoomOutImage = Image.FromFile(Path.Combine(MC.Directory, MC.Image.FolderName, MC.Image.ZoomOutStandardButtonFileName));
             DayZoomOutButton.Refresh();
         }
 
         private void DayZoomOutButton_MouseUp(object sender, MouseEventArgs e)
         {
-            SelectedDayZoomOutImage = Image.FromFile(MC.Directory + "\\" + MC.Image.FolderName + "\\" + MC.Image.ZoomOutStandardButtonFileName);
+            SelectedDayZoomOutImage = Image.FromFile(Path.Combine(MC.Directory, MC.Image.FolderName, MC.Image.ZoomOutStandardButtonFileName));
             DayZoomOutButton.Refresh();
         }
 
+        /// <summary>
+        /// Moves the day's time bar along with the hour's, leaving the hour's range as it is.
+        /// </summary>
         private void HourScrollBar_Scroll(object sender, ScrollEventArgs e)
         {
-
+            if (e.NewValue < TimeScrollBar.Minimum || e.NewValue > TimeScrollBar.Maximum)
+                return;
+            SetHourscrollbar = false;
+            TimeScrollBar.Value = e.NewValue;
+            SetHourscrollbar = true;
         }
 
         protected override void Dispose([MarshalAs(UnmanagedType.U1)] bool disposing)

@@ -6,6 +6,7 @@ using System.Drawing;
 using System.Windows.Forms;
 using IxlaVo.ProgramName1.Objects.Configuration;
 using IxlaVo.ProgramName1.Objects.DataStructures;
+using IxlaVo.ProgramName1.Objects.DataStructures.Enums;
 using IxlaVo.ProgramName1.Objects.RemindMe;
 using IxlaVo.ProgramName1.Objects.Text;
 
@@ -109,7 +110,7 @@ namespace IxlaVo.ProgramName1.Objects.Forms {
 				case 2:
 					if(color != null)
 					{
-						ScreenShotDisplayFilterList[SelectedRow].Color = new PrememberColor(color);
+						ScreenShotDisplayFilterList[SelectedRow].Color = new PrememberColor((Color)color);
 					}
 					break;
 				default:
@@ -544,6 +545,9 @@ namespace IxlaVo.ProgramName1.Objects.Forms {
 		{
 			int temp,i,totalwidth;
 			int minWidth = 50;
+			// Mono scales the form while it is built, before the columns are there.
+			if(this.ScreenShotFilterlistView.Columns.Count == 0)
+				return;
 			
 			totalwidth = 0;
 			for(i=0; i< this.ScreenShotFilterlistView.Columns.Count-1; i++)
@@ -575,7 +579,7 @@ namespace IxlaVo.ProgramName1.Objects.Forms {
 
 		private void addToolStripMenuItem_Click(object sender, System.EventArgs e)
 		{   ScreenShotFilterForm ScreenShotFilterForm = null;
-if(this.RunTypeManager.GetCurrentRunType() == RunTypeManager.RunType.Light && this.ScreenShotDisplayFilterList.Count == this.RunTypeManager.LightNroffScreenshotFilters    )
+if(this.RunTypeManager.GetCurrentRunType() == RunTypes.Light && this.ScreenShotDisplayFilterList.Count == this.RunTypeManager.LightNroffScreenshotFilters    )
 {
 		int temp = this.RunTypeManager.LightNroffScreenshotFilters;
 		MessageBox.Show("Maximum number of screenshots filters reached. This version of premember only allows " + temp.ToString() + " number of screenshots filters.\n Delete a filter or buy the whole version if you want to add a new one.");
@@ -622,7 +626,7 @@ if(this.RunTypeManager.GetCurrentRunType() == RunTypeManager.RunType.Light && th
 			{
 				return;
 			}
-			ScreenShotFilterForm = new ScreenShotFilterForm(this.SelectedDate,this.RemindeMeMan,this.ScreenShotDisplayFilterList[this.SelectedRow],this.Text,this.RemindMeConfig,this.TaskMan.GetAllProjects(),this.TaskMan.GetAllClients());
+			ScreenShotFilterForm = new ScreenShotFilterForm(this.SelectedDate,this.RemindeMeMan,this.ScreenShotDisplayFilterList[this.SelectedRow].Clone() as RemindMeScreenShotDisplayFilter,this.Text,this.RemindMeConfig,this.TaskMan.GetAllProjects(),this.TaskMan.GetAllClients());
 			ScreenShotFilterForm.SelectedPreviewFilterChanged += new ScreenShotFilterForm.SelectedPreviewFilterChangedHandler (SelectedPreviewFilterChanged2) ;
 			if(ScreenShotFilterForm.ShowDialog()==DialogResult.OK)
 			{
