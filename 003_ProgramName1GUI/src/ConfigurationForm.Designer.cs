@@ -48,8 +48,8 @@ namespace ProgramName1GUI
         #endregion
 
         
-        public int ScreenshotDirectoryDataSizeOnDiskinBytes;
-        public int MetaDirectoryDataSizeOnDiskinBytes;
+        public long ScreenshotDirectoryDataSizeOnDiskinBytes;
+        public long MetaDirectoryDataSizeOnDiskinBytes;
         
 
         private BusyForm BFOrm;
@@ -192,7 +192,8 @@ namespace ProgramName1GUI
 
         public void MoveFolder(string sourceFolder, string destFolder)
         {
-
+            if (!Directory.Exists(sourceFolder))
+                return;
             if (!Directory.Exists(destFolder))
                 Directory.CreateDirectory(destFolder);
             string[] files = Directory.GetFiles(sourceFolder);
@@ -245,16 +246,16 @@ namespace ProgramName1GUI
 
         public long GetDirectorySize(DirectoryInfo Directory)
         {
-            int size = 0;
+            long size = 0;
             var subdirs = Directory.GetDirectories();
             for (int i = 0; i < subdirs.Length; i++)
             {
-                size += (int)GetDirectorySize(subdirs[i]);
+                size += GetDirectorySize(subdirs[i]);
             }
             var files = Directory.GetFiles();
             for (int i = 0; i < files.Length; i++)
             {
-                size += (int)files[i].Length;
+                size += files[i].Length;
             }
             long result = (long) size;
             return result;
@@ -265,8 +266,8 @@ namespace ProgramName1GUI
             ScreenshotDirectory = ServiceConfiguration.ScreenshotDirectory;
             ScreenshotDirectorytextBox.Text = MakePathStringIntoAStringOfXcharachters(ScreenshotDirectory, 45);
             
-            ScreenshotDirectoryDataSizeOnDiskinBytes = (int)GetDirectorySize(ScreenshotDirectory);
-            ScreenshotDirectoryDataSizeOnDiskinMBytes = ScreenshotDirectoryDataSizeOnDiskinBytes / 1024 / 1024;
+            ScreenshotDirectoryDataSizeOnDiskinBytes = GetDirectorySize(ScreenshotDirectory);
+            ScreenshotDirectoryDataSizeOnDiskinMBytes = (int)(ScreenshotDirectoryDataSizeOnDiskinBytes / 1024 / 1024);
             ScreenshotSizeOnDiskLabel.Text = ConvertMBBytesToGBString(ScreenshotDirectoryDataSizeOnDiskinMBytes);
 
             for (int i = 1; i < 31; i++)
@@ -290,8 +291,8 @@ namespace ProgramName1GUI
 
             MetaDataDirectory = ServiceConfiguration.MetaDataDirectory;
             MetaDataDirectorytextBox.Text = MakePathStringIntoAStringOfXcharachters(MetaDataDirectory, 45);
-            MetaDirectoryDataSizeOnDiskinBytes = (int)GetDirectorySize(MetaDataDirectory);
-            MetaDirectoryDataSizeOnDiskinMBytes = MetaDirectoryDataSizeOnDiskinBytes/1024/1024;
+            MetaDirectoryDataSizeOnDiskinBytes = GetDirectorySize(MetaDataDirectory);
+            MetaDirectoryDataSizeOnDiskinMBytes = (int)(MetaDirectoryDataSizeOnDiskinBytes/1024/1024);
             MetaDataSizeOnDiskLabel.Text = ConvertMBBytesToGBString(MetaDirectoryDataSizeOnDiskinMBytes);
 
             for (int i = 1; i < 33; i++)
@@ -396,9 +397,9 @@ namespace ProgramName1GUI
         private void SetTexts()
         {
             Text = CurText.GetText(typeof (ConfigurationTexts), ConfigurationTexts.Title);
-            GeneralPage.Text = CurText.GetText(ConfigurationTexts.General);
-            RemindMePage.Text = CurText.GetText(ConfigurationTexts.RemindMe);
-            CalanderPage.Text = CurText.GetText(ConfigurationTexts.Calander);
+            GeneralPage.Text = CurText.GetText(ConfigurationTexts.General_Title);
+            RemindMePage.Text = CurText.GetText(ConfigurationTexts.RemindMe_Title);
+            CalanderPage.Text = CurText.GetText(ConfigurationTexts.Calander_Title);
             Okbutton.Text = CurText.GetText(typeof(GeneralTexts), GeneralTexts.Ok);
             Cancelbutton.Text = CurText.GetText(GeneralTexts.Cancel);
         }
@@ -623,10 +624,10 @@ namespace ProgramName1GUI
                     SourceFolder = MetaDataDirectory.Clone() as string;
                     DestinationFolder = newmetapath.Clone() as string;
                     MetaDataDirectorytextBox.Text = MakePathStringIntoAStringOfXcharachters(DestinationFolder, 45);
+                    BFOrm = new BusyForm("Move MetaData","Service is being stopped.");
                     thr = new Thread(MoveMetaData);
                     thr.IsBackground = true;
                     thr.Start();
-                    BFOrm = new BusyForm("Move MetaData","Service is being stopped.");
                     BFOrm.ShowDialog();
                     
                 }
@@ -664,11 +665,11 @@ namespace ProgramName1GUI
                     SourceFolder = ScreenshotDirectory.Clone() as string;
                     DestinationFolder = newmetapath.Clone() as string;
                     ScreenshotDirectorytextBox.Text = MakePathStringIntoAStringOfXcharachters(DestinationFolder, 45);
+                    BFOrm = new BusyForm("Move MetaData", "Service is being stopped.");
                     thr = new Thread(MoveScreenshots);
                     thr.IsBackground = true;
                     thr.Start();
 
-                    BFOrm = new BusyForm("Move MetaData", "Service is being stopped.");
                     BFOrm.ShowDialog();
                 }
 
@@ -710,7 +711,7 @@ namespace ProgramName1GUI
             RemindMeManager.StartService();
             MetaDirectoryDataSizeOnDiskinMBytes = 0;
             MetaDirectoryDataSizeOnDiskinBytes = 0;
-            MetaDataSizeOnDiskLabel.Text = "0 MB";
+            BeginInvoke((MethodInvoker)delegate { MetaDataSizeOnDiskLabel.Text = "0 MB"; });
             BFOrm.ShouldCloseNow = true;
         }
 
@@ -720,7 +721,7 @@ namespace ProgramName1GUI
             RemindMeManager.DeleteScreenshots(dt, 0);
             ScreenshotDirectoryDataSizeOnDiskinMBytes = 0;
             ScreenshotDirectoryDataSizeOnDiskinBytes = 0;
-            ScreenshotSizeOnDiskLabel.Text = "0 MB";
+            BeginInvoke((MethodInvoker)delegate { ScreenshotSizeOnDiskLabel.Text = "0 MB"; });
             BFOrm.ShouldCloseNow = true;
         }
 
@@ -735,10 +736,10 @@ namespace ProgramName1GUI
             }
             else
             {
+                BFOrm = new BusyForm("Delete MetaData", "Service is being stopped.");
                 thr = new Thread(DeleteMetaData);
                 thr.IsBackground = true;
                 thr.Start();
-                BFOrm = new BusyForm("Delete MetaData", "Service is being stopped.");
                 BFOrm.ShowDialog();
             }
         }
@@ -754,10 +755,10 @@ namespace ProgramName1GUI
             }
             else
             {
+                BFOrm = new BusyForm("Delete Screenshots", "Screenshots are being deleted.");
                 thr = new Thread(DeleteScreenshots);
                 thr.IsBackground = true;
                 thr.Start();
-                BFOrm = new BusyForm("Delete Screenshots", "Screenshots are being deleted.");
                 BFOrm.ShowDialog();
             }
         }
