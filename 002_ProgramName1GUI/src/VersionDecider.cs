@@ -208,7 +208,7 @@ namespace ProgramName1GUI
 					MainObject.Configuration.RemindMe.DaysScreenshotsSaved = RunTypeManager.LightNroffMaxDaysScreenShotsSaved;
 				}
 				
-				MainObject.Configuration.Update.Preference = UpdatePreferences.DontCheck;
+				MainObject.Configuration.Update.Preference = UpdatePreferences.Manual;
 				
 				// Every change is made before the configuration and the filter list are saved
 				// below.

@@ -58,7 +58,7 @@ namespace ProgramName1GUI
                 this.InitializeImportMenu();
 
 
-                if (RunTypeManager.GetCurrentRunType() == RunTypes.Lite)
+                if (RunTypeManager.GetCurrentRunType() == RunTypes.Light)
                 {
                     this.activateFullVersionToolStripMenuItem.Visible = false;   
                 }
@@ -102,11 +102,11 @@ namespace ProgramName1GUI
         private void SetTexts()
         {
             this.SetTitle();
-            ConfigurationMenuItem.Text  = this.MainObject.Text.GetText(IxlaVo.ProgramName1.Objects.Text.FormsAndControls.Main.ConfigurationMenuitemTitle);
-            ExportMenuItem.Text         = this.MainObject.Text.GetText(IxlaVo.ProgramName1.Objects.Text.FormsAndControls.Main.ExportMenuitemTitle);
-            FileMenuItem.Text           = this.MainObject.Text.GetText(IxlaVo.ProgramName1.Objects.Text.FormsAndControls.Main.fileMenuitemTitle);
-            ImportMenuItem.Text         = this.MainObject.Text.GetText(IxlaVo.ProgramName1.Objects.Text.FormsAndControls.Main.ImportMenuitemTitle);
-            ExitMenuItem.Text           = this.MainObject.Text.GetText(typeof(IxlaVo.ProgramName1.Objects.Text.FormsAndControls.General) , IxlaVo.ProgramName1.Objects.Text.FormsAndControls.General.ExitMenuitemTitle);
+            ConfigurationMenuItem.Text  = this.MainObject.Text.GetText(IxlaVo.ProgramName1.Objects.Text.FormsAndControls.Main.Menu_Configuration);
+            ExportMenuItem.Text         = this.MainObject.Text.GetText(IxlaVo.ProgramName1.Objects.Text.FormsAndControls.Main.Menu_Export);
+            FileMenuItem.Text           = this.MainObject.Text.GetText(IxlaVo.ProgramName1.Objects.Text.FormsAndControls.Main.Menu_File);
+            ImportMenuItem.Text         = this.MainObject.Text.GetText(IxlaVo.ProgramName1.Objects.Text.FormsAndControls.Main.Menu_Import);
+            ExitMenuItem.Text           = this.MainObject.Text.GetText(typeof(IxlaVo.ProgramName1.Objects.Text.FormsAndControls.General) , IxlaVo.ProgramName1.Objects.Text.FormsAndControls.General.Exit);
         }
 
         #endregion
@@ -189,7 +189,7 @@ namespace ProgramName1GUI
                 VDecider.ShowDialog();
 
                 this.SetTitle();
-                if (RunTypeManager.GetCurrentRunType() == RunTypes.Lite)
+                if (RunTypeManager.GetCurrentRunType() == RunTypes.Light)
                 {
                     this.activateFullVersionToolStripMenuItem.Visible   = false;
                 }
@@ -200,11 +200,11 @@ namespace ProgramName1GUI
             }
 
 
-            if(this.MainObject.Configuration.Update.Preference != UpdatePreferences.Never)
+            if(this.MainObject.Configuration.Update.Preference != UpdatePreferences.Manual)
             {
                 if (this.MainObject.UpdateManager.IsUpdateAvailable() == boolTrueValue)
                 {
-                    if (this.MainObject.Configuration.Update.Preference == UpdatePreferences.Ask)
+                    if (this.MainObject.Configuration.Update.Preference == UpdatePreferences.Startup_Message)
                     {
                         if (MessageBox.Show("There is a new version of this program available do you want to update the program ?" , "Update" , MessageBoxButtons.YesNo) == DialogResult.No)
                         {
@@ -614,6 +614,7 @@ namespace ProgramName1GUI
                 {
                     for (int j = 0; j < sortedList.Count; j++)
                     {
+                        boolContinueWithImport              = true;
                         currentItem                         = sortedList[j];
                         if (currentItem.StartDateTime.Day != currentItem.EndDateTime.Day)
                         {

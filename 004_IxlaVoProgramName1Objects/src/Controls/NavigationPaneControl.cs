@@ -314,6 +314,9 @@ namespace IxlaVo.ProgramName1.Objects.Controls
 			SelectSmallBasedControl(SelectedOption);
 			raise_OptionControlChanged(SelectedOption, -1, null);
 			Refresh();
+			// The buttons show which option is selected, so each is painted again.
+			foreach (Control OptionButton in splitContainer1.Panel2.Controls)
+				OptionButton.Invalidate();
 		}
 		private void Optionbutton_MouseHover(object sender, EventArgs e)
 		{

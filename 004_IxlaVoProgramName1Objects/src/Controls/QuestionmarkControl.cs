@@ -149,9 +149,18 @@ namespace IxlaVo.ProgramName1.Objects.Controls
         /// </summary>
         private void Questionmarkbutton_Click(object sender, EventArgs e)
         {
+            ShowHelpTopic(SelectedTopic);
+        }
+
+        /// <summary>
+        /// Opens a help page (a file name such as Topic.htm) that lies beside the program; nothing
+        /// happens when the system can't open it.
+        /// </summary>
+        public static void ShowHelpTopic(string TopicFile)
+        {
             try
             {
-                System.Diagnostics.Process.Start(System.IO.Path.Combine(AppDomain.CurrentDomain.BaseDirectory, SelectedTopic));
+                System.Diagnostics.Process.Start(System.IO.Path.Combine(AppDomain.CurrentDomain.BaseDirectory, TopicFile));
             }
             catch (Exception)
             {

@@ -8,7 +8,7 @@ using IxlaVo.ProgramName1.Objects.Configuration;
 
 namespace IxlaVo.ProgramName1.Objects.Documents
 {
-    public class DocumentManager
+    public class DocumentManager : IDisposable
     {
         private ExportPluginManager EPM;
         private Database DB;
@@ -593,6 +593,13 @@ namespace IxlaVo.ProgramName1.Objects.Documents
             RelatedPlugin = this.EPM.GetPlugin(CurrentExportDoc.ExportPluginidName);
 
             RelatedPlugin.ExportDoc(CurrentExportDoc, this.GetDocumentTables(), this.GetDocumentCustomProperties(), this.DSP, startdate, enddate);
+        }
+
+        /// <summary>
+        /// Nothing to release: the lists it edits are kept, and saved, by the database.
+        /// </summary>
+        public void Dispose()
+        {
         }
 
 
