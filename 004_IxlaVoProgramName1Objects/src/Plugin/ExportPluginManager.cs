@@ -47,18 +47,15 @@ namespace IxlaVo.ProgramName1.Objects.Plugin
 			string sfile = null;
 
 			ExportPluginList = new ExportPluginBaseList();
-			Path = System.IO.Path.GetDirectoryName(Assembly.GetExecutingAssembly().GetName().CodeBase);
-			// Strips the scheme prefix that GetDirectoryName leaves on the CodeBase URI, so
-			// file:\C:\App becomes C:\App.
-			Path = Path.Substring(6);
+			Path = System.IO.Path.GetDirectoryName(new Uri(Assembly.GetExecutingAssembly().GetName().CodeBase).LocalPath);
 			if (! Directory.Exists(Path)) 
 				return;
 
-			files = Directory.GetFiles(Path,"*.DLL");
+			files = Directory.GetFiles(Path,"*.dll");
 			for(i = 0; i< files.Length;i++)
 			{
 				// The assembly name is the file name without .dll, so C:\App\Csv.dll gives Csv.
-				sfile = files[i].Substring ((files[i].LastIndexOf("\\")+1),(files[i].IndexOf(".dll", StringComparison.OrdinalIgnoreCase) - files[i].LastIndexOf("\\")-1));
+				sfile = System.IO.Path.GetFileNameWithoutExtension(files[i]);
 				try
 				{
 					f = null;

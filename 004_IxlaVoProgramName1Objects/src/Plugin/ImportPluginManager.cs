@@ -46,17 +46,16 @@ namespace IxlaVo.ProgramName1.Objects.Plugin
 			string sfile = null;
 
 			ImportPluginList = new ImportPluginBaseList();
-			Path = System.IO.Path.GetDirectoryName(Assembly.GetExecutingAssembly().GetName().CodeBase);
-			Path = Path.Substring(6);
+			Path = System.IO.Path.GetDirectoryName(new Uri(Assembly.GetExecutingAssembly().GetName().CodeBase).LocalPath);
 			if (! Directory.Exists(Path)) 
 				return;
 
-			files = Directory.GetFiles(Path,"*.DLL");
+			files = Directory.GetFiles(Path,"*.dll");
 			for(i = 0; i< files.Length;i++)
 			{
-				// Takes the text between the last backslash and .dll as the assembly name, so
-				// C:\App\Foo.dll gives Foo, which Assembly.Load then resolves by name.
-				sfile = files[i].Substring ((files[i].LastIndexOf("\\")+1),(files[i].IndexOf(".dll", StringComparison.OrdinalIgnoreCase) - files[i].LastIndexOf("\\")-1));
+				// Takes the file name without .dll as the assembly name, so C:\App\Foo.dll gives
+				// Foo, which Assembly.Load then resolves by name.
+				sfile = System.IO.Path.GetFileNameWithoutExtension(files[i]);
 				try
 				{
 					f = null;
