@@ -1803,7 +1803,7 @@ namespace IxlaVo.ProgramName1.Objects
             string AppDataFolder = null;
             string executingDll = null;
             // SpecialFolder.Personal gives the user's documents folder, and every default path
-            // below is built from it with backslashes.
+            // below is built from it.
             AppDataFolder = Environment.GetFolderPath(
                 Environment.SpecialFolder.Personal);
 
@@ -1813,15 +1813,26 @@ namespace IxlaVo.ProgramName1.Objects
 
             executingDll = AppDomain.CurrentDomain.BaseDirectory;
 
+            // The templates shipped beside the program are copied where the defaults look for
+            // them, unless the user has them there already.
+            string TemplateFolder = Path.Combine(AppDataFolder, "Premember", "Templates", "Word");
+            string ShippedTemplates = Path.Combine(executingDll, "Templates", "Word");
+            if (Directory.Exists(ShippedTemplates))
+            {
+                Directory.CreateDirectory(TemplateFolder);
+                foreach (string Template in Directory.GetFiles(ShippedTemplates))
+                    if (!File.Exists(Path.Combine(TemplateFolder, Path.GetFileName(Template))))
+                        File.Copy(Template, Path.Combine(TemplateFolder, Path.GetFileName(Template)));
+            }
 
             // A fresh ExportDocument is created for each default entry instead of reusing the
             // first one.
             EXD = new ExportDocument();            
             EXD.Name = "Invoice";
             EXD.TemplateFileName = 
-                AppDataFolder + @"\Premember\Templates\Word\Invoice.doc";
+                Path.Combine(TemplateFolder, "Invoice.doc");
             EXD.ExportDirectory =
-                AppDataFolder + @"\Premember\Documents\";
+                Path.Combine(AppDataFolder, "Premember", "Documents");
             // The invoice uses the Client export type and gets 1 in idlist1. The status report
             // below uses Overview and leaves idlist1 as its constructor made it.
             EXD.SelectedExportType = IxlaVo.ProgramName1.Objects.DataStructures.Enums.ExportTypes.Client;
@@ -1832,9 +1843,9 @@ namespace IxlaVo.ProgramName1.Objects
             EXD = new ExportDocument();
             EXD.Name = "Status Report";
             EXD.TemplateFileName =
-                AppDataFolder + @"\Premember\Templates\Word\Status report.doc";
+                Path.Combine(TemplateFolder, "Status report.doc");
             EXD.ExportDirectory =
-                AppDataFolder + @"\Premember\Documents\";
+                Path.Combine(AppDataFolder, "Premember", "Documents");
             EXD.ExportPluginidName = "Word";
             EXD.SelectedExportType = IxlaVo.ProgramName1.Objects.DataStructures.Enums.ExportTypes.Overview;
             this.InsertExportDocument(EXD);
@@ -3193,7 +3204,7 @@ namespace IxlaVo.ProgramName1.Objects
             TP.Command = "statusclienttable";
             TP.TitleVisible = true;
             TP.ShowBorder = true;
-            TP.UsedPropertiesCommands.Add(new BasicProperty("Client Name", "clientname"));
+            TP.UsedPropertiesCommands.Add(new BasicProperty("Client Name", "clientcompanyname"));
             TP.UsedPropertiesCommands.Add(new BasicProperty("Client Time Spent", "clienttimespent"));
 
             DTL.ClientTables.Add(TP.Clone() as TableProperties);

@@ -349,6 +349,28 @@ namespace IxlaVo.ProgramName1.Objects.Controls
        
         #endregion
 
+        #region Document Tree
+
+        // ------------------------------------------------------------------------------------------
+        /// <summary>
+        /// Fills the document tree with one node per export document; the node's Name holds the
+        /// document's ID, which edit and delete read back
+        /// </summary>
+        // ------------------------------------------------------------------------------------------
+        public void SetDocumentTree()
+        {
+            if (DM == null)
+                return;
+            model.Nodes.Clear();
+            ExportDocumentList Documents = DM.GetDocumentList();
+            for (int i = 0; i < Documents.Count; i++)
+            {
+                model.Nodes.Add(new Node(Documents[i].ID.ToString(), Documents[i].Name, "0", null, -1, -1, -1, CheckState.Unchecked));
+            }
+        }
+
+        #endregion
+
         #region Table Lists
 
         // ------------------------------------------------------------------------------------------

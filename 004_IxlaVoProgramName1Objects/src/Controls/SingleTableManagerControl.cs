@@ -1,5 +1,7 @@
 using System;
+using System.IO;
 using System.Linq;
+using System.Drawing;
 using System.Windows.Forms;
 using IxlaVo.ProgramName1.Objects.DataStructures;
 using IxlaVo.ProgramName1.Objects.DataStructures.Enums;
@@ -253,6 +255,58 @@ namespace IxlaVo.ProgramName1.Objects.Controls
             if (e.AllowedEffect == DragDropEffects.Copy)
                 e.Effect = DragDropEffects.Copy;
         }
+
+        #region drop methods
+
+        private void TaskStandardPropertiesListView_DragDrop(object sender, DragEventArgs e) { RemoveDroppedColumn(e); }
+        private void TaskPropertiesListView_DragDrop(object sender, DragEventArgs e) { RemoveDroppedColumn(e); }
+        private void TaskCatStandardPropertiesListView_DragDrop(object sender, DragEventArgs e) { RemoveDroppedColumn(e); }
+        private void TaskCatPropertiesListView_DragDrop(object sender, DragEventArgs e) { RemoveDroppedColumn(e); }
+        private void ProjectStandardPropertiesListView_DragDrop(object sender, DragEventArgs e) { RemoveDroppedColumn(e); }
+        private void ProjectPropertiesListView_DragDrop(object sender, DragEventArgs e) { RemoveDroppedColumn(e); }
+        private void ClientStandardPropertiesListView_DragDrop(object sender, DragEventArgs e) { RemoveDroppedColumn(e); }
+        private void ClientPropertiesListView_DragDrop(object sender, DragEventArgs e) { RemoveDroppedColumn(e); }
+        private void GeneralStandardPropertiesListView_DragDrop(object sender, DragEventArgs e) { RemoveDroppedColumn(e); }
+        private void GeneralPropertiesListView_DragDrop(object sender, DragEventArgs e) { RemoveDroppedColumn(e); }
+
+        /// <summary>
+        /// A column dragged out of the table (a move) and dropped on the variables leaves the table.
+        /// </summary>
+        private void RemoveDroppedColumn(DragEventArgs e)
+        {
+            BasicProperty Column = e.Data.GetData(typeof(BasicProperty)) as BasicProperty;
+            if (Column == null || e.Effect != DragDropEffects.Move)
+                return;
+            int Position = this.GetPropertyPositionInsideTable(this.Table, Column);
+            if (Position != -1)
+                this.Table.UsedPropertiesCommands.RemoveAt(Position);
+            this.SetTable();
+        }
+
+        /// <summary>
+        /// A variable dropped on the table becomes its last column, unless the table has it already.
+        /// </summary>
+        private void TablelistView_DragDrop(object sender, DragEventArgs e)
+        {
+            BasicProperty Column = e.Data.GetData(typeof(BasicProperty)) as BasicProperty;
+            if (Column == null || this.DoesPropertyExistInTable(this.Table, Column))
+                return;
+            this.Table.UsedPropertiesCommands.Add(Column.Clone() as BasicProperty);
+            this.SetTable();
+        }
+
+        /// <summary>
+        /// Shows the arrows between the variables and the table: in to the table, and back out.
+        /// </summary>
+        private void SetArrow()
+        {
+            string Folder = Path.Combine(Mainconfiguration.Directory, Mainconfiguration.Image.FolderName);
+            this.pictureBox1.Image = Image.FromFile(Path.Combine(Folder, Mainconfiguration.Image.BlueRoundNextStandardButtonFileName));
+            this.pictureBox2.Image = Image.FromFile(Path.Combine(Folder, Mainconfiguration.Image.BlueRoundBackStandardButtonFileName));
+            this.pictureBox3.Image = this.pictureBox1.Image;
+        }
+
+        #endregion
 
         #region item drag methods custom
 

@@ -1,4 +1,6 @@
 using System;
+using System.IO;
+using System.Drawing;
 using System.Windows.Forms;
 using System.Xml.Schema;
 
@@ -589,6 +591,63 @@ namespace IxlaVo.ProgramName1.Objects.Controls
         }
 
         #endregion
+        #region Listview Drop
+        private void TaskStandardPropertiesListView_DragDrop(object sender, DragEventArgs e) { RemoveDroppedColumn(e); }
+        private void TaskPropertiesListView_DragDrop(object sender, DragEventArgs e) { RemoveDroppedColumn(e); }
+        private void TaskCatStandardPropertiesListView_DragDrop(object sender, DragEventArgs e) { RemoveDroppedColumn(e); }
+        private void TaskCatPropertiesListView_DragDrop(object sender, DragEventArgs e) { RemoveDroppedColumn(e); }
+        private void ProjectStandardPropertiesListView_DragDrop(object sender, DragEventArgs e) { RemoveDroppedColumn(e); }
+        private void ProjectPropertiesListView_DragDrop(object sender, DragEventArgs e) { RemoveDroppedColumn(e); }
+        private void ClientStandardPropertiesListView_DragDrop(object sender, DragEventArgs e) { RemoveDroppedColumn(e); }
+        private void ClientPropertiesListView_DragDrop(object sender, DragEventArgs e) { RemoveDroppedColumn(e); }
+        private void GeneralStandardPropertiesListView_DragDrop(object sender, DragEventArgs e) { RemoveDroppedColumn(e); }
+        private void GeneralPropertiesListView_DragDrop(object sender, DragEventArgs e) { RemoveDroppedColumn(e); }
+        private void TaskTablelistView_DragDrop(object sender, DragEventArgs e) { AddDroppedColumn(TaskTable, e); SetTaskTable(); }
+        private void TaskCatTablelistView_DragDrop(object sender, DragEventArgs e) { AddDroppedColumn(TaskCatTable, e); SetTaskCategoryTable(); }
+        private void ProjectTablelistView_DragDrop(object sender, DragEventArgs e) { AddDroppedColumn(ProjectTable, e); SetProjectTable(); }
+        private void ClientTablelistView_DragDrop(object sender, DragEventArgs e) { AddDroppedColumn(ClientTable, e); SetClientTable(); }
+
+        /// <summary>
+        /// A column dragged out of a table (a move) and dropped on the variables leaves the table
+        /// it was dragged from.
+        /// </summary>
+        private void RemoveDroppedColumn(DragEventArgs e)
+        {
+            BasicProperty Column = e.Data.GetData(typeof(BasicProperty)) as BasicProperty;
+            if (Column == null || e.Effect != DragDropEffects.Move) return;
+            TableProperties Table = SelectedTable == PrememberHierachyUnits.Task ? TaskTable
+                : SelectedTable == PrememberHierachyUnits.TaskCategory ? TaskCatTable
+                : SelectedTable == PrememberHierachyUnits.Project ? ProjectTable : ClientTable;
+            int Position = GetPropertyPositionInsideTable(Table, Column);
+            if (Position != -1) Table.UsedPropertiesCommands.RemoveAt(Position);
+            SetTaskTable();
+            SetTaskCategoryTable();
+            SetProjectTable();
+            SetClientTable();
+        }
+
+        /// <summary>
+        /// A variable dropped on a table becomes its last column, unless the table has it already;
+        /// custom variables are dragged as themselves, the others as BasicProperty.
+        /// </summary>
+        private void AddDroppedColumn(TableProperties Table, DragEventArgs e)
+        {
+            BasicProperty Column = (e.Data.GetData(typeof(BasicProperty)) ?? e.Data.GetData(typeof(CustomProperty))) as BasicProperty;
+            if (Column == null || DoesPropertyExistInTable(Table, Column)) return;
+            Table.UsedPropertiesCommands.Add(new BasicProperty(Column.Name, Column.Command));
+        }
+
+        /// <summary>
+        /// Shows the arrows between the variables and the tables: in to a table, and back out.
+        /// </summary>
+        private void SetArrow()
+        {
+            string Folder = Path.Combine(Mainconfiguration.Directory, Mainconfiguration.Image.FolderName);
+            pictureBox1.Image = Image.FromFile(Path.Combine(Folder, Mainconfiguration.Image.BlueRoundNextStandardButtonFileName));
+            pictureBox2.Image = Image.FromFile(Path.Combine(Folder, Mainconfiguration.Image.BlueRoundBackStandardButtonFileName));
+            pictureBox3.Image = pictureBox1.Image;
+        }
+        #endregion
         #region Listview Drag Start
         private void TaskCustomPropertiesListView_ItemDrag(object sender, ItemDragEventArgs e)
         {
@@ -677,8 +736,8 @@ namespace IxlaVo.ProgramName1.Objects.Controls
             if (TaskTablelistView.SelectedIndices.Count == 0) return;
             if (TaskTablelistView.SelectedIndices[0] == -1) return;
 
-            DoDragDrop(this.TaskTable.UsedPropertiesCommands[TaskTablelistView.SelectedIndices[0]], DragDropEffects.Move);
             SelectedTable = PrememberHierachyUnits.Task;
+            DoDragDrop(this.TaskTable.UsedPropertiesCommands[TaskTablelistView.SelectedIndices[0]], DragDropEffects.Move);
         }
 
         private void TaskCatTablelistView_ItemDrag(object sender, ItemDragEventArgs e)
@@ -686,8 +745,8 @@ namespace IxlaVo.ProgramName1.Objects.Controls
             if (TaskCatTablelistView.SelectedIndices.Count == 0) return;
             if (TaskCatTablelistView.SelectedIndices[0] == -1) return;
 
-            DoDragDrop(this.TaskCatTable.UsedPropertiesCommands[TaskCatTablelistView.SelectedIndices[0]], DragDropEffects.Move);
             SelectedTable = PrememberHierachyUnits.TaskCategory;
+            DoDragDrop(this.TaskCatTable.UsedPropertiesCommands[TaskCatTablelistView.SelectedIndices[0]], DragDropEffects.Move);
         }
 
         private void ProjectTablelistView_ItemDrag(object sender, ItemDragEventArgs e)
@@ -695,8 +754,8 @@ namespace IxlaVo.ProgramName1.Objects.Controls
             if (ProjectTablelistView.SelectedIndices.Count == 0) return;
             if (ProjectTablelistView.SelectedIndices[0] == -1) return;
 
-            DoDragDrop(this.ProjectTable.UsedPropertiesCommands[ProjectTablelistView.SelectedIndices[0]], DragDropEffects.Move);
             SelectedTable = PrememberHierachyUnits.Project;
+            DoDragDrop(this.ProjectTable.UsedPropertiesCommands[ProjectTablelistView.SelectedIndices[0]], DragDropEffects.Move);
 
         }
 
@@ -705,8 +764,8 @@ namespace IxlaVo.ProgramName1.Objects.Controls
             if (ClientTablelistView.SelectedIndices.Count == 0) return;
             if (ClientTablelistView.SelectedIndices[0] == -1) return;
 
-            DoDragDrop(this.ClientTable.UsedPropertiesCommands[ClientTablelistView.SelectedIndices[0]], DragDropEffects.Move);
             SelectedTable = PrememberHierachyUnits.Client;
+            DoDragDrop(this.ClientTable.UsedPropertiesCommands[ClientTablelistView.SelectedIndices[0]], DragDropEffects.Move);
         }
         #endregion
           #region Tab Control Select

@@ -8,7 +8,7 @@ using IxlaVo.ProgramName1.Objects.Configuration;
 
 namespace IxlaVo.ProgramName1.Objects.Documents
 {
-    public class DocumentManager
+    public class DocumentManager : IDisposable
     {
         private ExportPluginManager EPM;
         private Database DB;
@@ -249,7 +249,8 @@ namespace IxlaVo.ProgramName1.Objects.Documents
 
         public void UpdatePropertyCommandInsideValues(string NewCommandName,string OldCommandName,PrememberHierachyUnits ListPropToIgnore,int IDPropToIgnore)
         {
-            DB.UpdatePropertyCommandInsideValues(ListPropToIgnore, IDPropToIgnore, NewCommandName,OldCommandName);
+            // The database skips the renamed property by its position in its list, not by its id.
+            DB.UpdatePropertyCommandInsideValues(ListPropToIgnore, DB.GetDocumentCustomPropertyList(ListPropToIgnore).FindIndex(p => p.id == IDPropToIgnore), NewCommandName,OldCommandName);
         }
 
         public CustomPropertyList GetDocumentCustomPropertyList(PrememberHierachyUnits PropList)
@@ -593,6 +594,15 @@ namespace IxlaVo.ProgramName1.Objects.Documents
             RelatedPlugin = this.EPM.GetPlugin(CurrentExportDoc.ExportPluginidName);
 
             RelatedPlugin.ExportDoc(CurrentExportDoc, this.GetDocumentTables(), this.GetDocumentCustomProperties(), this.DSP, startdate, enddate);
+        }
+
+        /// <summary>
+        /// Lets go of the database and the plugin manager; their owner disposes them.
+        /// </summary>
+        public void Dispose()
+        {
+            DB = null;
+            EPM = null;
         }
 
 

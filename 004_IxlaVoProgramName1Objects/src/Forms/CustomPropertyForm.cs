@@ -64,6 +64,20 @@ namespace IxlaVo.ProgramName1.Objects.Forms
 			
 			FillVariablesContextMenuStrip();
 			FillVariablesForCustomAndStandartdPropertiesForm();
+			ValuetextBox.ContextMenuStrip = VariablescontextMenuStrip;
+		}
+
+		/// <summary>
+		/// Without a document manager (the Word plug-in's own lists): no variables to pick from,
+		/// and the command is made from the name.
+		/// </summary>
+		public CustomPropertyForm(IxlaVo.ProgramName1.Objects.DataStructures.CustomProperty CustomProperty)
+		{
+			InitializeComponent();
+			PropertyList = IxlaVo.ProgramName1.Objects.DataStructures.Enums.PrememberHierachyUnits.All;
+			CurrentPropertyid = CustomProperty.id;
+			this.CustomProperty = CustomProperty.Clone() as IxlaVo.ProgramName1.Objects.DataStructures.CustomProperty;
+			InitializeControls();
 		}
 
 		public void FillVariablesForCustomAndStandartdPropertiesForm()
@@ -955,6 +969,52 @@ namespace IxlaVo.ProgramName1.Objects.Forms
 
 		private void Cancelbutton_Click(object sender, System.EventArgs e)
 		{
+		}
+
+		/// <summary>
+		/// Stores the name, a command made from it, the display type and the value; a value whose
+		/// brackets do not match, that names an unknown #command# or the property itself is refused.
+		/// </summary>
+		private void Okbutton_Click(object sender, System.EventArgs e)
+		{
+			string Command;
+			if (NametextBox.Text.Length == 0)
+			{
+				MessageBox.Show("Please insert a name.");
+				this.DialogResult = DialogResult.None;
+				return;
+			}
+			if (DocMan == null)
+				Command = NametextBox.Text.ToLower().Replace(" ", "");
+			else
+				Command = DocMan.GetValidPropertyCommandName(NametextBox.Text, CustomProperty.Command);
+			if (DocMan != null && DocMan.IsPropertyValueValid(ValuetextBox.Text, Command) == false)
+			{
+				MessageBox.Show("The value is not valid: check the brackets and the #variables# it uses.");
+				this.DialogResult = DialogResult.None;
+				return;
+			}
+			CustomProperty.Name = NametextBox.Text;
+			CustomProperty.Command = Command;
+			CustomProperty.CustomPropertyType = (CustomPropertyTypes)TypecomboBox.SelectedItem;
+			CustomProperty.CustomPropertyDisplayString = (CustomPropertyDisplayString)DisplayTypecomboBox.SelectedItem;
+			CustomProperty.Set(ValuetextBox.Text);
+		}
+
+		/// <summary>
+		/// Ctrl+Space opens the standard and custom variables under the value box; the one picked
+		/// there is put in at the cursor as #command#.
+		/// </summary>
+		private void ValuetextBox_KeyDown(object sender, System.Windows.Forms.KeyEventArgs e)
+		{
+			if (e.KeyCode != Keys.Space || e.Control == false)
+				return;
+			e.SuppressKeyPress = true;
+			CustomAndStandartdPropertiesForm = new ExtendedintellisenseSingleTabForm(CustomAndStandartdintellisenseTextItemListList, CustomAndStandartdListTitles, false);
+			CustomAndStandartdPropertiesForm.ItemSelectedAndConfirmed += new ExtendedintellisenseSingleTabForm.ItemSelectedAndConfirmedHandler(ItemSelectedAndConfirmed);
+			CustomAndStandartdPropertiesForm.StartPosition = FormStartPosition.Manual;
+			CustomAndStandartdPropertiesForm.Location = ValuetextBox.PointToScreen(new Point(0, ValuetextBox.Height));
+			CustomAndStandartdPropertiesForm.Show(this);
 		}
 
 		#endregion Form control events

@@ -51,7 +51,7 @@ namespace IxlaVo.ProgramName1.Objects.Forms
 		}
 		public DataStructures.Enums.ExportTypes SelectedExportType()
 		{
-			return (DataStructures.Enums.ExportTypes)DataStructures.Enums.ExportTypes.Parse(typeof(DataStructures.Enums.ExportTypes), ExportTypecomboBox.Text, true);
+			return ComboExportTypes[ExportTypecomboBox.SelectedIndex];
 		}
 		public string SelectedTemplateFilename()
 		{
@@ -293,19 +293,19 @@ namespace IxlaVo.ProgramName1.Objects.Forms
 		}
 		private void Okbutton_Click(object sender, EventArgs e)
 		{
-			if (SelectedExportType() != DataStructures.Enums.ExportTypes.SingleOverview)
+			if (SelectedExportType() != DataStructures.Enums.ExportTypes.Overview)
 			{
 				if (ClientProjectTaskcattreeView.GetSelectedids1().Count < 1)
 				{
 					switch (SelectedExportType())
 					{
-						case DataStructures.Enums.ExportTypes.MultipleProjectFiles:
+						case DataStructures.Enums.ExportTypes.Client:
 							MessageBox.Show("No Client selected, Please select atleast 1 Client.");
 							break;
-						case DataStructures.Enums.ExportTypes.SingleProjectFile:
+						case DataStructures.Enums.ExportTypes.Project:
 							MessageBox.Show("No Project selected, Please select atleast 1 project.");
 							break;
-						case DataStructures.Enums.ExportTypes.MultipleTaskCategoryFiles:
+						case DataStructures.Enums.ExportTypes.TaskCategory:
 							MessageBox.Show("No Task Category selected, Please select atleast 1 task Category.");
 							break;
 						default:
@@ -353,7 +353,7 @@ namespace IxlaVo.ProgramName1.Objects.Forms
 			SelectedExportDocument.Name = NametextBox.Text;
 			SelectedExportDocument.ExportDirectory = ExportDirectory;
 			SelectedExportDocument.TemplateFileName = TemplateFilename;
-			SelectedExportDocument.SelectedExportType = (DataStructures.Enums.ExportTypes)DataStructures.Enums.ExportTypes.Parse(typeof(DataStructures.Enums.ExportTypes), ExportTypecomboBox.Text, true);
+			SelectedExportDocument.SelectedExportType = SelectedExportType();
 			SelectedExportDocument.idlist1 = ClientProjectTaskcattreeView.GetSelectedids1();
 			SelectedExportDocument.idlist2 = ClientProjectTaskcattreeView.GetSelectedids2();
 		}
@@ -400,7 +400,7 @@ namespace IxlaVo.ProgramName1.Objects.Forms
 						for (int i = rest.Length - 1; i >= 0; i--)
 						{
 							backwardString = rest[i] + backwardString;
-							if ((rest[i] == '\\') || (i == 0))
+							if ((rest[i] == '\\') || (rest[i] == System.IO.Path.DirectorySeparatorChar) || (i == 0))
 							{
 								if (resultString.Length + 6 + backwardString.Length > x)
 								{
@@ -433,8 +433,8 @@ namespace IxlaVo.ProgramName1.Objects.Forms
 		}
 		private void ExportTypecomboBox_SelectedIndexChanged(object sender, EventArgs e)
 		{
-			ClientProjectTaskcattreeView.setexporttype((DataStructures.Enums.ExportTypes)DataStructures.Enums.ExportTypes.Parse(typeof(DataStructures.Enums.ExportTypes), ExportTypecomboBox.Text, true));
-			if (SelectedExportType() == DataStructures.Enums.ExportTypes.SingleOverview)
+			ClientProjectTaskcattreeView.setexporttype(SelectedExportType());
+			if (SelectedExportType() == DataStructures.Enums.ExportTypes.Overview)
 			{
 				ClientProjectTaskcattreeView.Visible = false;
 				ClientProjecttaskcategorieslabel.Visible = false;
@@ -446,13 +446,13 @@ namespace IxlaVo.ProgramName1.Objects.Forms
 				ClientProjectTaskcattreeView.Visible = true;
 				switch (SelectedExportType())
 				{
-					case DataStructures.Enums.ExportTypes.MultipleProjectFiles:
+					case DataStructures.Enums.ExportTypes.Client:
 						ClientProjecttaskcategorieslabel.Text = "Clients To Export :";
 						break;
-					case DataStructures.Enums.ExportTypes.SingleProjectFile:
+					case DataStructures.Enums.ExportTypes.Project:
 						ClientProjecttaskcategorieslabel.Text = "Projects To Export :";
 						break;
-					case DataStructures.Enums.ExportTypes.MultipleTaskCategoryFiles:
+					case DataStructures.Enums.ExportTypes.TaskCategory:
 						ClientProjecttaskcategorieslabel.Text = "Task Categories To Export :";
 						break;
 					default:

@@ -78,6 +78,13 @@ namespace IxlaVo.ProgramName1.Objects.Plugin
         {
 
         }
+        /// <summary>
+        /// Releases what a plugin holds; nothing in the base.
+        /// </summary>
+        public virtual void Dispose()
+        {
+
+        }
 
     }
 
