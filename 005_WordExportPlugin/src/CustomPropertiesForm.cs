@@ -5,6 +5,7 @@ using System.Windows.Forms;
 using IxlaVo.ProgramName1.Objects;
 using IxlaVo.ProgramName1.Objects.DataStructures;
 using IxlaVo.ProgramName1.Objects.DataStructures.Enums;
+using IxlaVo.ProgramName1.Objects.Forms;
 
 
 namespace WordExportPlugin

@@ -117,6 +117,26 @@ namespace WordExportPlugin
 
         }
 
+        /// <summary>
+        /// Lists the documents by their full paths.
+        /// </summary>
+        private void FillDocumentsListBox(List<string> Documents)
+        {
+            this.DocumentslistBox.Items.Clear();
+            this.DocumentslistBox.Items.AddRange(Documents.ToArray());
+        }
+
+        private void OpenFolderbutton_Click(object sender, EventArgs e)
+        {
+            System.Diagnostics.Process.Start(this.ExportDirectory);
+        }
+
+        private void OpenFilebutton_Click(object sender, EventArgs e)
+        {
+            if (this.DocumentslistBox.SelectedItem != null)
+                System.Diagnostics.Process.Start(this.DocumentslistBox.SelectedItem as string);
+        }
+
         protected override void Dispose(bool disposing)
         {
             if (disposing) { if (components != null) { components.Dispose(); } }

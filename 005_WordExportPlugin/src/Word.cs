@@ -21,6 +21,7 @@ using IxlaVo.ProgramName1.Objects.DataStructures;
 using IxlaVo.ProgramName1.Objects.Documents.DataStructures;
 using IxlaVo.ProgramName1.Objects.Plugin;
 using Microsoft.Win32;
+using Enums = IxlaVo.ProgramName1.Objects.DataStructures.Enums;
 
 
 
@@ -31,7 +32,7 @@ namespace WordExportPlugin
     {
        
         /// <summary>
-        /// Command names of the Float custom properties that AddTotalTime creates or updates on
+        /// Command names of the Double custom properties that AddTotalTime creates or updates on
         /// tasks, TCL entries, projects and clients; SetCommandTexts assigns them. Because they
         /// live in each entity's CPL, InsertVariables replaces them in its custom-property passes,
         /// not in the standard-variable pass, and they are distinct from the StandardVariables
@@ -1027,7 +1028,7 @@ namespace WordExportPlugin
         }
 
         /// <summary>
-        /// Computes minute totals bottom-up and stores them as Float custom properties: each task
+        /// Computes minute totals bottom-up and stores them as Double custom properties: each task
         /// gets its duration, each TCL entry the sum of its tasks, each project the sum of its TCL
         /// totals, and each client the sum of its project totals, while TotalMinTime gets the sum
         /// over all tasks. The three stages must run in this order because each reads the totals
@@ -1059,7 +1060,7 @@ namespace WordExportPlugin
 
                         // Inserted at index 0, so the total becomes the first property of the
                         // task.
-                        TList[i].CPL.Insert(0, new CustomProperty(TotalTaskTimeCommandName, TotalTaskTimeCommandName, Enums.CustomPropertyTypes.Float, Enums.CustomPropertyDisplayString.DisplayFloat, (float)Taskminutes));
+                        TList[i].CPL.Insert(0, new CustomProperty(TotalTaskTimeCommandName, TotalTaskTimeCommandName, Enums.CustomPropertyTypes.Double, Enums.CustomPropertyDisplayString.Default, (float)Taskminutes));
                         TotalMinTime = TotalMinTime + Taskminutes;
                     }
                     //If CPL Not empty first check if the task already has a TotalTask command custom property
@@ -1070,7 +1071,7 @@ namespace WordExportPlugin
                         Taskminutes = TList[i].EndDateTime.Hour * 60 + TList[i].EndDateTime.Minute - (TList[i].StartDateTime.Hour * 60 + TList[i].StartDateTime.Minute);
 
 
-                        TList[i].CPL.Insert(0, new CustomProperty(TotalTaskTimeCommandName, TotalTaskTimeCommandName, Enums.CustomPropertyTypes.Float, Enums.CustomPropertyDisplayString.DisplayFloat, (float)Taskminutes));
+                        TList[i].CPL.Insert(0, new CustomProperty(TotalTaskTimeCommandName, TotalTaskTimeCommandName, Enums.CustomPropertyTypes.Double, Enums.CustomPropertyDisplayString.Default, (float)Taskminutes));
                         TotalMinTime = TotalMinTime + Taskminutes;
                     }
                     else
@@ -1102,7 +1103,7 @@ namespace WordExportPlugin
                         if (PList[ProjPos].TCL[TaskCatPos].CPL.Count == 0)
                         {
                             // An empty list gets a new total that starts with this task's minutes.
-                            PList[ProjPos].TCL[TaskCatPos].CPL.Insert(0, new CustomProperty(TotalTaskCatTimeCommandName, TotalTaskCatTimeCommandName, Enums.CustomPropertyTypes.Float, Enums.CustomPropertyDisplayString.DisplayFloat, (float)Taskminutes));
+                            PList[ProjPos].TCL[TaskCatPos].CPL.Insert(0, new CustomProperty(TotalTaskCatTimeCommandName, TotalTaskCatTimeCommandName, Enums.CustomPropertyTypes.Double, Enums.CustomPropertyDisplayString.Default, (float)Taskminutes));
                         }
                         else
                         {
@@ -1118,7 +1119,7 @@ namespace WordExportPlugin
 
                                 // Properties without a total: a new one starting with this task's
                                 // minutes is inserted at the front.
-                                PList[ProjPos].TCL[TaskCatPos].CPL.Insert(0, new CustomProperty(TotalTaskCatTimeCommandName, TotalTaskCatTimeCommandName, Enums.CustomPropertyTypes.Float, Enums.CustomPropertyDisplayString.DisplayFloat, (float)Taskminutes));
+                                PList[ProjPos].TCL[TaskCatPos].CPL.Insert(0, new CustomProperty(TotalTaskCatTimeCommandName, TotalTaskCatTimeCommandName, Enums.CustomPropertyTypes.Double, Enums.CustomPropertyDisplayString.Default, (float)Taskminutes));
                             }
                         }
                     }
@@ -1135,14 +1136,14 @@ namespace WordExportPlugin
                     // empty Customlist
                     if (PList[i].CPL.Count == 0)
                     {
-                        PList[i].CPL.Insert(0, new CustomProperty(TotalProjectTimeCommandName, TotalProjectTimeCommandName, Enums.CustomPropertyTypes.Float, Enums.CustomPropertyDisplayString.DisplayFloat, 0));
+                        PList[i].CPL.Insert(0, new CustomProperty(TotalProjectTimeCommandName, TotalProjectTimeCommandName, Enums.CustomPropertyTypes.Double, Enums.CustomPropertyDisplayString.Default, 0));
                     }
                     else
                     {
                         ByVar = GetPositionFromCommandName(TotalProjectTimeCommandName, PList[i].CPL);
                         if (ByVar == -1)
                         {
-                            PList[i].CPL.Insert(0, new CustomProperty(TotalProjectTimeCommandName, TotalProjectTimeCommandName, Enums.CustomPropertyTypes.Float, Enums.CustomPropertyDisplayString.DisplayFloat, 0));
+                            PList[i].CPL.Insert(0, new CustomProperty(TotalProjectTimeCommandName, TotalProjectTimeCommandName, Enums.CustomPropertyTypes.Double, Enums.CustomPropertyDisplayString.Default, 0));
                         }
                         else
                         {
@@ -1170,7 +1171,7 @@ namespace WordExportPlugin
                         {
                             // An entry that received no task gets a 0 total here, so later lookups
                             // by name find one.
-                            PList[i].TCL[j].CPL.Insert(0, new CustomProperty(TotalTaskCatTimeCommandName, TotalTaskCatTimeCommandName, Enums.CustomPropertyTypes.Float, Enums.CustomPropertyDisplayString.DisplayFloat, 0));
+                            PList[i].TCL[j].CPL.Insert(0, new CustomProperty(TotalTaskCatTimeCommandName, TotalTaskCatTimeCommandName, Enums.CustomPropertyTypes.Double, Enums.CustomPropertyDisplayString.Default, 0));
                         }
                     }
                 }
@@ -1189,7 +1190,7 @@ namespace WordExportPlugin
                     CPLPos = GetPositionFromCommandName(TotalClientTimeCommandName, CList[i].CPL);
                     if (CPLPos == -1)
                     {
-                        CList[i].CPL.Add(new CustomProperty(TotalClientTimeCommandName, TotalClientTimeCommandName, Enums.CustomPropertyTypes.Float, Enums.CustomPropertyDisplayString.DisplayFloat, 0));
+                        CList[i].CPL.Add(new CustomProperty(TotalClientTimeCommandName, TotalClientTimeCommandName, Enums.CustomPropertyTypes.Double, Enums.CustomPropertyDisplayString.Default, 0));
                         CPLPos = CList[i].CPL.Count - 1;
                     }
                     for (j = 0; j < CList[i].ProjectIdList.Count; j++)
@@ -1394,13 +1395,13 @@ namespace WordExportPlugin
             {
                 switch (SelectedExportType)
                 {
-                    case Enums.ExportTypes.Overviews:
-                        return ExportAsOvervieuw(WordApplication, TemplateFilename, ExportDirectory + "\\overview.doc", CList, PList, TList,DocTables); 
-                    case Enums.ExportTypes.Clients:
+                    case Enums.ExportTypes.Overview:
+                        return ExportAsOvervieuw(WordApplication, TemplateFilename, Path.Combine(ExportDirectory, "overview.doc"), CList, PList, TList,DocTables); 
+                    case Enums.ExportTypes.Client:
                         return ExportAsClients(WordApplication, WordExportProjectName, TemplateFilename, ExportDirectory, CList, PList, TList, idlist1, DocTables);
-                    case Enums.ExportTypes.Projects:
+                    case Enums.ExportTypes.Project:
                         return ExportAsProjects(WordApplication, WordExportProjectName, TemplateFilename, ExportDirectory, CList, PList, TList, idlist1, DocTables);
-                    case Enums.ExportTypes.TaskCategorys:
+                    case Enums.ExportTypes.TaskCategory:
                         return ExportAsTaskCategorys(WordApplication, WordExportProjectName, TemplateFilename, ExportDirectory, CList, PList, TList, idlist1, idlist2, DocTables);
 
                 }
@@ -1446,8 +1447,8 @@ namespace WordExportPlugin
                         strFilename = WordExportProjectName + " " + PList[iTempProjPos].Name + PList[iTempProjPos].TCL[iTempTaskPos].Name;
                         // Passes ids, not positions; the client id -1 leaves the client unselected
                         // in InsertVariables, and GetText derives it from the project.
-                        ExportAsTaskCategory(WordApplication, TemplateFilename, ExportDirectory + "\\" + strFilename+".doc", CList, PList, Tlist, -1, projectidlistpart[i], taskcatidlistpart[i], DocTables);
-                        ReturnStringList.Add((ExportDirectory + "//" + strFilename+".doc"));
+                        ExportAsTaskCategory(WordApplication, TemplateFilename, Path.Combine(ExportDirectory, strFilename + ".doc"), CList, PList, Tlist, -1, projectidlistpart[i], taskcatidlistpart[i], DocTables);
+                        ReturnStringList.Add(Path.Combine(ExportDirectory, strFilename + ".doc"));
                         
                     }
                     
@@ -1485,8 +1486,8 @@ namespace WordExportPlugin
                         strFilename = WordExportProjectName + " " + PList[j].Name;
                         // Client id -1: the owning client is derived from the project wherever
                         // GetText needs it.
-                        ExportAsProject(WordApplication, TemplateFilename, ExportDirectory + "//" + strFilename + ".doc", CList, PList, Tlist, -1, ProjectidList[i], DocTables);
-                        ReturnStringList.Add((ExportDirectory + "//" + strFilename + ".doc"));
+                        ExportAsProject(WordApplication, TemplateFilename, Path.Combine(ExportDirectory, strFilename + ".doc"), CList, PList, Tlist, -1, ProjectidList[i], DocTables);
+                        ReturnStringList.Add((Path.Combine(ExportDirectory, strFilename + ".doc")));
                     }
                 }
                 return ReturnStringList;
@@ -1524,8 +1525,8 @@ namespace WordExportPlugin
                         // Only the client id is given; project, TCL and task stay unselected, so
                         // project and task placeholders expand over every project of the client,
                         // one line per item.
-                        ExportAsClient(WordApplication, TemplateFilename, ExportDirectory + "//" + strFilename + ".doc", CList, PList, Tlist, ClientidList[i], DocTables);
-                        ReturnStringList.Add((ExportDirectory + "//" + strFilename + ".doc"));
+                        ExportAsClient(WordApplication, TemplateFilename, Path.Combine(ExportDirectory, strFilename + ".doc"), CList, PList, Tlist, ClientidList[i], DocTables);
+                        ReturnStringList.Add((Path.Combine(ExportDirectory, strFilename + ".doc")));
                     }
                 }
                 return ReturnStringList;
@@ -1790,7 +1791,7 @@ namespace WordExportPlugin
                 
                  Tbl = Doc.Tables.Add(Position, NrofRows, Columns.Count, ref va2, ref va1);
             }
-            SetBordersOnTable(Tbl, HeaderUsed);
+            SetBordersOnTable(Tbl, BorderVisible);
             return Tbl;
         }
 

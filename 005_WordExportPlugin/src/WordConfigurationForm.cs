@@ -40,12 +40,12 @@ namespace WordExportPlugin
             // WordExportProjectForm and WordWizardForm opened from this dialog.
             this.WordStandardProperties = new WordStandardProperties();
             this.WordStandardProperties.StandardGeneralProperties = new BasicPropertyList();
-            this.WordStandardProperties.StandardGeneralProperties.Add(new BasicProperty("Total Time Spend", "totaltimespend"));
+            this.WordStandardProperties.StandardGeneralProperties.Add(new BasicProperty("Total Time Spend", "totaltimespent"));
             this.WordStandardProperties.StandardGeneralProperties.Add(new BasicProperty("Today", "currentdate"));
             this.WordStandardProperties.StandardGeneralProperties.Add(new BasicProperty("Start Date", "startdate"));
             this.WordStandardProperties.StandardGeneralProperties.Add(new BasicProperty("End Date", "enddate"));
             this.WordStandardProperties.StandardClientProperties = new BasicPropertyList();
-            this.WordStandardProperties.StandardClientProperties.Add(new BasicProperty("Client Time Spend", "clienttimespend"));
+            this.WordStandardProperties.StandardClientProperties.Add(new BasicProperty("Client Time Spend", "clienttimespent"));
             this.WordStandardProperties.StandardClientProperties.Add(new BasicProperty("Client Company Name", "clientcompanyname"));
             this.WordStandardProperties.StandardClientProperties.Add(new BasicProperty("Client Contact Person Given Name", "clientcontactpersongivenname"));
             this.WordStandardProperties.StandardClientProperties.Add(new BasicProperty("Client Contact Person Sur Name", "clientcontactpersonsurname"));
@@ -59,17 +59,17 @@ namespace WordExportPlugin
             this.WordStandardProperties.StandardProjectProperties = new BasicPropertyList();
             this.WordStandardProperties.StandardProjectProperties.Add(new BasicProperty("Project Name", "projectname"));
             this.WordStandardProperties.StandardProjectProperties.Add(new BasicProperty("Project ID", "projectid"));
-            this.WordStandardProperties.StandardProjectProperties.Add(new BasicProperty("Project Time Spend", "projecttimespend"));
+            this.WordStandardProperties.StandardProjectProperties.Add(new BasicProperty("Project Time Spend", "projecttimespent"));
             this.WordStandardProperties.StandardTaskCatProperties = new BasicPropertyList();
             this.WordStandardProperties.StandardTaskCatProperties.Add(new BasicProperty("Task Category Name", "taskcategoryname"));
             this.WordStandardProperties.StandardTaskCatProperties.Add(new BasicProperty("Task Category ID", "taskcategoryid"));
-            this.WordStandardProperties.StandardTaskCatProperties.Add(new BasicProperty("Task Category Time Spend", "taskcategorytimespend"));
+            this.WordStandardProperties.StandardTaskCatProperties.Add(new BasicProperty("Task Category Time Spend", "taskcategorytimespent"));
             this.WordStandardProperties.StandardTaskProperties = new BasicPropertyList();
             this.WordStandardProperties.StandardTaskProperties.Add(new BasicProperty("Task Name", "taskname"));
             this.WordStandardProperties.StandardTaskProperties.Add(new BasicProperty("Task ID", "taskid"));
             this.WordStandardProperties.StandardTaskProperties.Add(new BasicProperty("Task Start DateTime", "taskstartdate"));
             this.WordStandardProperties.StandardTaskProperties.Add(new BasicProperty("Task End DateTime", "taskenddate"));
-            this.WordStandardProperties.StandardTaskProperties.Add(new BasicProperty("Task Time Spend", "tasktimespend"));
+            this.WordStandardProperties.StandardTaskProperties.Add(new BasicProperty("Task Time Spend", "tasktimespent"));
             this.WordStandardProperties.StandardTaskProperties.Add(new BasicProperty("Task Description", "taskdescription"));
         }
 

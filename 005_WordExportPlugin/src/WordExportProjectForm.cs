@@ -6,6 +6,8 @@ using System.Collections.Generic;
 using IxlaVo.ProgramName1.Objects.Documents.DataStructures;
 using IxlaVo.ProgramName1.Objects.DataStructures;
 using IxlaVo.ProgramName1.Objects.Controls;
+using IxlaVo.ProgramName1.Objects.Forms;
+using Enums = IxlaVo.ProgramName1.Objects.DataStructures.Enums;
 
 namespace WordExportPlugin
 {
@@ -116,13 +118,13 @@ namespace WordExportPlugin
             ClientProjecttaskcategorieslabel.Visible = true;
             switch (SelectedWordExportProject.SelectedExportType)
             {
-                case Enums.ExportTypes.Clients:
+                case Enums.ExportTypes.Client:
                     ClientProjecttaskcategorieslabel.Text = "Clients To Export :";
                     break;
-                case Enums.ExportTypes.Projects:
+                case Enums.ExportTypes.Project:
                     ClientProjecttaskcategorieslabel.Text = "Projects To Export :";
                     break;
-                case Enums.ExportTypes.TaskCategories:
+                case Enums.ExportTypes.TaskCategory:
                     ClientProjecttaskcategorieslabel.Text = "Task Categories To Export :";
                     break;
 
@@ -133,11 +135,11 @@ namespace WordExportPlugin
         {
              switch (exporttype)
             {
-                case Enums.ExportTypes.Clients:
+                case Enums.ExportTypes.Client:
                 break;
-                case Enums.ExportTypes.Projects:
+                case Enums.ExportTypes.Project:
                 break;
-                case Enums.ExportTypes.TaskCategories:
+                case Enums.ExportTypes.TaskCategory:
                 break;
 
             }
@@ -437,13 +439,13 @@ namespace WordExportPlugin
             {
                 switch ((Enums.ExportTypes)Enum.Parse(typeof(Enums.ExportTypes), ExportTypecomboBox.Text,true))
                 {
-                    case Enums.ExportTypes.Clients:
+                    case Enums.ExportTypes.Client:
                         MessageBox.Show("No Client selected, Please select atleast 1 Client.");
                         break;
-                    case Enums.ExportTypes.Projects:
+                    case Enums.ExportTypes.Project:
                         MessageBox.Show("No Project selected, Please select atleast 1 project.");
                         break;
-                    case Enums.ExportTypes.TaskCategories:
+                    case Enums.ExportTypes.TaskCategory:
                         MessageBox.Show("No Task Category selected, Please select atleast 1 task Category.");
                         break;
                 }
@@ -586,13 +588,13 @@ namespace WordExportPlugin
                 ClientProjectTaskcattreeView.Visible = true;
                 switch ((Enums.ExportTypes)Enum.Parse(typeof(Enums.ExportTypes), ExportTypecomboBox.Text,true))
                 {
-                    case Enums.ExportTypes.Clients:
+                    case Enums.ExportTypes.Client:
                         ClientProjecttaskcategorieslabel.Text = "Clients To Export :";
                         break;
-                    case Enums.ExportTypes.Projects:
+                    case Enums.ExportTypes.Project:
                         ClientProjecttaskcategorieslabel.Text = "Projects To Export :";
                         break;
-                    case Enums.ExportTypes.TaskCategories:
+                    case Enums.ExportTypes.TaskCategory:
                         ClientProjecttaskcategorieslabel.Text = "Task Categories To Export :";
                         break;
 

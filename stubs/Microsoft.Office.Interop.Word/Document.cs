@@ -117,6 +117,9 @@ namespace Microsoft.Office.Interop.Word
             Cells = new string[rows, columns];
         }
 
+        /// <summary>Kept only: the text has no borders.</summary>
+        public Borders Borders { get; } = new Borders();
+
         /// <summary>The cell at Row, Column, both counted from 1.</summary>
         public Cell Cell(int Row, int Column)
         {
@@ -136,6 +139,12 @@ namespace Microsoft.Office.Interop.Word
             }
             return string.Join("\n", rows);
         }
+    }
+
+    public class Borders
+    {
+        /// <summary>Non-zero: all borders of the table are shown.</summary>
+        public int Enable { get; set; }
     }
 
     public class Cell

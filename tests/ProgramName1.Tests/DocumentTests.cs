@@ -1,6 +1,7 @@
 /*
  * Tests of the documents area: export documents, tables and custom properties kept through the
- * Documents page, and the rules a custom property's value must meet.
+ * Documents page, the rules a custom property's value must meet, and the export of the default
+ * documents through the Word plug-in as the program finds it.
  */
 using System;
 using System.Collections.Generic;
@@ -19,6 +20,7 @@ using IxlaVo.ProgramName1.Objects.Documents.DataStructures;
 using IxlaVo.ProgramName1.Objects.Forms;
 using IxlaVo.ProgramName1.Objects.Plugin;
 using Xunit;
+using Task = IxlaVo.ProgramName1.Objects.DataStructures.Task;
 
 namespace ProgramName1.Tests
 {
@@ -225,6 +227,70 @@ namespace ProgramName1.Tests
                 Assert.Equal("50", Form.GetCustomProperty().GetValue());
                 Form.Dispose();
             }
+        }
+
+        static Task NewTask(int Projectid, int Categoryid, string Title, int Month, int Day, int StartHour, int StartMinute, int EndHour, int EndMinute)
+        {
+            return new Task(Projectid, Categoryid, -1, Title, "", new PrememberDateTime(2026, Month, Day, StartHour, StartMinute), new PrememberDateTime(2026, Month, Day, EndHour, EndMinute));
+        }
+
+        [Fact]
+        public void ExportingTheDefaultDocumentsThroughThePluginWritesTheirFilesForTheDateRange()
+        {
+            MainConfiguration Configuration = TestSupport.NewConfiguration();
+            Database DB = new Database(Configuration);
+            TaskManager TM = new TaskManager(DB);
+            int Website = TM.AddProject(new Project { Name = "Website" });
+            int Design = TM.AddTaskCategory(Website, new TaskCategory(Website, -1, "Design"));
+            int Build = TM.AddTaskCategory(Website, new TaskCategory(Website, -1, "Build"));
+            int Hosting = TM.AddProject(new Project { Name = "Hosting" });
+            int Support = TM.AddTaskCategory(Hosting, new TaskCategory(Hosting, -1, "Support"));
+            Client Acme = new Client { CompanyName = "Acme", City = "Gent" };
+            Acme.ProjectIdList.AddRange(new[] { Website, Hosting });
+            TM.AddClient(Acme);
+            TM.AddTask(NewTask(Website, Design, "Mock-up", 3, 2, 9, 0, 10, 30));
+            TM.AddTask(NewTask(Website, Build, "Pages", 3, 2, 11, 0, 12, 0));
+            TM.AddTask(NewTask(Hosting, Support, "Mail", 3, 31, 13, 0, 13, 30));
+            TM.AddTask(NewTask(Website, Design, "Later", 4, 1, 9, 0, 17, 0));
+            DocumentManager DM = new DocumentManager(DB, new ExportPluginManager(), Configuration);
+            string Templates = Path.Combine(Configuration.Directory, "Templates");
+            string Export = Path.Combine(Configuration.Directory, "Export");
+            Directory.CreateDirectory(Templates);
+            List<string> Listed = new List<string>();
+
+            foreach (ExportDocument Document in DM.GetDocumentList())
+            {
+                // The shipped template, from where the default looks, into a folder of the test's own.
+                string Template = Path.Combine(Templates, Path.GetFileName(Document.TemplateFileName));
+                File.Copy(Document.TemplateFileName, Template);
+                Document.TemplateFileName = Template;
+                Document.ExportDirectory = Export;
+                DM.UpdateDocument(Document);
+                using (new DialogDriver(Dialog => { Listed.AddRange(Find<ListBox>(Dialog, "DocumentslistBox").Items.Cast<string>()); Dialog.Close(); }))
+                {
+                    DM.SetPluginData(Document.ID, TM.GetAllClients(), TM.GetAllProjects(), TM.GetAllTasks(), TimeNotation.TwentyFour, DateNotation.International);
+                    DM.CreateDocuments(Document.ID, new DateTime(2026, 3, 1), new DateTime(2026, 3, 31));
+                }
+            }
+
+            string Invoice = Path.Combine(Export, "Invoice Acme.doc");
+            string Overview = Path.Combine(Export, "overview.doc");
+            Assert.Equal(new[] { Invoice, Overview }, Listed);
+            string[] InvoiceLines = File.ReadAllLines(Invoice);
+            Assert.Contains("Acme", InvoiceLines);
+            Assert.Contains("Period: 2026-03-01 - 2026-03-31", InvoiceLines);
+            Assert.Contains("Website\t150\t50\t125", InvoiceLines);
+            Assert.Contains("Hosting\t30\t50\t25", InvoiceLines);
+            Assert.Contains("Total without VAT: 150", InvoiceLines);
+            Assert.Contains("VAT: 30", InvoiceLines);
+            Assert.Contains("Total with VAT: 180", InvoiceLines);
+            string[] OverviewLines = File.ReadAllLines(Overview);
+            Assert.Contains("Total time spent: 3:0", OverviewLines);
+            Assert.Contains("Acme\t180", OverviewLines);
+            Assert.Contains("Support\tHosting\t30", OverviewLines);
+            Assert.Contains("Mock-up\tDesign\tWebsite\t90", OverviewLines);
+            Assert.DoesNotContain(OverviewLines, l => l.StartsWith("Later"));
+            Assert.DoesNotContain(OverviewLines.Concat(InvoiceLines), l => l.Contains("#"));
         }
     }
 }
