@@ -249,7 +249,8 @@ namespace IxlaVo.ProgramName1.Objects.Documents
 
         public void UpdatePropertyCommandInsideValues(string NewCommandName,string OldCommandName,PrememberHierachyUnits ListPropToIgnore,int IDPropToIgnore)
         {
-            DB.UpdatePropertyCommandInsideValues(ListPropToIgnore, IDPropToIgnore, NewCommandName,OldCommandName);
+            // The database skips the renamed property by its position in its list, not by its id.
+            DB.UpdatePropertyCommandInsideValues(ListPropToIgnore, DB.GetDocumentCustomPropertyList(ListPropToIgnore).FindIndex(p => p.id == IDPropToIgnore), NewCommandName,OldCommandName);
         }
 
         public CustomPropertyList GetDocumentCustomPropertyList(PrememberHierachyUnits PropList)
@@ -596,10 +597,12 @@ namespace IxlaVo.ProgramName1.Objects.Documents
         }
 
         /// <summary>
-        /// Nothing to release: the lists it edits are kept, and saved, by the database.
+        /// Lets go of the database and the plugin manager; their owner disposes them.
         /// </summary>
         public void Dispose()
         {
+            DB = null;
+            EPM = null;
         }
 
 
