@@ -673,9 +673,10 @@ namespace WordExportPlugin
         /// <summary>
         /// Returns a custom property's display text for the most specific selected level and, when
         /// that level lacks the command, descends to the levels below and joins their texts with
-        /// newlines. The level is chosen by which positions are -1: all four set means a task, task
-        /// -1 a TCL entry, task and TCL -1 a project, only the client set a client, all -1 the
-        /// general list. Unlike GetCustomPropertyText it never looks upward to parents.
+        /// newlines. The level is chosen by which positions are -1: task, TCL entry and project set
+        /// means a task, task -1 a TCL entry, task and TCL -1 a project (the client may be -1 for a
+        /// project without one), only the client set a client, all -1 the general list. Unlike
+        /// GetCustomPropertyText it never looks upward to parents.
         /// </summary>
         public String GetCustomPropertyTextFromPositionAndUnderlaying(string CommandName, IxlaVo.ProgramName1.Objects.DataStructures.ClientList Clist, IxlaVo.ProgramName1.Objects.DataStructures.ProjectList Plist, IxlaVo.ProgramName1.Objects.DataStructures.TaskList Tlist, int ClientPos, int ProjPos, int TaskCatPos, int TaskPos)
         {
@@ -684,7 +685,7 @@ namespace WordExportPlugin
             String returnstr;
             tempstr = "";
 
-            if (TaskPos != -1 && TaskCatPos != -1 && ProjPos != -1 && ClientPos != -1)
+            if (TaskPos != -1 && TaskCatPos != -1 && ProjPos != -1)
             {
                 if (DoesCustomPropertyExists(CommandName, Tlist[TaskPos].CPL)==found)
                 {
@@ -698,7 +699,7 @@ namespace WordExportPlugin
                 }
 
             }
-            else if (TaskPos == -1 && TaskCatPos != -1 && ProjPos != -1 && ClientPos != -1)
+            else if (TaskPos == -1 && TaskCatPos != -1 && ProjPos != -1)
             {
                 if (DoesCustomPropertyExists(CommandName, Plist[ProjPos].TCL[TaskCatPos].CPL)==found)
                 {
@@ -738,7 +739,7 @@ namespace WordExportPlugin
 
 
             }
-            else if (TaskPos == -1 && TaskCatPos == -1 && ProjPos != -1 && ClientPos != -1)
+            else if (TaskPos == -1 && TaskCatPos == -1 && ProjPos != -1)
             {
                 if (DoesCustomPropertyExists(CommandName, Plist[ProjPos].CPL)==found)
                 {
@@ -842,8 +843,8 @@ namespace WordExportPlugin
             }
             else
             {
-                // Any other pattern, such as a project position with client -1, gets this marker,
-                // which lacks the asterisks of the task-level marker.
+                // Any other pattern, such as a task category position without its project, gets
+                // this marker, which lacks the asterisks of the task-level marker.
                 returnstr = "Custom Prop Does not exist";
             }
             return returnstr;
@@ -3335,8 +3336,7 @@ namespace WordExportPlugin
         /// Text counterpart that looks both ways: from the selected level it searches upward
         /// through the parents and the general list, and only when none defines the command does it
         /// descend through GetCustomPropertyTextFromPositionAndUnderlaying, joining lower texts
-        /// with newlines. The selection patterns are the same five as there, so a project given
-        /// without a client gets the marker without asterisks.
+        /// with newlines. The selection patterns are the same five as there.
         /// </summary>
         public String GetCustomPropertyText(String CommandName, IxlaVo.ProgramName1.Objects.DataStructures.ClientList Clist, IxlaVo.ProgramName1.Objects.DataStructures.ProjectList Plist, IxlaVo.ProgramName1.Objects.DataStructures.TaskList Tlist, int ClientPos, int ProjPos, int TaskCatPos, int TaskPos)
         {
@@ -3345,7 +3345,7 @@ namespace WordExportPlugin
             String returnstr;
             tempstr = "";
 
-            if (TaskPos != -1 && TaskCatPos != -1 && ProjPos != -1 && ClientPos != -1)
+            if (TaskPos != -1 && TaskCatPos != -1 && ProjPos != -1)
             {
                 if (DoesCustomPropertyExists(CommandName, Tlist[TaskPos].CPL) == found)
                 {
@@ -3373,7 +3373,7 @@ namespace WordExportPlugin
                     returnstr = "*Custom Prop Does not exist*";
                 }
             }
-            else if (TaskPos == -1 && TaskCatPos != -1 && ProjPos != -1 && ClientPos != -1)
+            else if (TaskPos == -1 && TaskCatPos != -1 && ProjPos != -1)
             {
                 if (DoesCustomPropertyExists(CommandName, Plist[ProjPos].TCL[TaskCatPos].CPL) == found)
                 {
@@ -3417,7 +3417,7 @@ namespace WordExportPlugin
 
                 }
             }
-            else if (TaskPos == -1 && TaskCatPos == -1 && ProjPos != -1 && ClientPos != -1)
+            else if (TaskPos == -1 && TaskCatPos == -1 && ProjPos != -1)
             {
                 if (DoesCustomPropertyExists(CommandName, Plist[ProjPos].CPL) == found)
                 {

@@ -252,6 +252,9 @@ namespace ProgramName1.Tests
             TM.AddTask(NewTask(Website, Build, "Pages", 3, 2, 11, 0, 12, 0));
             TM.AddTask(NewTask(Hosting, Support, "Mail", 3, 31, 13, 0, 13, 30));
             TM.AddTask(NewTask(Website, Design, "Later", 4, 1, 9, 0, 17, 0));
+            // A project without a client is in the overview too.
+            int Intern = TM.AddProject(new Project { Name = "Intern" });
+            TM.AddTask(NewTask(Intern, TM.AddTaskCategory(Intern, new TaskCategory(Intern, -1, "Admin")), "Backup", 3, 3, 8, 0, 9, 0));
             DocumentManager DM = new DocumentManager(DB, new ExportPluginManager(), Configuration);
             string Templates = Path.Combine(Configuration.Directory, "Templates");
             string Export = Path.Combine(Configuration.Directory, "Export");
@@ -285,7 +288,8 @@ namespace ProgramName1.Tests
             Assert.Contains("VAT: 30", InvoiceLines);
             Assert.Contains("Total with VAT: 180", InvoiceLines);
             string[] OverviewLines = File.ReadAllLines(Overview);
-            Assert.Contains("Total time spent: 3:0", OverviewLines);
+            Assert.Contains("Total time spent: 4:0", OverviewLines);
+            Assert.Contains("Admin\tIntern\t60", OverviewLines);
             Assert.Contains("Acme\t180", OverviewLines);
             Assert.Contains("Support\tHosting\t30", OverviewLines);
             Assert.Contains("Mock-up\tDesign\tWebsite\t90", OverviewLines);
