@@ -137,6 +137,27 @@ namespace ProgramName1.Tests
         }
 
         [Fact]
+        public void TheGeneralConfigurationIsSavedOnOk()
+        {
+            ProgramFolderWithData("Trial", DateTime.Today, c => c.Timenotation = TimeNotation.TwentyFour);
+            MainForm Form = Start();
+            ToolStripMenuItem General = Field<ToolStripMenuItem>(Form, "generalToolStripMenuItem");
+
+            using (new DialogDriver(d =>
+            {
+                ComboBox Notation = DialogDriver.All<ComboBox>(d).First(c => c.Name == "TimeNotationcomboBox");
+                Notation.SelectedItem = TimeNotation.Twelve;
+                DialogDriver.All<Button>(d).First(b => b.Name == "Okbutton").PerformClick();
+            }))
+                General.PerformClick();
+
+            Assert.Equal(TimeNotation.Twelve, Field<Main>(Form, "MainObject").Configuration.Timenotation);
+            Assert.Contains("<Timenotation>Twelve</Timenotation>", File.ReadAllText(Path.Combine(Folder, "MainConfiguration.xml")));
+            Assert.True(File.Exists(Path.Combine(Folder, "ServiceConfiguration.xml")));
+            Form.Close();
+        }
+
+        [Fact]
         public void TheTrayMenuStartsAndStopsATaskThatIsStored()
         {
             ProgramFolderWithData("Trial", DateTime.Today, c => { c.TrayIcon.Item1Used = true; c.TrayIcon.Item1Project = 1; c.TrayIcon.Item1CatTask = 1; });
