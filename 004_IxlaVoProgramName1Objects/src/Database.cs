@@ -3536,7 +3536,7 @@ namespace IxlaVo.ProgramName1.Objects
                 throw new Exception("Failed To Save DocumentCustomProperties data.", objNewEx);
             }
         }
-        private void SaveXMLFIle(string XMLFilePath, object DataObj, System.Type type)
+        internal static void SaveXMLFIle(string XMLFilePath, object DataObj, System.Type type)
         {
             //Xmlserializer for serializing the data object
             //Get the directory without the file name.

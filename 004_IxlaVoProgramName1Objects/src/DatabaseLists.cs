@@ -17,9 +17,10 @@ namespace IxlaVo.ProgramName1.Objects
     public partial class Database
     {
         /// <summary>
-        /// Reads the file as the given type; null when the file does not exist.
+        /// Reads the file as the given type; null when the file does not exist. The other readers
+        /// of the library's XML files use it too.
         /// </summary>
-        private T LoadXMLFile<T>(string XMLFilePath) where T : class
+        internal static T LoadXMLFile<T>(string XMLFilePath) where T : class
         {
             if (!File.Exists(XMLFilePath))
             {

@@ -6,8 +6,6 @@
 using System;
 using System.IO;
 using System.Reflection;
-using System.Xml;
-using System.Xml.Serialization;
 
 namespace IxlaVo.ProgramName1.Objects
 {
@@ -18,20 +16,9 @@ namespace IxlaVo.ProgramName1.Objects
             return Path.Combine(Path.GetDirectoryName(Assembly.GetExecutingAssembly().Location), FileName);
         }
 
-        private static T LoadConfigurationFile<T>(string FileName) where T : class
-        {
-            string File = GetConfigurationPath(FileName);
-            if (!System.IO.File.Exists(File))
-                return null;
-            using (XmlReader reader = XmlReader.Create(File))
-            {
-                return new XmlSerializer(typeof(T)).Deserialize(reader) as T;
-            }
-        }
-
         private void LoadConfiguration()
         {
-            Configuration = LoadConfigurationFile<Configuration.MainConfiguration>(ConfigurationFilename);
+            Configuration = Database.LoadXMLFile<Configuration.MainConfiguration>(GetConfigurationPath(ConfigurationFilename));
             if (Configuration == null)
             {
                 Configuration = new Configuration.MainConfiguration();
@@ -44,7 +31,7 @@ namespace IxlaVo.ProgramName1.Objects
 
         private void LoadServiceConfiguration()
         {
-            ServiceConfiguration = LoadConfigurationFile<Configuration.RemindMeServiceConfiguration>(ServiceConfigurationFilename)
+            ServiceConfiguration = Database.LoadXMLFile<Configuration.RemindMeServiceConfiguration>(GetConfigurationPath(ServiceConfigurationFilename))
                 ?? new Configuration.RemindMeServiceConfiguration();
         }
     }

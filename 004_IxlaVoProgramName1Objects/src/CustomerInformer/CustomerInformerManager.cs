@@ -4,8 +4,6 @@
  */
 using System;
 using System.IO;
-using System.Xml;
-using System.Xml.Serialization;
 using IxlaVo.ProgramName1.Objects.Configuration;
 using IxlaVo.ProgramName1.Objects.CustomerInformer.DataStructures;
 
@@ -26,13 +24,7 @@ namespace IxlaVo.ProgramName1.Objects.CustomerInformer
         /// </summary>
         private SubjectList LoadSubjects()
         {
-            string File = Path.Combine(AppDomain.CurrentDomain.BaseDirectory, WelcomeFileName);
-            if (!System.IO.File.Exists(File))
-                return new SubjectList();
-            using (XmlReader reader = XmlReader.Create(File))
-            {
-                return new XmlSerializer(typeof(SubjectList)).Deserialize(reader) as SubjectList;
-            }
+            return Database.LoadXMLFile<SubjectList>(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, WelcomeFileName)) ?? new SubjectList();
         }
 
         public void ShowWelcomeForm()

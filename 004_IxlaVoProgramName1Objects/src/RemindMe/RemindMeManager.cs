@@ -14,7 +14,6 @@ using System.Drawing;
 using System.Globalization;
 using System.IO;
 using System.Linq;
-using System.Xml.Serialization;
 using IxlaVo.ProgramName1.Objects.Configuration;
 using IxlaVo.ProgramName1.Objects.DataStructures;
 using IxlaVo.ProgramName1.Objects.DataStructures.Enums;
@@ -41,8 +40,7 @@ namespace IxlaVo.ProgramName1.Objects.RemindMe
             this.DB = DB;
             MC = Configuration;
             ScreenShotFilters = new RemindMeScreenShotDisplayFilterList();
-            if (File.Exists(GetScreenShotDisplayFilterListPath()))
-                ScreenShotFilters = ReadXml(GetScreenShotDisplayFilterListPath(), typeof(RemindMeScreenShotDisplayFilterList)) as RemindMeScreenShotDisplayFilterList;
+            ScreenShotFilters = Database.LoadXMLFile<RemindMeScreenShotDisplayFilterList>(GetScreenShotDisplayFilterListPath()) ?? ScreenShotFilters;
             SetCurrentDateTime(DateTime.Today);
         }
 
@@ -205,8 +203,7 @@ namespace IxlaVo.ProgramName1.Objects.RemindMe
 
         public void SaveScreenShotDisplayFilterListFileName()
         {
-            using (StreamWriter Writer = new StreamWriter(GetScreenShotDisplayFilterListPath()))
-                new XmlSerializer(typeof(RemindMeScreenShotDisplayFilterList)).Serialize(Writer, ScreenShotFilters);
+            Database.SaveXMLFIle(GetScreenShotDisplayFilterListPath(), ScreenShotFilters, typeof(RemindMeScreenShotDisplayFilterList));
         }
 
         /// <summary>
@@ -406,8 +403,9 @@ namespace IxlaVo.ProgramName1.Objects.RemindMe
         {
             RemindMeMetaDataList Output = new RemindMeMetaDataList();
             string FileName = Path.Combine(MC.RemindMe.MetaDataDirectory, Day.ToString(DayFormat, CultureInfo.InvariantCulture) + ".xml");
-            if (File.Exists(FileName))
-                Output.AddRange((ReadXml(FileName, typeof(RemindMeMetaDataList)) as RemindMeMetaDataList).OrderBy(Record => Record.ExtendedPrememberDateTime.TimeToSeconds()));
+            RemindMeMetaDataList Records = Database.LoadXMLFile<RemindMeMetaDataList>(FileName);
+            if (Records != null)
+                Output.AddRange(Records.OrderBy(Record => Record.ExtendedPrememberDateTime.TimeToSeconds()));
             return Output;
         }
 
@@ -419,12 +417,6 @@ namespace IxlaVo.ProgramName1.Objects.RemindMe
         private string GetScreenShotDisplayFilterListPath()
         {
             return Path.Combine(MC.Directory, MC.RemindMe.ScreenShotDisplayFilterListFileName);
-        }
-
-        private static object ReadXml(string FileName, Type Type)
-        {
-            using (StreamReader Reader = new StreamReader(FileName))
-                return new XmlSerializer(Type).Deserialize(Reader);
         }
 
         private static bool HasScreenshot(RemindMeMetaData Record)
