@@ -110,6 +110,28 @@ namespace ProgramName1.Tests
         }
 
         [Fact]
+        public void TheSavedLayoutComesBackOnceShownAndAPageFillsItsPanel()
+        {
+            ProgramFolderWithData("Trial", DateTime.Today, c => { });
+            string Layouts = Path.Combine(Environment.GetFolderPath(Environment.SpecialFolder.LocalApplicationData), "Premember");
+            Directory.CreateDirectory(Layouts);
+            File.WriteAllText(Path.Combine(Layouts, "MainForm.xml"), "<FormLayoutData><Height>700</Height><Top>0</Top><Left>0</Left><Width>1000</Width>"
+                + "<WindowState>Normal</WindowState><AdditionalData><int>6</int><int>8</int></AdditionalData><Splitter><Distance>282</Distance></Splitter></FormLayoutData>");
+            MainForm Form = Start();
+            Application.DoEvents();
+            SplitContainer Split = Field<SplitContainer>(Form, "splitContainer1");
+            Control Projects = Field<Control>(Form, "ClientProjectTaskCatTreeControl1");
+
+            DialogDriver.All<Button>(Field<NavigationPaneControl>(Form, "NavigationPaneControl1")).First(b => b.Name == "1").PerformClick();
+            Application.DoEvents();
+
+            Assert.Equal(new System.Drawing.Rectangle(0, 0, 1000, 700), Form.Bounds);
+            Assert.Equal(282, Split.SplitterDistance);
+            Assert.True(Projects.Width > Split.Panel2.Width - 100 && Projects.Height > Split.Panel2.Height - 50, Projects.Size + " in " + Split.Panel2.Size);
+            Form.Close();
+        }
+
+        [Fact]
         public void TheNavigationButtonsSwitchThePages()
         {
             ProgramFolderWithData("Trial", DateTime.Today, c => { });

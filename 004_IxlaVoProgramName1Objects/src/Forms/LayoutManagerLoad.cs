@@ -86,10 +86,19 @@ namespace IxlaVo.ProgramName1.Objects.Forms
         public static List<int> LoadFormLayout(Form Form, SplitContainer splitContainer, String Location)
         {
             FormLayoutData data = ReadFormLayout(Form, Location);
-            List<int> AdditionalData = ApplyFormLayout(Form, data);
-            if (data != null && data.Splitter != null && splitContainer != null && data.Splitter.Distance > 0)
-                splitContainer.SplitterDistance = data.Splitter.Distance;
-            return AdditionalData;
+            // Applied once the form is shown: set before, hidden anchored controls keep their design
+            // size and the splitter distance is scaled when the container reaches its width (Mono).
+            EventHandler Apply = null;
+            Apply = delegate
+            {
+                Form.Shown -= Apply;
+                ApplyFormLayout(Form, data);
+                if (data.Splitter != null && splitContainer != null && data.Splitter.Distance > 0)
+                    splitContainer.SplitterDistance = data.Splitter.Distance;
+            };
+            if (data != null)
+                Form.Shown += Apply;
+            return data == null ? new List<int>() : data.AdditionalData ?? new List<int>();
         }
     }
 }
