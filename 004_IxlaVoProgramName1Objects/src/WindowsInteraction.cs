@@ -52,6 +52,22 @@ namespace IxlaVo.ProgramName1.Objects
             parent.Refresh();
         }
 
+        /// <summary>
+        /// Opens a document or folder with the program the system gives it; where Windows is not,
+        /// through xdg-open, since Mono can't start a document itself there.
+        /// </summary>
+        public static void OpenWithSystem(string File)
+        {
+            if (System.Environment.OSVersion.Platform == System.PlatformID.Unix)
+            {
+                System.Diagnostics.Process.Start("xdg-open", "\"" + File + "\"");
+            }
+            else
+            {
+                System.Diagnostics.Process.Start(File);
+            }
+        }
+
         public static int GetFreeDiskSpace(string Partition)
         {
             Kernell32.ULARGE_INTEGER i64FreeBytesToCaller = null;

@@ -128,13 +128,13 @@ namespace WordExportPlugin
 
         private void OpenFolderbutton_Click(object sender, EventArgs e)
         {
-            System.Diagnostics.Process.Start(this.ExportDirectory);
+            IxlaVo.ProgramName1.Objects.WindowsInteraction.OpenWithSystem(this.ExportDirectory);
         }
 
         private void OpenFilebutton_Click(object sender, EventArgs e)
         {
             if (this.DocumentslistBox.SelectedItem != null)
-                System.Diagnostics.Process.Start(this.DocumentslistBox.SelectedItem as string);
+                IxlaVo.ProgramName1.Objects.WindowsInteraction.OpenWithSystem(this.DocumentslistBox.SelectedItem as string);
         }
 
         protected override void Dispose(bool disposing)

@@ -148,6 +148,30 @@ namespace ProgramName1.Tests
         }
 
         [Fact]
+        public void HelpOpensTheHelpPageBesideTheProgramWithTheSystemsOpener()
+        {
+            ProgramFolderWithData("Trial", DateTime.Today, c => { });
+            string Bin = TestSupport.NewConfiguration().Directory, Log = Path.Combine(Bin, "opened.txt");
+            File.WriteAllText(Path.Combine(Bin, "xdg-open"), "#!/bin/sh\necho \"$@\" > " + Log + "\n");
+            System.Diagnostics.Process.Start("chmod", "+x " + Path.Combine(Bin, "xdg-open")).WaitForExit();
+            string SearchPath = Environment.GetEnvironmentVariable("PATH");
+            Environment.SetEnvironmentVariable("PATH", Bin + ":" + SearchPath);
+            MainForm Form = Start();
+            try
+            {
+                Field<ToolStripMenuItem>(Form, "prememberHelpToolStripMenuItem").PerformClick();
+                for (int Wait = 0; Wait < 50 && !File.Exists(Log); Wait++)
+                    System.Threading.Thread.Sleep(100);
+                Assert.Equal(Path.Combine(Folder, "Help.htm"), File.ReadAllText(Log).Trim());
+            }
+            finally
+            {
+                Environment.SetEnvironmentVariable("PATH", SearchPath);
+                Form.Close();
+            }
+        }
+
+        [Fact]
         public void AnExpiredTrialOffersTheLightVersionAndTrimsToIt()
         {
             ProgramFolderWithData("Trial", DateTime.Today.AddDays(-RunTypeManager.TrialDays - 1), c => { });

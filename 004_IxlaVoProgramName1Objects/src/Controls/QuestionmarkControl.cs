@@ -160,7 +160,7 @@ namespace IxlaVo.ProgramName1.Objects.Controls
         {
             try
             {
-                System.Diagnostics.Process.Start(System.IO.Path.Combine(AppDomain.CurrentDomain.BaseDirectory, TopicFile));
+                WindowsInteraction.OpenWithSystem(System.IO.Path.Combine(AppDomain.CurrentDomain.BaseDirectory, TopicFile));
             }
             catch (Exception)
             {

@@ -473,7 +473,7 @@ namespace IxlaVo.ProgramName1.Objects.Forms
 		{
 			try
 			{
-				System.Diagnostics.Process.Start(TemplateFilename);
+				WindowsInteraction.OpenWithSystem(TemplateFilename);
 			}
 			catch (Exception)
 			{
