@@ -484,6 +484,7 @@ namespace ProgramName1GUI
             Configuration.Timenotation =
                 (TimeNotation)
                 global::System.Enum.Parse(typeof(TimeNotation), TimeNotationcomboBox.Text, true);
+            DialogResult = DialogResult.OK;
         }
 
         private void ConfigurationForm_Load(object sender, EventArgs e)
@@ -1457,7 +1458,6 @@ namespace ProgramName1GUI
             // Okbutton
             // 
             this.Okbutton.Anchor = ((System.Windows.Forms.AnchorStyles)((System.Windows.Forms.AnchorStyles.Bottom | System.Windows.Forms.AnchorStyles.Right)));
-            this.Okbutton.DialogResult = System.Windows.Forms.DialogResult.OK;
             this.Okbutton.Location = new System.Drawing.Point(281, 373);
             this.Okbutton.Name = "Okbutton";
             this.Okbutton.Size = new System.Drawing.Size(75, 23);

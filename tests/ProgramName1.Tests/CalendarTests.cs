@@ -142,6 +142,38 @@ namespace ProgramName1.Tests
         }
 
         [Fact]
+        public void TheTaskFormStaysOpenAfterARefusedOkAndClosesOnceCorrected()
+        {
+            WeekCalander Week = Show();
+            Form Dialog = null;
+            bool OpenAfterRefusal = false;
+            Press(Week, MouseButtons.Right, At(Week, 2, 10, 7));
+
+            // The end is put before the start: OK is refused with a message; then the end is mended.
+            using (new DialogDriver(
+                d => { Dialog = d; DialogDriver.All<TimeControl>(d).Last().SetTime(9, 0); FillTaskForm(d, "Plan"); },
+                Message =>
+                {
+                    DialogDriver.All<Button>(Message).First().PerformClick();
+                    // Once the refusing OK handler has returned.
+                    Timer Later = new Timer { Interval = 300 };
+                    Later.Tick += delegate
+                    {
+                        Later.Dispose();
+                        OpenAfterRefusal = Dialog.Visible;
+                        DialogDriver.All<TimeControl>(Dialog).Last().SetTime(11, 30);
+                        DialogDriver.Accept(Dialog);
+                    };
+                    Later.Start();
+                }))
+                Week.AddSelectedItem();
+
+            Assert.True(OpenAfterRefusal);
+            Assert.Equal("4 10:00-11:30", Times(Stored().Single()));
+            Week.FindForm().Dispose();
+        }
+
+        [Fact]
         public void ATaskMovedAndResizedByDragIsStored()
         {
             AddTask(Design, "Draw", 0, 9, 0, 10, 30);

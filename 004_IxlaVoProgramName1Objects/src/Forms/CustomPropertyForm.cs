@@ -802,7 +802,6 @@ namespace IxlaVo.ProgramName1.Objects.Forms
 			// Okbutton
 			// 
 			this.Okbutton.Anchor = System.Windows.Forms.AnchorStyles.Bottom | System.Windows.Forms.AnchorStyles.Right;
-			this.Okbutton.DialogResult = System.Windows.Forms.DialogResult.OK;
 			this.Okbutton.Location = new System.Drawing.Point(64, 198);
 			this.Okbutton.Name = "Okbutton";
 			this.Okbutton.Size = new System.Drawing.Size(75, 23);
@@ -999,6 +998,7 @@ namespace IxlaVo.ProgramName1.Objects.Forms
 			CustomProperty.CustomPropertyType = (CustomPropertyTypes)TypecomboBox.SelectedItem;
 			CustomProperty.CustomPropertyDisplayString = (CustomPropertyDisplayString)DisplayTypecomboBox.SelectedItem;
 			CustomProperty.Set(ValuetextBox.Text);
+			this.DialogResult = DialogResult.OK;
 		}
 
 		/// <summary>

@@ -97,7 +97,6 @@ namespace IxlaVo.ProgramName1.Objects.Forms
             // Okbutton
             // 
             this.Okbutton.Anchor = ((AnchorStyles)(AnchorStyles.Bottom | AnchorStyles.Right));
-            this.Okbutton.DialogResult = DialogResult.OK;
             this.Okbutton.Location = new System.Drawing.Point(407, 330);
             this.Okbutton.Name = "Okbutton";
             this.Okbutton.Size = new System.Drawing.Size(75, 23);
@@ -356,6 +355,7 @@ namespace IxlaVo.ProgramName1.Objects.Forms
 			SelectedExportDocument.SelectedExportType = SelectedExportType();
 			SelectedExportDocument.idlist1 = ClientProjectTaskcattreeView.GetSelectedids1();
 			SelectedExportDocument.idlist2 = ClientProjectTaskcattreeView.GetSelectedids2();
+			this.DialogResult = DialogResult.OK;
 		}
 		private void Exportbutton_Click(object sender, EventArgs e)
 		{

@@ -40,7 +40,6 @@ namespace IxlaVo.ProgramName1.Objects.Forms
             SelectTitlebutton.Text = "Select";
             SelectTitlebutton.Click += new EventHandler(SelectTitlebutton_Click);
             Button Okbutton = new Button();
-            Okbutton.DialogResult = DialogResult.OK;
             Okbutton.Location = new Point(252, 100);
             Okbutton.Text = "Ok";
             Okbutton.Click += new EventHandler(Okbutton_Click);
@@ -96,7 +95,10 @@ namespace IxlaVo.ProgramName1.Objects.Forms
                 DialogResult = DialogResult.None;
             }
             else
+            {
                 PrivacyFilter = new PrivacyFilter(NametextBox.Text, WindowFiltertextBox.Text, PrivacyFilter.id);
+                DialogResult = DialogResult.OK;
+            }
         }
     }
 }

@@ -342,7 +342,6 @@ namespace IxlaVo.ProgramName1.Objects.Forms
             // Okbutton
             // 
             this.Okbutton.Anchor = ((System.Windows.Forms.AnchorStyles)((System.Windows.Forms.AnchorStyles.Bottom | System.Windows.Forms.AnchorStyles.Right)));
-            this.Okbutton.DialogResult = System.Windows.Forms.DialogResult.OK;
             this.Okbutton.Location = new System.Drawing.Point(232, 272);
             this.Okbutton.Name = "Okbutton";
             this.Okbutton.Size = new System.Drawing.Size(75, 23);
@@ -529,6 +528,7 @@ namespace IxlaVo.ProgramName1.Objects.Forms
 
 
                 ScreenShotDisplayFilter.RemindMeEvent =(RemindMeEvents) Enum.Parse(typeof(RemindMeEvents),EventcomboBox.Text,true);
+                this.DialogResult = DialogResult.OK;
             }
         }
 

@@ -54,7 +54,7 @@ namespace IxlaVo.ProgramName1.Objects.Forms
 			Panel Buttonpanel = new Panel { Dock = DockStyle.Bottom, Height = 34 };
 			NametextBox = new TextBox { Location = new Point(60, 9), Size = new Size(250, 20) };
 			TableManager = new SingleTableManagerControl { Dock = DockStyle.Fill };
-			Button Okbutton = new Button { Text = "Ok", DialogResult = DialogResult.OK };
+			Button Okbutton = new Button { Text = "Ok" };
 			Button Cancelbutton = new Button { Text = "Cancel", DialogResult = DialogResult.Cancel };
 			Okbutton.Click += new EventHandler(Okbutton_Click);
 			Namepanel.Controls.AddRange(new Control[] { new Label { Text = "Name", Location = new Point(9, 12), AutoSize = true }, NametextBox });
@@ -87,6 +87,7 @@ namespace IxlaVo.ProgramName1.Objects.Forms
 			Table.Name = NametextBox.Text;
 			if (DM != null)
 				Table.Command = DM.GetValidTableCommandName(Table.Name, PreviousCommand);
+			DialogResult = DialogResult.OK;
 		}
 	}
 }

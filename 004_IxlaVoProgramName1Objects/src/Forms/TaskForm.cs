@@ -36,6 +36,7 @@ namespace IxlaVo.ProgramName1.Objects.Forms
             }
             Start.SetTime(Task.StartDateTime.Hour, Task.StartDateTime.Minute);
             End.SetTime(Task.EndDateTime.Hour, Task.EndDateTime.Minute);
+            OKbutton.DialogResult = DialogResult.None;
             OKbutton.Click += delegate
             {
                 TaskCategory TaskCat = Picker.GetSeletedTaskCategory();
@@ -53,6 +54,8 @@ namespace IxlaVo.ProgramName1.Objects.Forms
                     MessageBox.Show("A task needs a title, a project, a task category and an end after its start.", "Task");
                     DialogResult = DialogResult.None;
                 }
+                else
+                    DialogResult = DialogResult.OK;
             };
         }
     }

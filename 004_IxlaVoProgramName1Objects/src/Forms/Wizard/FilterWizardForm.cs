@@ -81,7 +81,6 @@ namespace IxlaVo.ProgramName1.Objects.Forms.Wizard
 			//Okbutton
 			//
 			this.Okbutton.Anchor = System.Windows.Forms.AnchorStyles.Bottom | System.Windows.Forms.AnchorStyles.Right;
-			this.Okbutton.DialogResult = System.Windows.Forms.DialogResult.OK;
 			this.Okbutton.Location = new System.Drawing.Point(264, 461);
 			this.Okbutton.Name = "Okbutton";
 			this.Okbutton.Size = new System.Drawing.Size(75, 23);
@@ -218,10 +217,11 @@ namespace IxlaVo.ProgramName1.Objects.Forms.Wizard
 		{
 			if (!FilterWizardMan.CurrentPage().AreValuesValid())
 			{
-				// Clearing DialogResult cancels the close that Okbutton's DialogResult.OK would
-				// otherwise cause, keeping the wizard open.
+				// Refused values keep the wizard open; Okbutton carries no DialogResult of its own.
 				this.DialogResult = DialogResult.None;
 			}
+			else
+				this.DialogResult = DialogResult.OK;
 
 			ScreenShotDisplayFilter = FilterWizardMan.CurrentPage().GetScreenShotDisplayFilter();
 
