@@ -928,10 +928,12 @@ namespace ProgramName1GUI
 			LPr = null;
 			TaskCat = null;
 
-			Configuration.RemindMe.DaysScreenshotsSaved = Convert.ToInt32(DaysScreenShotSavedcomboBox.SelectedItem);
+			if (DaysScreenShotSavedcomboBox.SelectedItem != null)
+			{
+				Configuration.RemindMe.DaysScreenshotsSaved = Convert.ToInt32(DaysScreenShotSavedcomboBox.SelectedItem);
+				ServiceConfiguration.DaysScreenshotsSaved = Convert.ToInt32(DaysScreenShotSavedcomboBox.SelectedItem);
+			}
 			Configuration.RemindMe.AdvancedTitleSelection = AdvancedTitleSelectioncheckBox.Checked;
-		
-			ServiceConfiguration.DaysScreenshotsSaved = Convert.ToInt32(DaysScreenShotSavedcomboBox.SelectedItem);
 
 			Configuration.TrayIcon.Item1Used = TrayIcon1UsedcheckBox.Checked;
 			if (TrayIcon1UsedcheckBox.Checked)
@@ -1119,7 +1121,7 @@ namespace ProgramName1GUI
 
 			int factor =10;
 			int volgens0 = 0;
-			double roundX = 0.5555555555555556;
+			double roundX = 0.5;
 			double downX = 0.5;
 
 			decimal numInDec = numToRound;
