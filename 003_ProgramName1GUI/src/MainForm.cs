@@ -214,6 +214,7 @@ namespace ProgramName1GUI
                     if (updaterNeedsNoStart == boolTrueValue)
                     {
                         this.MainObject.UpdateManager.Update();
+                        this.MainObject.Dispose();
                         this.MainObject = null;
                         UpdaterIsRunning = true;
                     }
@@ -686,6 +687,7 @@ namespace ProgramName1GUI
                             {
                                 boolContinueWithImport  = false;
                             }
+                            taskForm.Dispose();
                         }
 
                         if (boolContinueWithImport == boolTrueValue)
