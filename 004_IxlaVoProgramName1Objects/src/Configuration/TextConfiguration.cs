@@ -23,7 +23,7 @@ namespace IxlaVo.ProgramName1.Objects.Configuration
         #region Clone
         public virtual object Clone()
         {
-            object clone = this;
+            object clone = this.MemberwiseClone();
             return clone;
         }
         #endregion
