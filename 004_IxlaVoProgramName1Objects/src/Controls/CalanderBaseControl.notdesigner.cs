@@ -67,9 +67,11 @@ namespace IxlaVo.ProgramName1.Objects.Controls
 
             solidbrush = new SolidBrush((Color)LightBackGroundColor);
             value.FillRectangle(solidbrush, 0, 0, this.Width, this.Height);
+            solidbrush.Dispose();
 
             solidbrush = new SolidBrush((Color)TaskBackGroundColor);
             value.FillRectangle(solidbrush, TimeBarWidth, HeaderHeight, this.HourScrollBar.Left, this.Height - HeaderHeight);
+            solidbrush.Dispose();
         }
 
         /// <summary>
@@ -138,7 +140,10 @@ namespace IxlaVo.ProgramName1.Objects.Controls
 
                 numberofhour = (float)NrVisibleHours;
                 position = (int)((float)HeaderHeight + ((float)(this.Height - HeaderHeight - FooterHeight) / numberofhour) * ((float)i));
-                value.DrawString(timestring, dateLabel.Font, new SolidBrush((Color)DarkLineColor), HourLabelOffsetx, position + HourLabelOffsety);
+                using (SolidBrush labelbrush = new SolidBrush((Color)DarkLineColor))
+                {
+                    value.DrawString(timestring, dateLabel.Font, labelbrush, HourLabelOffsetx, position + HourLabelOffsety);
+                }
                 MyPen.Color = (Color)DarkLineColor;
                 value.DrawLine(MyPen, 15, position, TimeBarWidth, position);
             }
@@ -512,6 +517,7 @@ namespace IxlaVo.ProgramName1.Objects.Controls
                 raise_CalendarDataChanged(TM.GetAllTasks());
                 Refresh();
             }
+            EditTaskForm.Dispose();
         }
 
         /// <summary>
@@ -858,8 +864,15 @@ namespace IxlaVo.ProgramName1.Objects.Controls
             path.AddLine(Top2, Bottom2, Top2, Left);
             path.CloseFigure();
 
-            Graphics.FillPath(new SolidBrush((Color)FillColor), path);
-            Graphics.DrawPath(new Pen((Color)LineColor), path);
+            using (SolidBrush fillbrush = new SolidBrush((Color)FillColor))
+            {
+                Graphics.FillPath(fillbrush, path);
+            }
+            using (Pen linepen = new Pen((Color)LineColor))
+            {
+                Graphics.DrawPath(linepen, path);
+            }
+            path.Dispose();
 
         }
         #endregion DrawingFunctions
@@ -1080,48 +1093,56 @@ namespace IxlaVo.ProgramName1.Objects.Controls
 
         private void ZoomInButton_MouseDown(object sender, MouseEventArgs e)
         {
+            if (SelectedZoomInImage != null) SelectedZoomInImage.Dispose();
             SelectedZoomInImage = Image.FromFile(System.IO.Path.Combine(MC.Directory, MC.Image.FolderName, MC.Image.ZoomInClickButtonFileName));
             ZoomInButton.Refresh();
         }
 
         private void ZoomInButton_MouseHover(object sender, EventArgs e)
         {
+            if (SelectedZoomInImage != null) SelectedZoomInImage.Dispose();
             SelectedZoomInImage = Image.FromFile(System.IO.Path.Combine(MC.Directory, MC.Image.FolderName, MC.Image.ZoomInHoverButtonFileName));
             ZoomInButton.Refresh();
         }
 
         private void ZoomInButton_MouseLeave(object sender, EventArgs e)
         {
+            if (SelectedZoomInImage != null) SelectedZoomInImage.Dispose();
             SelectedZoomInImage = Image.FromFile(System.IO.Path.Combine(MC.Directory, MC.Image.FolderName, MC.Image.ZoomInStandardButtonFileName));
             ZoomInButton.Refresh();
         }
 
         private void ZoomInButton_MouseUp(object sender, MouseEventArgs e)
         {
+            if (SelectedZoomInImage != null) SelectedZoomInImage.Dispose();
             SelectedZoomInImage = Image.FromFile(System.IO.Path.Combine(MC.Directory, MC.Image.FolderName, MC.Image.ZoomInStandardButtonFileName));
             ZoomInButton.Refresh();
         }
 
         private void ZoomOutButton_MouseDown(object sender, MouseEventArgs e)
         {
+            if (SelectedZoomOutImage != null) SelectedZoomOutImage.Dispose();
             SelectedZoomOutImage = Image.FromFile(System.IO.Path.Combine(MC.Directory, MC.Image.FolderName, MC.Image.ZoomOutClickButtonFileName));
             ZoomOutButton.Refresh();
         }
 
         private void ZoomOutButton_MouseHover(object sender, EventArgs e)
         {
+            if (SelectedZoomOutImage != null) SelectedZoomOutImage.Dispose();
             SelectedZoomOutImage = Image.FromFile(System.IO.Path.Combine(MC.Directory, MC.Image.FolderName, MC.Image.ZoomOutHoverButtonFileName));
             ZoomOutButton.Refresh();
         }
 
         private void ZoomOutButton_MouseLeave(object sender, EventArgs e)
         {
+            if (SelectedZoomOutImage != null) SelectedZoomOutImage.Dispose();
             SelectedZoomOutImage = Image.FromFile(System.IO.Path.Combine(MC.Directory, MC.Image.FolderName, MC.Image.ZoomOutStandardButtonFileName));
             ZoomOutButton.Refresh();
         }
 
         private void ZoomOutButton_MouseUp(object sender, MouseEventArgs e)
         {
+            if (SelectedZoomOutImage != null) SelectedZoomOutImage.Dispose();
             SelectedZoomOutImage = Image.FromFile(System.IO.Path.Combine(MC.Directory, MC.Image.FolderName, MC.Image.ZoomOutStandardButtonFileName));
             ZoomOutButton.Refresh();
         }
