@@ -156,7 +156,7 @@ namespace IxlaVo.ProgramName1.Objects.Controls
             TaskCategory Category = null;
             int TaskPositionEnd = 0;
             System.Drawing.Font Font = null;
-            if ((Task.StartDateTime.Year != Task.EndDateTime.Year) && (Task.StartDateTime.Month != Task.EndDateTime.Month) && (Task.StartDateTime.Day != Task.EndDateTime.Day))
+            if ((Task.StartDateTime.Year != Task.EndDateTime.Year) || (Task.StartDateTime.Month != Task.EndDateTime.Month) || (Task.StartDateTime.Day != Task.EndDateTime.Day))
             {
             }
             else
@@ -178,9 +178,15 @@ namespace IxlaVo.ProgramName1.Objects.Controls
                 if (Category != null)
                 {
                     DrawRoundedRectangle(Graphics, TimeBarWidth, TaskPositionBegin, this.Width - TimeBarWidth - (this.Width - HourScrollBar.Left) - 1, TaskPositionEnd - TaskPositionBegin, Category.FillColor.GetColor(), Category.LineColor.GetColor());
-                    SolidBrush fontBrush = new SolidBrush(Category.TextColor.GetColor());
-                    Font = FontFactory.CreatFont(this.CreateGraphics(), this.Width - TimeBarWidth - (this.Width - HourScrollBar.Left), TaskPositionEnd - TaskPositionBegin, Task.Title);
-                    Graphics.DrawString(Task.Title, Font, fontBrush, TimeBarWidth, TaskPositionBegin);
+                    using (SolidBrush fontBrush = new SolidBrush(Category.TextColor.GetColor()))
+                    using (Graphics fontGraphics = this.CreateGraphics())
+                    {
+                        Font = FontFactory.CreatFont(fontGraphics, this.Width - TimeBarWidth - (this.Width - HourScrollBar.Left), TaskPositionEnd - TaskPositionBegin, Task.Title);
+                        using (Font)
+                        {
+                            Graphics.DrawString(Task.Title, Font, fontBrush, TimeBarWidth, TaskPositionBegin);
+                        }
+                    }
                 }
             }
         }
@@ -199,7 +205,7 @@ namespace IxlaVo.ProgramName1.Objects.Controls
         {
             this.Invalidate();
             this.Update();
-            bool returnValue = false;
+            bool returnValue = base.ProcessDialogKey(keyData);
             return returnValue;
         }
         #endregion
