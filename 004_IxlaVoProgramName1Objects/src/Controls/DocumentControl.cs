@@ -1590,6 +1590,9 @@ namespace IxlaVo.ProgramName1.Objects.Controls
                             break;
                         }
                 }
+                if (DPF != null) DPF.Dispose();
+                if (TF != null) TF.Dispose();
+                if (CPF != null) CPF.Dispose();
             }
             catch (Exception exe)
             {
@@ -2131,6 +2134,9 @@ namespace IxlaVo.ProgramName1.Objects.Controls
                         break;
                     }
             }
+            if (DPF != null) DPF.Dispose();
+            if (TF != null) TF.Dispose();
+            if (CPF != null) CPF.Dispose();
         }
         #endregion
 
@@ -2148,6 +2154,7 @@ namespace IxlaVo.ProgramName1.Objects.Controls
             e.Graphics.DrawLine(DarkPen, 0, 0, DocumentCustProptabControl.Left, 0);
             e.Graphics.DrawLine(DarkPen, 0, 0, 0, this.Height);
             e.Graphics.DrawLine(DarkPen, 0, this.Height - 1, DocumentCustProptabControl.Left, this.Height - 1);
+            DarkPen.Dispose();
         }
 
         // ------------------------------------------------------------------------------------------
@@ -2203,6 +2210,7 @@ namespace IxlaVo.ProgramName1.Objects.Controls
                 DM.GetDocumentTables()
                 );
             SVF.ShowDialog();
+            SVF.Dispose();
         }
 
         // ------------------------------------------------------------------------------------------
