@@ -323,6 +323,7 @@ namespace IxlaVo.ProgramName1.Objects.Controls
                 index = 0;
             }
             this.ItemtabControl.SelectedIndex = index;
+            PrevSelindex = this.ItemtabControl.SelectedIndex;
             if (UseSingleList == true)
             {
                 this.SetListBox(this.TextLists[this.ItemtabControl.SelectedIndex]);
@@ -343,6 +344,7 @@ namespace IxlaVo.ProgramName1.Objects.Controls
                 index = this.ItemtabControl.TabCount - 1;
             }
             this.ItemtabControl.SelectedIndex = index;
+            PrevSelindex = this.ItemtabControl.SelectedIndex;
             if (UseSingleList == true)
             {
                 this.SetListBox(this.TextLists[this.ItemtabControl.SelectedIndex]);
@@ -480,9 +482,10 @@ namespace IxlaVo.ProgramName1.Objects.Controls
                     PrevSelindex = ItemtabControl.SelectedIndex;
                 }
             }
-            catch(Exception)
+            catch(Exception ex)
             {
-                System.Windows.Forms.MessageBox.Show("asd");
+                PrevSelindex = ItemtabControl.SelectedIndex;
+                System.Windows.Forms.MessageBox.Show(ex.Message);
             }
         }
 
