@@ -567,8 +567,11 @@ namespace IxlaVo.ProgramName1.Objects.Controls
             gp.CloseFigure();
             // The path is filled first and then outlined, so the border line is drawn on top of
             // the fill.
-            Graphics.FillPath(new SolidBrush((Color)FillColor), gp);
-            Graphics.DrawPath(new Pen((Color)LineColor), gp);  
+            using (SolidBrush fillBrush = new SolidBrush((Color)FillColor))
+                Graphics.FillPath(fillBrush, gp);
+            using (Pen linePen = new Pen((Color)LineColor))
+                Graphics.DrawPath(linePen, gp);
+            gp.Dispose();
         }
 
         /**
@@ -795,9 +798,10 @@ namespace IxlaVo.ProgramName1.Objects.Controls
                     // Repaints at once so the graph shows the new visibility.
                     this.Refresh();
                 }
-                catch (Exception)
+                catch (Exception ex)
                 {
-                    System.Windows.Forms.MessageBox.Show("");
+                    IgnoreNodeCheckboxChanged = false;
+                    System.Windows.Forms.MessageBox.Show(ex.Message);
                 }
             }
         }
