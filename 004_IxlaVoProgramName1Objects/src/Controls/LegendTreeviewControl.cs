@@ -164,6 +164,8 @@ namespace IxlaVo.ProgramName1.Objects.Controls
             coloredpen = new Pen(Color.White);
             Rectangle rec = new Rectangle(0, 0, ColorColumnWidth, 16);
             graph.DrawRectangle(coloredpen, rec);
+            coloredpen.Dispose();
+            graph.Dispose();
             TempImage = myBitMap;
 
             TotalTime = 0;
@@ -179,9 +181,15 @@ namespace IxlaVo.ProgramName1.Objects.Controls
                 TempNode = new Node("All Clients", "All Clients", "0", TempImage, -1, -1, -1, CheckState.Checked);
                 model.Nodes.Add(TempNode);
             }
+            Node UnassignedNode = null;
+            if (model.Nodes.Count < ClList.Count + 2 && model.Nodes[model.Nodes.Count - 1].ClientlD == -2)
+            {
+                UnassignedNode = model.Nodes[model.Nodes.Count - 1];
+                model.Nodes.RemoveAt(model.Nodes.Count - 1);
+            }
             for ( i = 0; i < ClList.Count; i++)
             {
-                if (ClList.Count + 1 <= model.Nodes.Count)
+                if (i + 1 < model.Nodes.Count)
                 {
                     TotalTime += UpdateClientNode(model.Nodes[i + 1], ClList[i], ProjList);
                 }
@@ -189,6 +197,10 @@ namespace IxlaVo.ProgramName1.Objects.Controls
                 {
                     TotalTime += AddClientToTreeNodeCollection(model.Nodes, ClList[i], ProjList);
                 }
+            }
+            if (null != UnassignedNode)
+            {
+                model.Nodes.Add(UnassignedNode);
             }
             NoClient = new Client();
             NoClient.CompanyName = "Unassigned Projects";
@@ -226,7 +238,7 @@ namespace IxlaVo.ProgramName1.Objects.Controls
 
             for (i = 0; i < PList.Count; i++)
             {
-                if (PList.Count <= SelectedTreeNode.Nodes.Count)
+                if (i < SelectedTreeNode.Nodes.Count)
                 {
                     TotalTime += UpdateProjectNode(SelectedTreeNode.Nodes[i], PList[i], client.id);
                 }
@@ -275,7 +287,7 @@ namespace IxlaVo.ProgramName1.Objects.Controls
 
             for (i = 0; i < Proj.TCL.Count; i++)
             {
-                if (Proj.TCL.Count <= SelectedTreeNode.Nodes.Count)
+                if (i < SelectedTreeNode.Nodes.Count)
                 {
                     TotalTime += UpdateTaskCategoryNode(SelectedTreeNode.Nodes[i], Proj.TCL[i], clientid);
                 }
@@ -430,6 +442,10 @@ namespace IxlaVo.ProgramName1.Objects.Controls
                     else
                     {
                         ProjPosition= GetProjectPosition(model.Nodes[i].ProjectID, ProjList);
+                        if (-1 == ProjPosition)
+                        {
+                            continue;
+                        }
                         model.Nodes[i].Name = ProjList[ProjPosition].Name;
                         if ( ProjList[ProjPosition].CPL.Count > 0 )
                         {
@@ -450,8 +466,12 @@ namespace IxlaVo.ProgramName1.Objects.Controls
                         {
                             // Update the task name in case it has changed,
                             TaskCatPosition = GetTaskCatPosition(ProjPosition, model.Nodes[i].Nodes[j].TaskCatID, ProjList);
-                            model.Nodes[i].Nodes[j].Name = ProjList[ProjPosition].TCL[j].Name;
-                            if (ProjList[ProjPosition].TCL[j].CPL.Count > 0)
+                            if (-1 == TaskCatPosition)
+                            {
+                                continue;
+                            }
+                            model.Nodes[i].Nodes[j].Name = ProjList[ProjPosition].TCL[TaskCatPosition].Name;
+                            if (ProjList[ProjPosition].TCL[TaskCatPosition].CPL.Count > 0)
                             {
                                 model.Nodes[i].Nodes[j].Time = ProjList[ProjPosition].TCL[TaskCatPosition].CPL[0].ToString();
                             }
@@ -473,6 +493,8 @@ namespace IxlaVo.ProgramName1.Objects.Controls
                 coloredpen = new Pen(Color.White);
                 Rectangle rec = new Rectangle(0, 0, ColorColumnWidth, 16);
                 graph.DrawRectangle(coloredpen, rec);
+                coloredpen.Dispose();
+                graph.Dispose();
                 TempImage = myBitMap;
             
                 TempNode =new Node("All Projects", "All Projects", cp.ToString(),TempImage, -1, -1, CheckState.Checked);
@@ -486,6 +508,8 @@ namespace IxlaVo.ProgramName1.Objects.Controls
                     coloredpen = new Pen(Color.White);
                     Rectangle rec2 = new Rectangle(0, 0, ColorColumnWidth, 16);
                     graph.DrawRectangle(coloredpen, rec2);
+                    coloredpen.Dispose();
+                    graph.Dispose();
                     TempImage = myBitMap;
 
                      if (ProjList[i].CPL.Count >= 1)
@@ -507,7 +531,11 @@ namespace IxlaVo.ProgramName1.Objects.Controls
                         myBitMap = new Bitmap(ColorColumnWidth, 16);
                         graph = Graphics.FromImage(myBitMap);
                         Rectangle rec3 = new Rectangle(0, 0, ColorColumnWidth, 16);
-                        graph.FillRectangle(new SolidBrush(ProjList[i].TCL[j].FillColor.GetColor()), rec3);
+                        using (SolidBrush fillbrush = new SolidBrush(ProjList[i].TCL[j].FillColor.GetColor()))
+                        {
+                            graph.FillRectangle(fillbrush, rec3);
+                        }
+                        graph.Dispose();
                         TempImage = myBitMap;
 
                         if (ProjList[i].TCL[j].CPL.Count >= 1)
