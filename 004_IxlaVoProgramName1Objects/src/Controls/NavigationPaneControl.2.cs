@@ -121,7 +121,8 @@ namespace IxlaVo.ProgramName1.Objects.Controls
 			{
 				for (int i = 0; i < TitleHeaderColors.Count; i++)
 				{
-					e.Graphics.DrawLine(new Pen((Color)TitleHeaderColors[i].GetColor()), 1, i + 1, Width - 2, i + 1);
+					using (Pen p = new Pen((Color)TitleHeaderColors[i].GetColor()))
+						e.Graphics.DrawLine(p, 1, i + 1, Width - 2, i + 1);
 				}
 				if (SelectedOption != -1)
 				{
@@ -129,15 +130,17 @@ namespace IxlaVo.ProgramName1.Objects.Controls
 					TitleFont = FontFactory.CreatFont(e.Graphics,500,20,OptionList[SelectedOption]);
 					Color tc;
 					tc = Color.FromArgb(0, 0, 0);
-					e.Graphics.DrawString(OptionList[SelectedOption], TitleFont, new SolidBrush(tc), 5, 5);
+					using (SolidBrush b = new SolidBrush(tc))
+						e.Graphics.DrawString(OptionList[SelectedOption], TitleFont, b, 5, 5);
 				}
 
 				if (OptionButtonStandardColors != null)
 				{
 					int i = 1;
-					for (int j = OptionButtonStandardColors.Count - 1; j > 0; j--)
+					for (int j = OptionButtonStandardColors.Count - 1; j >= 0; j--)
 					{
-						e.Graphics.DrawLine(new Pen((Color)OptionButtonStandardColors[j].GetColor()), 1, Height -i+j -  OptionButtonStandardColors.Count, Width - 2  ,  Height - i+j -  OptionButtonStandardColors.Count);
+						using (Pen p = new Pen((Color)OptionButtonStandardColors[j].GetColor()))
+							e.Graphics.DrawLine(p, 1, Height -i+j -  OptionButtonStandardColors.Count, Width - 2  ,  Height - i+j -  OptionButtonStandardColors.Count);
 					}
 				}
 			}
