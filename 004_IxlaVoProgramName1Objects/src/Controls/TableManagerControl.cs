@@ -869,6 +869,7 @@ namespace IxlaVo.ProgramName1.Objects.Controls
             TablePreviewForm Form = null;
             Form = new TablePreviewForm(TaskTable, DocumentStandardProperties, DocumentCustomProperties);
             Form.ShowDialog();
+            Form.Dispose();
         }
 
         private void TaskCatTablePreviewbutton_Click(object sender, EventArgs e)
@@ -876,6 +877,7 @@ namespace IxlaVo.ProgramName1.Objects.Controls
             TablePreviewForm Form = null;
             Form = new TablePreviewForm(TaskCatTable, DocumentStandardProperties, DocumentCustomProperties);
             Form.ShowDialog();
+            Form.Dispose();
         }
 
         private void ProjectTablePreviewbutton_Click(object sender, EventArgs e)
@@ -883,6 +885,7 @@ namespace IxlaVo.ProgramName1.Objects.Controls
              TablePreviewForm Form = null;
             Form = new TablePreviewForm(ProjectTable, DocumentStandardProperties,DocumentCustomProperties);
             Form.ShowDialog();
+            Form.Dispose();
         }
 
         private void ClientTablePreviewbutton_Click(object sender, EventArgs e)
@@ -890,6 +893,7 @@ namespace IxlaVo.ProgramName1.Objects.Controls
             TablePreviewForm Form = null;
             Form = new TablePreviewForm(ClientTable, DocumentStandardProperties, DocumentCustomProperties);
             Form.ShowDialog();
+            Form.Dispose();
         }
         #endregion
         
