@@ -171,6 +171,10 @@ namespace IxlaVo.ProgramName1.Objects.Controls
                 {
                         HourcomboBox.Items.Add(Hour1.ToString());
                 }
+                if (HourcomboBox.Items.Count > 0)
+                {
+                    HourcomboBox.SelectedIndex = 0;
+                }
 
                 DayPartcomboBox.Visible = false;
             }
@@ -302,6 +306,7 @@ namespace IxlaVo.ProgramName1.Objects.Controls
             SelectedHour = new PrememberDateTime();
 
             int selection = MinutecomboBox.SelectedIndex;
+            string selectedMinute = Convert.ToString(MinutecomboBox.SelectedItem);
 
 
             if (UsedTimeNotation == TimeNotation.Twelve)
@@ -344,10 +349,11 @@ namespace IxlaVo.ProgramName1.Objects.Controls
 
             if ((SelectedHour.Hour == MaxTime.Hour) && (SelectedHour.Hour == MinTime.Hour))
             {
-                for (int minute1 = 0; minute1 < 60; minute1 = minute1 + MinuteInterval)
+                for (int minute1 = MinTime.Minute; minute1 < MaxTime.Minute + 1; minute1 = minute1 + MinuteInterval)
                 {
                     MinutecomboBox.Items.Add(minute1.ToString());
                 }
+                selection = MinutecomboBox.Items.IndexOf(selectedMinute);
                 if (selection != -1 && selection < MinutecomboBox.Items.Count)
                 {
                     MinutecomboBox.SelectedIndex = selection;
@@ -368,6 +374,7 @@ namespace IxlaVo.ProgramName1.Objects.Controls
                 {
                     MinutecomboBox.Items.Add("00");
                 }
+                selection = MinutecomboBox.Items.IndexOf(selectedMinute);
 
                 if (selection != -1 && selection < MinutecomboBox.Items.Count)
                 {
@@ -395,6 +402,7 @@ namespace IxlaVo.ProgramName1.Objects.Controls
                 {
                         MinutecomboBox.Items.Add(minute.ToString());
                 }
+                selection = MinutecomboBox.Items.IndexOf(selectedMinute);
                 if (selection != -1 && selection < MinutecomboBox.Items.Count)
                 {
                     MinutecomboBox.SelectedIndex = selection;
@@ -410,6 +418,7 @@ namespace IxlaVo.ProgramName1.Objects.Controls
                 {
                         MinutecomboBox.Items.Add(minute.ToString());
                 }
+                selection = MinutecomboBox.Items.IndexOf(selectedMinute);
 
                 if (selection != -1 && selection < MinutecomboBox.Items.Count)
                 {
