@@ -318,14 +318,14 @@ private void InitializeComponent()
 
 
 /// <summary>
-/// The new range uses the same Monday-based calculation as the constructor, whatever StartDayOfWeek
-/// holds. Refresh repaints at once, so the header text and buttons match the new week right after
+/// The new range is calculated for the start day held in StartDayOfWeek. Refresh repaints at once,
+/// so the header text and buttons match the new week right after
 /// the call returns.
 /// </summary>
 public void SetWeek (ValueType week)
 {
-    FirstDayOfWeek = new IxlaVo.ProgramName1.Objects.DataStructures.PrememberDateTime (GetFirstDayOfWeek (week));
-    LastDayOfWeek = new IxlaVo.ProgramName1.Objects.DataStructures.PrememberDateTime (GetLastDayOfWeek (week, NrVisibleDays));
+    FirstDayOfWeek = new IxlaVo.ProgramName1.Objects.DataStructures.PrememberDateTime (GetFirstDayOfWeek (week, (IxlaVo.ProgramName1.Objects.DataStructures.Enums.DayOfWeek)StartDayOfWeek));
+    LastDayOfWeek = new IxlaVo.ProgramName1.Objects.DataStructures.PrememberDateTime (GetLastDayOfWeek (week, (IxlaVo.ProgramName1.Objects.DataStructures.Enums.DayOfWeek)StartDayOfWeek, NrVisibleDays));
 
     this.Refresh ();
 }
@@ -503,9 +503,12 @@ protected override void PaintCalanderItems (Graphics value)
 
         // Only the top, left and right edges are drawn here; no bottom border line is drawn in
         // this method.
-        value.DrawLine (new Pen ((Color)this.DarkLineColor), 0, 0, this.Width, 0);
-        value.DrawLine (new Pen ((Color)this.DarkLineColor), 0, 0, 0, this.Height);
-        value.DrawLine (new Pen ((Color)this.DarkLineColor), this.Width - 1, 0, this.Width - 1, this.Height);
+        using (Pen borderpen = new Pen ((Color)this.DarkLineColor))
+        {
+            value.DrawLine (borderpen, 0, 0, this.Width, 0);
+            value.DrawLine (borderpen, 0, 0, 0, this.Height);
+            value.DrawLine (borderpen, this.Width - 1, 0, this.Width - 1, this.Height);
+        }
     
 
         //draw daynames header
@@ -595,8 +598,14 @@ protected override void PaintCalanderItems (Graphics value)
         }
         // The font is requested for the width to the right of the time bar, the header height and
         // the actual text.
-        daystringfont = Objects.Font.FontFactory.CreatFont(this.CreateGraphics(), this.Width - this.WeekDisplayHeaderLeft, this.WeekDisplayHeaderHeight, daystring); 
-        value.DrawString (daystring, daystringfont, new SolidBrush ((Color)this.HeaderColor), this.WeekDisplayHeaderLeft, this.WeekDisplayHeaderTop);
+        using (Graphics headergraphics = this.CreateGraphics())
+        {
+            daystringfont = Objects.Font.FontFactory.CreatFont(headergraphics, this.Width - this.WeekDisplayHeaderLeft, this.WeekDisplayHeaderHeight, daystring); 
+        }
+        using (SolidBrush headerbrush = new SolidBrush ((Color)this.HeaderColor))
+        {
+            value.DrawString (daystring, daystringfont, headerbrush, this.WeekDisplayHeaderLeft, this.WeekDisplayHeaderTop);
+        }
         
 
         // Each hour band is (Height - HeaderHeight - FooterHeight) / NrVisibleHours tall, with a
@@ -617,14 +626,20 @@ protected override void PaintCalanderItems (Graphics value)
         // The column width is HourScrollBar.Left - TimeBarWidth divided by NrVisibleDays with
         // integer division. For example, 750 - 50 = 700 over 7 days gives 100 pixels. A
         // nine-character sample stands in for the longest day name.
-        daynames = Objects.Font.FontFactory.CreatFont(this.CreateGraphics(), (this.Width - TimeBarWidth - (this.Width - HourScrollBar.Left)) / this.NrVisibleDays, this.DayHeaderHeight, "123456789");
+        using (Graphics daygraphics = this.CreateGraphics())
+        {
+            daynames = Objects.Font.FontFactory.CreatFont(daygraphics, (this.Width - TimeBarWidth - (this.Width - HourScrollBar.Left)) / this.NrVisibleDays, this.DayHeaderHeight, "123456789");
+        }
         // When a nine-character sample can only get a font 10 pixels tall or less, a font is
         // requested for two characters instead. Names are then cut to their first two letters,
         // such as "Mo" and "Tu".
         if (daynames.Height <= 10)
         {
             //there is no room to print the full weekday
-            daynames = Objects.Font.FontFactory.CreatFont(this.CreateGraphics(), (this.Width - TimeBarWidth - (this.Width - HourScrollBar.Left)) / this.NrVisibleDays, this.DayHeaderHeight, "12");
+            using (Graphics shortgraphics = this.CreateGraphics())
+            {
+                daynames = Objects.Font.FontFactory.CreatFont(shortgraphics, (this.Width - TimeBarWidth - (this.Width - HourScrollBar.Left)) / this.NrVisibleDays, this.DayHeaderHeight, "12");
+            }
             useshortname = true;
         }
     
@@ -654,11 +669,18 @@ protected override void PaintCalanderItems (Graphics value)
       
             if (useshortname == false)
             {
-                value.DrawString (this.GetDayString(System.Convert.ToInt16(count)), daynames, new SolidBrush ((Color)this.HeaderColor), TimeBarWidth + (this.Width - TimeBarWidth - (this.Width - HourScrollBar.Left)) / NrVisibleDays * count, HeaderHeight - DayHeaderHeight + y);
+                using (SolidBrush daybrush = new SolidBrush ((Color)this.HeaderColor))
+                {
+                    value.DrawString (this.GetDayString(System.Convert.ToInt16(count)), daynames, daybrush, TimeBarWidth + (this.Width - TimeBarWidth - (this.Width - HourScrollBar.Left)) / NrVisibleDays * count, HeaderHeight - DayHeaderHeight + y);
+                }
             }
             else
             {
-                value.DrawString (this.GetDayString(System.Convert.ToInt16(count)).Substring (0, 2), daynames, new SolidBrush ((Color)this.HeaderColor), TimeBarWidth + (this.Width - TimeBarWidth - (this.Width - HourScrollBar.Left)) / NrVisibleDays * count, HeaderHeight - DayHeaderHeight + y);
+                string shortday = this.GetDayString(System.Convert.ToInt16(count));
+                using (SolidBrush daybrush = new SolidBrush ((Color)this.HeaderColor))
+                {
+                    value.DrawString (shortday.Substring (0, Math.Min (2, shortday.Length)), daynames, daybrush, TimeBarWidth + (this.Width - TimeBarWidth - (this.Width - HourScrollBar.Left)) / NrVisibleDays * count, HeaderHeight - DayHeaderHeight + y);
+                }
             }
 
     
