@@ -104,31 +104,29 @@ namespace IxlaVo.ProgramName1.Objects.CustomProperties
                     switch (Command)
                     {
                         case CalculationCommand.None:
-                            FinalNumber += Convert.ToDouble(splitTextList[i]);
+                            PartNumber += Convert.ToDouble(splitTextList[i]);
                             break;
                         case CalculationCommand.Plus:
+                            FinalNumber += PartNumber;
                             PartNumber = Convert.ToDouble(splitTextList[i]);
-                            FinalNumber = PartNumber + FinalNumber;
                             break;
                         case CalculationCommand.Minus:
-                            PartNumber = Convert.ToDouble(splitTextList[i]);
-                            FinalNumber = FinalNumber - PartNumber;
+                            FinalNumber += PartNumber;
+                            PartNumber = -Convert.ToDouble(splitTextList[i]);
                             break;
                         case CalculationCommand.Division:
-                            PartNumber = Convert.ToDouble(splitTextList[i]);
-                            if (FinalNumber != 0)
-                                FinalNumber /= PartNumber;
+                            if (PartNumber != 0)
+                                PartNumber /= Convert.ToDouble(splitTextList[i]);
                             break;
                         case CalculationCommand.Multiplication:
-                            PartNumber = Convert.ToDouble(splitTextList[i]);
-                            FinalNumber *= PartNumber;
+                            PartNumber *= Convert.ToDouble(splitTextList[i]);
                             break;
                         default:
                             break;
                     }
                 }
             }
-            return FinalNumber;
+            return FinalNumber + PartNumber;
         }
         #endregion
     }
