@@ -13,6 +13,7 @@ namespace IxlaVo.ProgramName1.Objects.DataStructures
         {
             DisplayValue = intellisenseTextItem.DisplayValue.Clone() as string;
             Value = intellisenseTextItem.Value.Clone() as string;
+            AssignedObject = intellisenseTextItem.AssignedObject is ICloneable ? (intellisenseTextItem.AssignedObject as ICloneable).Clone() : intellisenseTextItem.AssignedObject;
         }
         public intellisenseTextItem(string DValue, string Val)
         {
@@ -51,6 +52,7 @@ namespace IxlaVo.ProgramName1.Objects.DataStructures
             FullTitleWithWildCard = BTI.FullTitleWithWildCard.Clone() as String;
             PartialTitle = BTI.PartialTitle.Clone() as String;
             Amount = BTI.Amount;
+            AssignedObject = BTI.AssignedObject is ICloneable ? (BTI.AssignedObject as ICloneable).Clone() : BTI.AssignedObject;
         }
         public BasicTitleInfo(string Title, string FullTitleWithWildCard, string PartialTitle, int NrofOccurences)
         {
