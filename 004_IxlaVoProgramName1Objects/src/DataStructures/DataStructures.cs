@@ -193,7 +193,7 @@ namespace IxlaVo.ProgramName1.Objects.DataStructures
         {
             const int decimalMath = 10;
             const int zeroPointFive = 0;
-            const double onePointFive = 0.5555555555555556;
+            const double onePointFive = 0.5;
   
             decimal testNum = numToRound;
                   
