@@ -1470,6 +1470,10 @@ namespace IxlaVo.ProgramName1.Objects
                 // from InnerException.
                 throw new Exception("Failed To Save tasklist data.", objNewEx);
             }
+            finally
+            {
+                if (WriteXML_Obj != null) { WriteXML_Obj.Close(); }
+            }
         }
         /// <summary>
         /// Saves only the task list, to the same path Save uses for it. Nothing happens without a
@@ -1530,6 +1534,10 @@ namespace IxlaVo.ProgramName1.Objects
             {
                 objNewEx = ex;
                 throw new Exception("Failed To Save project data.", objNewEx);
+            }
+            finally
+            {
+                if (WriteXML_Obj != null) { WriteXML_Obj.Close(); }
             }
         }
 
@@ -1594,6 +1602,10 @@ namespace IxlaVo.ProgramName1.Objects
             {
                 objNewEx = ex;
                 throw new Exception("Failed To Save client data.", objNewEx);
+            }
+            finally
+            {
+                if (WriteXML_Obj != null) { WriteXML_Obj.Close(); }
             }
         }
 
@@ -3103,6 +3115,10 @@ namespace IxlaVo.ProgramName1.Objects
                 objNewEx = ex;
                 throw new Exception("Failed To Save Documenttablelist data.", objNewEx);
             }
+            finally
+            {
+                if (WriteXML_Obj != null) { WriteXML_Obj.Close(); }
+            }
         }
 
 
@@ -3488,6 +3504,10 @@ namespace IxlaVo.ProgramName1.Objects
                 objNewEx = ex;
                 throw new Exception("Failed To Save tasklist data.", objNewEx);
             }
+            finally
+            {
+                if (WriteXML_Obj != null) { WriteXML_Obj.Close(); }
+            }
         }
 
 
@@ -3535,6 +3555,10 @@ namespace IxlaVo.ProgramName1.Objects
                 objNewEx = ex;
                 throw new Exception("Failed To Save DocumentCustomProperties data.", objNewEx);
             }
+            finally
+            {
+                if (WriteXML_Obj != null) { WriteXML_Obj.Close(); }
+            }
         }
         internal static void SaveXMLFIle(string XMLFilePath, object DataObj, System.Type type)
         {
@@ -3579,6 +3603,10 @@ namespace IxlaVo.ProgramName1.Objects
             {
                 objNewEx = ex;
                 throw new Exception("Failed To Save " + XMLFilePath, objNewEx);
+            }
+            finally
+            {
+                if (WriteXML_Obj != null) { WriteXML_Obj.Close(); }
             }
         }
         #endregion // Internal functions
