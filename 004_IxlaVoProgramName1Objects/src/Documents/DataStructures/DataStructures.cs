@@ -17,7 +17,14 @@ namespace IxlaVo.ProgramName1.Objects.Documents.DataStructures
             Name = DSU.Name;
             UnitType = DSU.UnitType;
             LinkedExportDocument = DSU.LinkedExportDocument;
+            Parent = DSU.Parent;
             ChildList = new List<DocumentStructureUnit>(0);
+            foreach (DocumentStructureUnit child in DSU.ChildList)
+            {
+                DocumentStructureUnit childCopy = new DocumentStructureUnit(child);
+                childCopy.Parent = this;
+                ChildList.Add(childCopy);
+            }
         }
         public DocumentStructureUnit(string Name, StructureUnitType UnitTyp, string LinkedExportDocument)
         {
