@@ -366,6 +366,10 @@ namespace IxlaVo.ProgramName1.Objects.Documents
                 if (CurrChar == ')')
                 {
                     WithinSpecialText = WithinSpecialText - 1;
+                    if (WithinSpecialText < 0)
+                    {
+                        return false;
+                    }
                 }
             }
 
@@ -472,7 +476,7 @@ namespace IxlaVo.ProgramName1.Objects.Documents
                 return true;
             }
 
-            if (CurrentCustomProperty.Command != FoundCustomProperty.Command)
+            if (CurrentCustomProperty.Command == FoundCustomProperty.Command)
             {
                 return true;
             }
@@ -508,7 +512,7 @@ namespace IxlaVo.ProgramName1.Objects.Documents
                 return true;
             }
 
-            if (CurrentTabProperty.Command != FoundTabProperty.Command)
+            if (CurrentTabProperty.Command == FoundTabProperty.Command)
             {
                 return true;
             }
