@@ -679,7 +679,7 @@ namespace IxlaVo.ProgramName1.Objects.Forms
 
 			ValuetextBox.Text = ValuetextBox.Text.Insert(ValuetextBox.SelectionStart, SelectedItemValue);
 
-			ValuetextBox.SelectionStart = ValuetextBoxSelectedIndex +  SelectedItemValue.Length + 4;
+			ValuetextBox.SelectionStart = ValuetextBoxSelectedIndex +  SelectedItemValue.Length;
 		}
 		private void CustomPropertyForm_MouseDown(object sender, System.Windows.Forms.MouseEventArgs e)
 		{
