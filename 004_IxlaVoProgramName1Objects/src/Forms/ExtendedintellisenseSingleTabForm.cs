@@ -183,7 +183,7 @@ namespace IxlaVo.ProgramName1.Objects.Forms
             this.Text = "ExtendedintellisenseSingleTabForm";
             this.Paint += new System.Windows.Forms.PaintEventHandler(this.ExtendedintellisenseSingleTabForm_Paint);
             base.Shown += new System.EventHandler(this.ExtendedintellisenseSingleTabForm_Shown);
-            this.Leave += new System.EventHandler(this.ExtendedintellisenseSingleTabForm_Leave);
+            this.Deactivate += new System.EventHandler(this.ExtendedintellisenseSingleTabForm_Leave);
             this.KeyUp += new System.Windows.Forms.KeyEventHandler(this.ExtendedintellisenseSingleTabForm_KeyUp);
             this.Resize += new System.EventHandler(this.ExtendedintellisenseSingleTabForm_Resize);
             this.MouseHover += new System.EventHandler(this.ExtendedintellisenseSingleTabForm_MouseHover);
