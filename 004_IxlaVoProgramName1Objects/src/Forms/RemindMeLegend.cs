@@ -108,16 +108,22 @@ namespace IxlaVo.ProgramName1.Objects.Forms
             if (CurrentPage == -1)
                 return;
 
-             Font = FontFactory.CreatFont(this.CreateGraphics(),
+            using (System.Drawing.Graphics FontGraphics = this.CreateGraphics())
+            {
+             Font = FontFactory.CreatFont(FontGraphics,
                                           ColumOffSet - TextOffSet,
                                           RowOffSet,
                                           "12345678910111213");
+            }
 
             for (i = CurrentPage * NrOffColums; i < ScreenshotDisplayFilterList.Count; i++)
             {
                 System.Drawing.Color color = System.Drawing.Color.FromArgb(ScreenshotDisplayFilterList[i].Color.RGBColor);
 
-                Graphics.FillRectangle(new SolidBrush(color), j * ColumOffSet, k * RowOffSet, ColorRect.Width, ColorRect.Height);
+                using (SolidBrush ColorBrush = new SolidBrush(color))
+                {
+                    Graphics.FillRectangle(ColorBrush, j * ColumOffSet, k * RowOffSet, ColorRect.Width, ColorRect.Height);
+                }
                 Graphics.DrawString(ScreenshotDisplayFilterList[i].Name, Font, Brushes.DarkGray , j * ColumOffSet + TextOffSet, k * RowOffSet);
 
                 j++;
@@ -133,6 +139,8 @@ namespace IxlaVo.ProgramName1.Objects.Forms
                     break;
                 }
             }
+
+            Font.Dispose();
         }
 
         /// <summary>
