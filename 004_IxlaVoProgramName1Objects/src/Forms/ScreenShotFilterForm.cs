@@ -235,8 +235,11 @@ namespace IxlaVo.ProgramName1.Objects.Forms
             SolidBrush redBrush=null;
             // Create brush object.
            
-            redBrush = new SolidBrush(System.Drawing.Color.FromArgb(ScreenShotDisplayFilter.Color.RGBColor));
-            this.CreateGraphics().FillRectangle(redBrush, ColorRectangleXPos, ColorRectangleYPos, ColorRectangleWidth, ColorRectangleHeight);
+            using (redBrush = new SolidBrush(System.Drawing.Color.FromArgb(ScreenShotDisplayFilter.Color.RGBColor)))
+            using (Graphics g = this.CreateGraphics())
+            {
+                g.FillRectangle(redBrush, ColorRectangleXPos, ColorRectangleYPos, ColorRectangleWidth, ColorRectangleHeight);
+            }
 
            
         }
@@ -543,6 +546,7 @@ namespace IxlaVo.ProgramName1.Objects.Forms
                 TitletextBox.Text = sftf.GetSelectedTitle();
                 UseTitlecheckBox.Checked = true;
             }
+            sftf.Dispose();
         }
         private void SelectedItemChanged(string SelectedItem)
         {
