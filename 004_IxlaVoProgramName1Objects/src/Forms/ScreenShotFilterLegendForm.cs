@@ -596,6 +596,7 @@ if(this.RunTypeManager.GetCurrentRunType() == RunTypes.Light && this.ScreenShotD
 				raise_FilterHasBeenChanged ();
 			}
 			raise_SelectedPreviewEnded ();
+			ScreenShotFilterForm.Dispose();
 		}
 		private void SelectedPreviewFilterChanged2(string SelectedItem)
 		{
@@ -637,6 +638,7 @@ if(this.RunTypeManager.GetCurrentRunType() == RunTypes.Light && this.ScreenShotD
 				raise_FilterHasBeenChanged ();
 			}
 			raise_SelectedPreviewEnded ();
+			ScreenShotFilterForm.Dispose();
 		}
 
 		private void ScreenShotFilterlistView_MouseDoubleClick(object sender, System.Windows.Forms.MouseEventArgs e)
