@@ -219,6 +219,7 @@ namespace IxlaVo.ProgramName1.Objects.Forms.Wizard
 			{
 				// Refused values keep the wizard open; Okbutton carries no DialogResult of its own.
 				this.DialogResult = DialogResult.None;
+				return;
 			}
 			else
 				this.DialogResult = DialogResult.OK;
