@@ -178,7 +178,10 @@ namespace IxlaVo.ProgramName1.Objects
                 // Saving comes first, because Configuration itself is disposed further down.
                 SaveConfiguration();
                 if (this.CustomerInformerManager!=null)
+                {
                     ((IDisposable)this.CustomerInformerManager).Dispose();
+                    this.CustomerInformerManager = null;
+                }
                 if (this.DM!=null)
                     ((IDisposable)this.DM).Dispose();
                 if (ImportPluginManager!=null)
