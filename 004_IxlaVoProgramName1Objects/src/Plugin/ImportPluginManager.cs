@@ -62,14 +62,30 @@ namespace IxlaVo.ProgramName1.Objects.Plugin
 					f = Assembly.Load(sfile);
 					if (f != null)
 					{
-						t = f.GetTypes();
+						try
+						{
+							t = f.GetTypes();
+						}
+						catch (ReflectionTypeLoadException e)
+						{
+							t = e.Types;
+						}
 						for(v = 0; v < t.Length;v++)
 						{
+							if (t[v] == null)
+								continue;
 							if (t[v].IsSubclassOf(typeof(ImportPluginBase)) == lSubClass && (!t[v].IsAbstract))  
 							{
 								// With no arguments, CreateInstance calls the type's public
 								// parameterless constructor.
-								o = t[v].InvokeMember(null,BindingFlags.CreateInstance,null,null,null) as ImportPluginBase;
+								try
+								{
+									o = t[v].InvokeMember(null,BindingFlags.CreateInstance,null,null,null) as ImportPluginBase;
+								}
+								catch (Exception)
+								{
+									continue;
+								}
 
 								ImportPluginList.Add(o);
 
