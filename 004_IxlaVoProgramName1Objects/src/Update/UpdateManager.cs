@@ -42,10 +42,16 @@ namespace IxlaVo.ProgramName1.Objects.Update
             if (File.Exists(ProgramInfoSchema))
             {
                 xReader = XmlReader.Create(ProgramInfoSchema);
-                UpdateProgramInfo = new ProgramInfo();
-                UPISerializer = new XmlSerializer(UpdateProgramInfo.GetType());
-                UpdateProgramInfo = UPISerializer.Deserialize(xReader) as ProgramInfo;
-                xReader.Close();
+                try
+                {
+                    UpdateProgramInfo = new ProgramInfo();
+                    UPISerializer = new XmlSerializer(UpdateProgramInfo.GetType());
+                    UpdateProgramInfo = UPISerializer.Deserialize(xReader) as ProgramInfo;
+                }
+                finally
+                {
+                    xReader.Close();
+                }
             }
         }
         public void DownloadFile(string Url, string FileLocation)
