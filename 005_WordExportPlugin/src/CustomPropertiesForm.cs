@@ -556,6 +556,7 @@ namespace WordExportPlugin
 					SetCustomPropertiesListview();
 				}
 			}
+			if (frm != null) frm.Dispose();
 
 		}
 		private void Deletebutton_Click(object sender, System.EventArgs e)
@@ -688,6 +689,7 @@ namespace WordExportPlugin
 					SetCustomPropertiesListview();
 				}
 			}
+			if (frm != null) frm.Dispose();
 		}
 
 		private System.Windows.Forms.TabPage TasktabPage;
