@@ -29,12 +29,12 @@ namespace WordExportPlugin
                 InitializeComponent();
                 PList = ProjList;
                 CList = ClienList;
-                UsedWordCustomProperties = WordCustProp.Clone() as WordCustomProperties;
-                WordExpProjectList = WordExpProjList.Clone() as WordExportProjectList;
+                UsedWordCustomProperties = (WordCustomProperties)WordCustProp.Clone();
+                WordExpProjectList = (WordExportProjectList)WordExpProjList.Clone();
                 SetWordExprojectCombobox();
                 
             }
-            catch (Exception) { }
+            catch (Exception) { throw; }
             // Each BasicProperty pairs a display label with a lowercase key, for example "Client
             // City" with "clientcity". The five lists are handed unchanged to every
             // WordExportProjectForm and WordWizardForm opened from this dialog.
