@@ -16,6 +16,7 @@ namespace WordExportPlugin
         public string ExportDirectory = "";
         public Enums.ExportTypes SelectedExportType;
         public TableProperties TaskTableProperties = new TableProperties();
+        public TableProperties TaskCatTableProperties = new TableProperties();
         public TableProperties ProjectTableProperties = new TableProperties();
         public TableProperties ClientTableProperties = new TableProperties();
         public List<int> idlist1 = new List<int>();
@@ -25,6 +26,7 @@ namespace WordExportPlugin
         {
             WordExportProject Copy = MemberwiseClone() as WordExportProject;
             Copy.TaskTableProperties = TaskTableProperties.Clone() as TableProperties;
+            Copy.TaskCatTableProperties = TaskCatTableProperties.Clone() as TableProperties;
             Copy.ProjectTableProperties = ProjectTableProperties.Clone() as TableProperties;
             Copy.ClientTableProperties = ClientTableProperties.Clone() as TableProperties;
             Copy.idlist1 = new List<int>(idlist1);

@@ -94,7 +94,7 @@ namespace WordExportPlugin
             ExportDirectory = SelectedWordExportProject.ExportDirectory;
             TemplateFilename = SelectedWordExportProject.TemplateFile;
             this.TaskTableProperties = SelectedWordExportProject.TaskTableProperties;
-            this.TaskTableProperties = SelectedWordExportProject.TaskTableProperties;
+            this.TaskCatTableProperties = SelectedWordExportProject.TaskCatTableProperties;
             this.ProjectTableProperties = SelectedWordExportProject.ProjectTableProperties;
             this.ClientTableProperties = SelectedWordExportProject.ClientTableProperties;
             this.WordCustomProperties = WordCustomProperties;
@@ -479,7 +479,7 @@ namespace WordExportPlugin
                 SelectedWordExportProject.TemplateFile = TemplateFilename;
                 SelectedWordExportProject.SelectedExportType = (Enums.ExportTypes)Enum.Parse(typeof(Enums.ExportTypes), ExportTypecomboBox.Text,true);
                 SelectedWordExportProject.TaskTableProperties = TaskTableProperties;
-                SelectedWordExportProject.TaskTableProperties = TaskTableProperties;
+                SelectedWordExportProject.TaskCatTableProperties = TaskCatTableProperties;
                 SelectedWordExportProject.ProjectTableProperties = ProjectTableProperties;
                 SelectedWordExportProject.ClientTableProperties = ClientTableProperties;
                 //store string ids of nodes in case client exporttype was selected
@@ -545,10 +545,10 @@ namespace WordExportPlugin
             TestProperties.AddRange(this.WordCustomProperties.TaskCategoryCustomProperties.ToBasicPropertyList());
             
 
-            tableform = new TableForm(TaskTableProperties, TestProperties);
+            tableform = new TableForm(TaskCatTableProperties, TestProperties);
             if (tableform.ShowDialog() == DialogResult.OK)
             {
-                this.TaskTableProperties = tableform.GetSelectedTableProperties();
+                this.TaskCatTableProperties = tableform.GetSelectedTableProperties();
             }
         }
 
