@@ -417,10 +417,14 @@ namespace ProgramName1GUI
         {
             TaskCategory SelectedTaskCategory = null;
             Project SelectedProject = null;
-            Configuration.RemindMe.DaysScreenshotsSaved = Convert.ToInt32(DaysScreenShotSavedcomboBox.SelectedItem);
-            ServiceConfiguration.DaysScreenshotsSaved = Convert.ToInt32(DaysScreenShotSavedcomboBox.SelectedItem);
+            if (DaysScreenShotSavedcomboBox.SelectedItem != null)
+            {
+                Configuration.RemindMe.DaysScreenshotsSaved = Convert.ToInt32(DaysScreenShotSavedcomboBox.SelectedItem);
+                ServiceConfiguration.DaysScreenshotsSaved = Convert.ToInt32(DaysScreenShotSavedcomboBox.SelectedItem);
+            }
             
-            ServiceConfiguration.DaysMetaDataSaved = Convert.ToInt32(DaysMetadataSavedcomboBox.SelectedItem);
+            if (DaysMetadataSavedcomboBox.SelectedItem != null)
+                ServiceConfiguration.DaysMetaDataSaved = Convert.ToInt32(DaysMetadataSavedcomboBox.SelectedItem);
 
             Configuration.RemindMe.ScreenshotDirectory = ScreenshotDirectory.Clone() as string;
             ServiceConfiguration.ScreenshotDirectory = ScreenshotDirectory.Clone() as string;
@@ -541,7 +545,6 @@ namespace ProgramName1GUI
             const int ten = 10;
             const int zero = 0;
             const double point5 = 0.5;
-            double point55Period5 = .5555555555555555555555555555555555555555555555555555555555555555555555555555555555555555555555555555555555555555555555555555555555555555555555555555555555555555555555555555555555555555555555555555555555555555555555555555555555555555555555555555555555555555555555555555555555555555555555555555555555555555555555555555555555555555555555555555555555555555555555555555555555555555555555555555555555555555555555555555555555555555555555555555555555555555555555555555555555555555555555555555555555555555555555555555555555555555555555555555555555555555555555555555555555555555555555555585;
             decimal D = numToRound;
 
             for (int i = 1; i <= numOfDec; i++)
@@ -553,7 +556,7 @@ namespace ProgramName1GUI
             }
             else
             {
-                D = D + (decimal) point55Period5;
+                D = D + (decimal) point5;
             }
             D = (decimal) (int) D;
             for (int i = 1; i <= numOfDec; i++)
