@@ -62,14 +62,30 @@ namespace IxlaVo.ProgramName1.Objects.Plugin
 					f = Assembly.Load(sfile);
 					if (f != null)
 					{
-						t = f.GetTypes();
+						try
+						{
+							t = f.GetTypes();
+						}
+						catch (ReflectionTypeLoadException e)
+						{
+							t = e.Types;
+						}
 						for(v = 0; v < t.Length;v++)
 						{
+							if (t[v] == null)
+								continue;
 							// Only non-abstract types derived from ExportPluginBase are created,
 							// each through its public parameterless constructor.
 							if (t[v].IsSubclassOf(typeof(ExportPluginBase)) == lSubClass && (!t[v].IsAbstract))  
 							{
-								o = t[v].InvokeMember(null,BindingFlags.CreateInstance,null,null,null) as ExportPluginBase;
+								try
+								{
+									o = t[v].InvokeMember(null,BindingFlags.CreateInstance,null,null,null) as ExportPluginBase;
+								}
+								catch (Exception)
+								{
+									continue;
+								}
 
 								ExportPluginList.Add(o);
 
