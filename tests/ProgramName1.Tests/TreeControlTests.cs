@@ -184,5 +184,20 @@ namespace ProgramName1.Tests
             Assert.False(WasChecked);
             Assert.Equal("1:30", Changed.Time);
         }
-    }
+    
+        [Fact]
+        public void ALegendRefreshedWithTwoMoreClientsListsEachOnceWithTheUnassignedProjectsLast()
+        {
+            LegendTreeviewControl Legend = new LegendTreeviewControl();
+            Legend.SetConfiguration(TestSupport.NewConfiguration());
+            Legend.SetClientList(new ClientList(), new ProjectList());
+            ClientList Clients = new ClientList();
+            Clients.Add(new Client { id = 1, CompanyName = "Acme" });
+            Clients.Add(new Client { id = 2, CompanyName = "Globex" });
+            Legend.SetClientList(Clients, new ProjectList());
+
+            TreeModel Model = (TreeModel)typeof(LegendTreeviewControl).GetField("model", BindingFlags.Instance | BindingFlags.NonPublic).GetValue(Legend);
+            Assert.Equal(new[] { "All Clients", "Acme", "Globex", "Unassigned Projects" }, Model.Nodes.Select(n => n.Name));
+        }
+}
 }
