@@ -229,6 +229,14 @@ namespace ProgramName1.Tests
             }
         }
 
+        [Fact]
+        public void ACalculationMultipliesBeforeItAddsAndACurrencyRoundsToTheNearestCent()
+        {
+            Assert.Equal(14, new IxlaVo.ProgramName1.Objects.CustomProperties.CustomPropCalculation().GetCalculationFromText("2 + 3 * 4"));
+            Assert.Equal(7, new IxlaVo.ProgramName1.Objects.CustomProperties.CustomPropCalculation().GetCalculationFromText("10 - 6 / 2"));
+            Assert.Equal(10.23m.ToString(), CustomProperty.ConvertToDisplayValue(CustomPropertyDisplayString.Currency, 10.2345));
+        }
+
         static Task NewTask(int Projectid, int Categoryid, string Title, int Month, int Day, int StartHour, int StartMinute, int EndHour, int EndMinute)
         {
             return new Task(Projectid, Categoryid, -1, Title, "", new PrememberDateTime(2026, Month, Day, StartHour, StartMinute), new PrememberDateTime(2026, Month, Day, EndHour, EndMinute));
