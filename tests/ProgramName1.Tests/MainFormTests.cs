@@ -204,6 +204,20 @@ namespace ProgramName1.Tests
         }
 
         [Fact]
+        public void TheLightVersionKeepsTheStoredScreenshotDaysThatItsListLacksOnOk()
+        {
+            ProgramFolderWithData("Light", DateTime.Today, c => { });
+            MainForm Form = Start();
+
+            using (new DialogDriver(d => DialogDriver.All<Button>(d).First(b => b.Name == "Okbutton").PerformClick()))
+                Field<ToolStripMenuItem>(Form, "generalToolStripMenuItem").PerformClick();
+
+            Assert.Equal(7, Field<Main>(Form, "MainObject").Configuration.RemindMe.DaysScreenshotsSaved);
+            Assert.Contains("<DaysScreenshotsSaved>7</DaysScreenshotsSaved>", File.ReadAllText(Path.Combine(Folder, "ServiceConfiguration.xml")));
+            Form.Close();
+        }
+
+        [Fact]
         public void TheTrayMenuStartsAndStopsATaskThatIsStored()
         {
             ProgramFolderWithData("Trial", DateTime.Today, c => { c.TrayIcon.Item1Used = true; c.TrayIcon.Item1Project = 1; c.TrayIcon.Item1CatTask = 1; });
