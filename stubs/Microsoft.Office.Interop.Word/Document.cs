@@ -1,5 +1,5 @@
 // A plain stand-in for the Word host program's interop assembly, written from the export
-// plug-in's calls (005_WordExportPlugin/src/Word.cs), not Word itself.
+// plug-in's calls (WordExportPlugin/src/Word.cs), not Word itself.
 // A document is plain text plus tables anchored at positions in that text. Find, the selection
 // and ranges work on the plain text only; tables are rendered into the text when saved:
 // each row one line, cells separated by a tab, rows separated by "\n", nothing added before

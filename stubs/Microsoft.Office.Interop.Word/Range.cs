@@ -1,5 +1,5 @@
 // A plain stand-in for the Word host program's interop assembly, written from the export
-// plug-in's calls (005_WordExportPlugin/src/Word.cs), not Word itself.
+// plug-in's calls (WordExportPlugin/src/Word.cs), not Word itself.
 // Ranges, the selection and Find, all on a document's plain text (see Document.cs).
 using System;
 
