@@ -42,7 +42,7 @@ namespace Aga.Controls.Tree
 
         internal Node() { nodes = new NodeCollection(this); }
 
-        /// <summary>Node with ClientlD, ProjectID and TaskCatID.</summary>
+        /// <summary>Node with ClientID, ProjectID and TaskCatID.</summary>
         public Node(string name, string text, string time, Image color, int clientId, int projectId, int taskCatId, CheckState state)
             : this()
         {
@@ -50,13 +50,13 @@ namespace Aga.Controls.Tree
             this.text = text;
             this.time = time;
             this.color = color;
-            ClientlD = clientId;
+            ClientID = clientId;
             ProjectID = projectId;
             TaskCatID = taskCatId;
             checkState = state;
         }
 
-        /// <summary>Node without a client: ClientlD is -1.</summary>
+        /// <summary>Node without a client: ClientID is -1.</summary>
         public Node(string name, string text, string time, Image color, int projectId, int taskCatId, CheckState state)
             : this(name, text, time, color, -1, projectId, taskCatId, state)
         {
@@ -68,7 +68,7 @@ namespace Aga.Controls.Tree
         public Node Parent { get { return parent != null && parent.model == null ? parent : null; } }
 
         public object Tag { get; set; }
-        public int ClientlD { get; private set; }
+        public int ClientID { get; private set; }
         public int ProjectID { get; private set; }
         public int TaskCatID { get; private set; }
         public bool IsChecked { get { return checkState == CheckState.Checked; } }

@@ -78,7 +78,7 @@ namespace IxlaVo.ProgramName1.Objects.Controls
                     {
                         for (int x = 0; x < idlist1.Count; x++)
                         {
-                            if (model.Nodes[i].ClientlD == idlist1[x])
+                            if (model.Nodes[i].ClientID == idlist1[x])
                             {
                                 model.Nodes[i].CheckState = CheckState.Checked;
                             }
@@ -133,12 +133,12 @@ namespace IxlaVo.ProgramName1.Objects.Controls
                 }
                 for (int j = 0; j < model.Nodes[i].Nodes.Count; j++)
                 {
-                    if (model.Nodes[i].Nodes[j].ClientlD == clientid ||
+                    if (model.Nodes[i].Nodes[j].ClientID == clientid ||
                         (clientid == -1 && projectid == -1))
                     {
                         model.Nodes[i].Nodes[j].CheckState = Desiredcheckstate;
                     }
-                    if (clientid == -2 && model.Nodes[i].Nodes[j].ClientlD == -1)
+                    if (clientid == -2 && model.Nodes[i].Nodes[j].ClientID == -1)
                     {
                         model.Nodes[i].Nodes[j].CheckState = Desiredcheckstate;
                     }
@@ -147,11 +147,11 @@ namespace IxlaVo.ProgramName1.Objects.Controls
                     {
                         if (model.Nodes[i].Nodes[j].Nodes[k].ProjectID == projectid ||
                             (clientid==-1 && projectid==-1) ||
-                            (model.Nodes[i].Nodes[j].Nodes[k].ClientlD == clientid && projectid==-1))
+                            (model.Nodes[i].Nodes[j].Nodes[k].ClientID == clientid && projectid==-1))
                         {
                             model.Nodes[i].Nodes[j].Nodes[k].CheckState = Desiredcheckstate;
                         }
-                        if (clientid == -2 && model.Nodes[i].Nodes[j].Nodes[k].ClientlD == -1)
+                        if (clientid == -2 && model.Nodes[i].Nodes[j].Nodes[k].ClientID == -1)
                         {
                             model.Nodes[i].Nodes[j].Nodes[k].CheckState = Desiredcheckstate;
                         }
@@ -308,9 +308,9 @@ namespace IxlaVo.ProgramName1.Objects.Controls
             {
                 for (int i = 0; i < model.Nodes.Count; i++)
                 {
-                    if (model.Nodes[i].CheckState==CheckState.Checked && model.Nodes[i].ClientlD > -1 && SelectedExportType==ExportTypes.Client)
+                    if (model.Nodes[i].CheckState==CheckState.Checked && model.Nodes[i].ClientID > -1 && SelectedExportType==ExportTypes.Client)
                     {
-                        tempids.Add(model.Nodes[i].ClientlD);
+                        tempids.Add(model.Nodes[i].ClientID);
                     }
                     for (int j = 0; j < model.Nodes[i].Nodes.Count; j++)
                     {

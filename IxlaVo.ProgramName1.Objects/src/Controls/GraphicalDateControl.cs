@@ -635,7 +635,7 @@ namespace IxlaVo.ProgramName1.Objects.Controls
                     int l;
 
                     // Checked means show, so matching pairs leave the ignore list; unchecked means
-                    // hide, so pairs are added. The node level is read from its IDs: ClientlD -1
+                    // hide, so pairs are added. The node level is read from its IDs: ClientID -1
                     // is the root, ProjectID -1 with TaskCatID -1 is a client, TaskCatID -1 alone
                     // is a project, and all three set is a single task category. The level tests
                     // exclude each other, so only one branch runs.
@@ -643,16 +643,16 @@ namespace IxlaVo.ProgramName1.Objects.Controls
                     {
                         // Checking the root shows everything, so the whole ignore list is emptied,
                         // including pairs outside the current period.
-                        if (LastNode.ClientlD == -1)
+                        if (LastNode.ClientID == -1)
                         {
                             // Clear the whole list
                             ProjTaskCatIgnoreList.Clear();
                         }
 
-                        if (LastNode.ClientlD != -1 && LastNode.ProjectID == -1 && LastNode.TaskCatID == -1)
+                        if (LastNode.ClientID != -1 && LastNode.ProjectID == -1 && LastNode.TaskCatID == -1)
                         {
                             // Remove all child project tasks in client
-                            clientpos = GetClientPositionFromClientId(this.CompleteClientList, LastNode.ClientlD);
+                            clientpos = GetClientPositionFromClientId(this.CompleteClientList, LastNode.ClientID);
                             if (clientpos != -1)
                             {
                                 // The client's projects come from CompleteClientList but are
@@ -679,7 +679,7 @@ namespace IxlaVo.ProgramName1.Objects.Controls
                             }
                         }
 
-                        if (LastNode.ClientlD != -1 && LastNode.ProjectID != -1 && LastNode.TaskCatID == -1)
+                        if (LastNode.ClientID != -1 && LastNode.ProjectID != -1 && LastNode.TaskCatID == -1)
                         {
                             // Remove all child tasks in the project
                             projpos = GetProjectPositionFromProjectId(this.ProjectHours, LastNode.ProjectID);
@@ -696,7 +696,7 @@ namespace IxlaVo.ProgramName1.Objects.Controls
                             }
                         }
 
-                        if (LastNode.ClientlD != -1 && LastNode.ProjectID != -1 && LastNode.TaskCatID != -1)
+                        if (LastNode.ClientID != -1 && LastNode.ProjectID != -1 && LastNode.TaskCatID != -1)
                         {
                             // Remove the individual task of the project
                             Pos = this.GetIgnoreProjTaskPositions(LastNode.ProjectID, LastNode.TaskCatID);
@@ -711,7 +711,7 @@ namespace IxlaVo.ProgramName1.Objects.Controls
                         // Unchecking the root hides every project and category pair present in
                         // ProjectHours for the current period. Pairs already in the list are
                         // skipped.
-                        if (LastNode.ClientlD == -1)
+                        if (LastNode.ClientID == -1)
                         {
                             // Add all projects and all project tasks in the list
                             for (int m_Counter = 0; m_Counter < this.ProjectHours.Count; m_Counter++)
@@ -729,10 +729,10 @@ namespace IxlaVo.ProgramName1.Objects.Controls
 
                         // Hides every category of every project that the client lists and that has
                         // hours in ProjectHours.
-                        if (LastNode.ClientlD != -1 && LastNode.ProjectID == -1 && LastNode.TaskCatID == -1)
+                        if (LastNode.ClientID != -1 && LastNode.ProjectID == -1 && LastNode.TaskCatID == -1)
                         {
                             // Add all child project tasks in client
-                            clientpos = GetClientPositionFromClientId(this.CompleteClientList, LastNode.ClientlD);
+                            clientpos = GetClientPositionFromClientId(this.CompleteClientList, LastNode.ClientID);
                             if (clientpos != -1)
                             {
                                 for (int clientposcounter = 0; clientposcounter < CompleteClientList[clientpos].ProjectIdList.Count; clientposcounter++)
@@ -754,7 +754,7 @@ namespace IxlaVo.ProgramName1.Objects.Controls
                         }
 
                         // Hides every category that ProjectHours holds for this project.
-                        if (LastNode.ClientlD != -1 && LastNode.ProjectID != -1 && LastNode.TaskCatID == -1)
+                        if (LastNode.ClientID != -1 && LastNode.ProjectID != -1 && LastNode.TaskCatID == -1)
                         {
                             // Add all child tasks in the project
                             projpos = this.GetProjectPositionFromProjectId(this.ProjectHours, LastNode.ProjectID);
@@ -772,7 +772,7 @@ namespace IxlaVo.ProgramName1.Objects.Controls
                         }
 
                         // A single category node adds just its own project and category pair.
-                        if (LastNode.ClientlD != -1 && LastNode.ProjectID != -1 && LastNode.TaskCatID != -1)
+                        if (LastNode.ClientID != -1 && LastNode.ProjectID != -1 && LastNode.TaskCatID != -1)
                         {
                             // Add the individual task of the project
                             Pos = this.GetIgnoreProjTaskPositions(LastNode.ProjectID, LastNode.TaskCatID);
@@ -791,7 +791,7 @@ namespace IxlaVo.ProgramName1.Objects.Controls
                     // re-entering this handler, and the guard is lowered before the legend is
                     // rebuilt.
                     IgnoreNodeCheckboxChanged = true;
-                    treeView1.ChangeCheckStatusOffNodesWithIds(LastNode.ClientlD, LastNode.ProjectID, LastNode.TaskCatID, LastNode.CheckState);
+                    treeView1.ChangeCheckStatusOffNodesWithIds(LastNode.ClientID, LastNode.ProjectID, LastNode.TaskCatID, LastNode.CheckState);
                     IgnoreNodeCheckboxChanged = false;
                     treeView1.SetClientList(this.CompleteClientList, this.ProjectHours);
 

@@ -54,7 +54,7 @@ namespace IxlaVo.ProgramName1.Objects.Controls
         {
             for (int i = 0; i < TreeNodeCol.Count; i++)
             {
-                if ( TreeNodeCol[i].ClientlD == ClientId && TreeNodeCol[i].ProjectID == ProjectId && TreeNodeCol[i].TaskCatID == TaskCatId)
+                if ( TreeNodeCol[i].ClientID == ClientId && TreeNodeCol[i].ProjectID == ProjectId && TreeNodeCol[i].TaskCatID == TaskCatId)
                 {
                     TreeNodeCol[i].CheckState = Desiredcheckstate;
                 }
@@ -64,12 +64,12 @@ namespace IxlaVo.ProgramName1.Objects.Controls
                     TreeNodeCol[i].CheckState = Desiredcheckstate;
                 }
                 
-                if (TreeNodeCol[i].ClientlD == ClientId && TreeNodeCol[i].ProjectID == ProjectId && -1 == TaskCatId)
+                if (TreeNodeCol[i].ClientID == ClientId && TreeNodeCol[i].ProjectID == ProjectId && -1 == TaskCatId)
                 {
                     TreeNodeCol[i].CheckState = Desiredcheckstate;
                 }
                 
-                if (TreeNodeCol[i].ClientlD == ClientId && -1 == ProjectId && -1 == TaskCatId)
+                if (TreeNodeCol[i].ClientID == ClientId && -1 == ProjectId && -1 == TaskCatId)
                 {
                     TreeNodeCol[i].CheckState = Desiredcheckstate;
                 }
@@ -182,7 +182,7 @@ namespace IxlaVo.ProgramName1.Objects.Controls
                 model.Nodes.Add(TempNode);
             }
             Node UnassignedNode = null;
-            if (model.Nodes.Count < ClList.Count + 2 && model.Nodes[model.Nodes.Count - 1].ClientlD == -2)
+            if (model.Nodes.Count < ClList.Count + 2 && model.Nodes[model.Nodes.Count - 1].ClientID == -2)
             {
                 UnassignedNode = model.Nodes[model.Nodes.Count - 1];
                 model.Nodes.RemoveAt(model.Nodes.Count - 1);

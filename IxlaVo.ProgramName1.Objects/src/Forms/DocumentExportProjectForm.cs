@@ -53,7 +53,7 @@ namespace IxlaVo.ProgramName1.Objects.Forms
 			Node LastNode = e.Path.FullPath[e.Path.FullPath.Length - 1] as Node;
 			IgnoreNodeCheckboxChanged = true;
 			if (LastNode.ProjectID < 0)
-				ClientProjectTaskcattreeView.ChangeCheckStatusOffNodesWithProjectClientId(LastNode.ProjectID, LastNode.ClientlD, LastNode.CheckState);
+				ClientProjectTaskcattreeView.ChangeCheckStatusOffNodesWithProjectClientId(LastNode.ProjectID, LastNode.ClientID, LastNode.CheckState);
 			else
 				foreach (Node TaskCatNode in LastNode.Nodes)
 					TaskCatNode.CheckState = LastNode.CheckState;
