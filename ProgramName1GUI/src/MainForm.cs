@@ -146,13 +146,11 @@ namespace ProgramName1GUI
 
         private void MainForm_Load(object sender, EventArgs e)
         {
-            bool               boolTrueValue                = true;
             List<int>          savedformValues              = null;
-            bool               updaterNeedsNoStart          = true;
+            bool               startUpdater                 = true;
             VersionDecider     VDecider                     = null;
             ActivateFullForm   ActivateForm                 = null;
             VDecider = null;
-            updaterNeedsNoStart = true;
 
             WindowsInteraction.SuspendDrawing(this);
 
@@ -202,16 +200,16 @@ namespace ProgramName1GUI
 
             if(this.MainObject.Configuration.Update.Preference != UpdatePreferences.Manual)
             {
-                if (this.MainObject.UpdateManager.IsUpdateAvailable() == boolTrueValue)
+                if (this.MainObject.UpdateManager.IsUpdateAvailable())
                 {
                     if (this.MainObject.Configuration.Update.Preference == UpdatePreferences.Startup_Message)
                     {
                         if (MessageBox.Show("There is a new version of this program available do you want to update the program ?" , "Update" , MessageBoxButtons.YesNo) == DialogResult.No)
                         {
-                            updaterNeedsNoStart = false;
+                            startUpdater = false;
                         }
                     }
-                    if (updaterNeedsNoStart == boolTrueValue)
+                    if (startUpdater)
                     {
                         this.MainObject.UpdateManager.Update();
                         this.MainObject.Dispose();
@@ -235,15 +233,14 @@ namespace ProgramName1GUI
 
         private void MainForm_Resize(object sender, EventArgs e)
         {
-            bool boolTrueValue                          = true;
             if(this.WindowState == FormWindowState.Minimized)
             {
                 this.Hide();
-                if(this.MonthForm != null && this.MonthForm.Visible == boolTrueValue)
+                if(this.MonthForm != null && this.MonthForm.Visible)
                 {
                     this.MonthForm.Hide();               
                 }
-                if(this.WeekForm != null && this.WeekForm.Visible == boolTrueValue)
+                if(this.WeekForm != null && this.WeekForm.Visible)
                 {
                     this.WeekForm.Hide();
                 }
@@ -297,16 +294,15 @@ namespace ProgramName1GUI
 
         private void InitializeTrayIconMenu()
         {
-            const bool          boolTrueValue       = true;
             int                 itemCount           = 1;
             TaskCategory        TaskCategory1       = null;
             TaskCategory        TaskCategory2       = null;
             TaskCategory        TaskCategory3       = null;
 
             this.TrayIconMenu.Items.Clear(); 
-            if(this.MainObject.Configuration.TrayIcon.Item1Used == boolTrueValue)
+            if(this.MainObject.Configuration.TrayIcon.Item1Used)
             {
-                if(this.MainObject.TM.DoesTaskCategoryExists(this.MainObject.Configuration.TrayIcon.Item1Project , this.MainObject.Configuration.TrayIcon.Item1CatTask) == boolTrueValue)
+                if(this.MainObject.TM.DoesTaskCategoryExists(this.MainObject.Configuration.TrayIcon.Item1Project , this.MainObject.Configuration.TrayIcon.Item1CatTask))
                 {
                     TaskCategory1   = this.MainObject.TM.GetTaskCategory(this.MainObject.Configuration.TrayIcon.Item1Project , this.MainObject.Configuration.TrayIcon.Item1CatTask);
                     this.TrayIconMenu.Items.Add("Start : " + TaskCategory1.Name, null , this.StartTask1_OnClick);
@@ -317,9 +313,9 @@ namespace ProgramName1GUI
                     itemCount                       = itemCount + 2;
                 }
             }
-            if(this.MainObject.Configuration.TrayIcon.Item2Used == boolTrueValue)
+            if(this.MainObject.Configuration.TrayIcon.Item2Used)
             {
-                if (this.MainObject.TM.DoesTaskCategoryExists(this.MainObject.Configuration.TrayIcon.Item2Project, this.MainObject.Configuration.TrayIcon.Item2CatTask) == boolTrueValue)
+                if (this.MainObject.TM.DoesTaskCategoryExists(this.MainObject.Configuration.TrayIcon.Item2Project, this.MainObject.Configuration.TrayIcon.Item2CatTask))
                 {
                     TaskCategory2   = this.MainObject.TM.GetTaskCategory(this.MainObject.Configuration.TrayIcon.Item2Project , this.MainObject.Configuration.TrayIcon.Item2CatTask);
                     this.TrayIconMenu.Items.Add("Start : " + TaskCategory2.Name , null , this.StartTask2_OnClick);
@@ -330,9 +326,9 @@ namespace ProgramName1GUI
                     itemCount                       = itemCount + 2;
                 }
             }
-            if(this.MainObject.Configuration.TrayIcon.Item3Used == boolTrueValue)
+            if(this.MainObject.Configuration.TrayIcon.Item3Used)
             {
-                if(this.MainObject.TM.DoesTaskCategoryExists(this.MainObject.Configuration.TrayIcon.Item3Project , this.MainObject.Configuration.TrayIcon.Item3CatTask) == boolTrueValue)
+                if(this.MainObject.TM.DoesTaskCategoryExists(this.MainObject.Configuration.TrayIcon.Item3Project , this.MainObject.Configuration.TrayIcon.Item3CatTask))
                 {
                     TaskCategory3   = this.MainObject.TM.GetTaskCategory(this.MainObject.Configuration.TrayIcon.Item3Project , this.MainObject.Configuration.TrayIcon.Item3CatTask);
 
@@ -551,12 +547,11 @@ namespace ProgramName1GUI
 
         private void CalendarDataChanged(TaskList tasklist)
         {
-            const bool boolTrueValue = true;
-            if (this.WeekForm != null && this.WeekForm.Visible == boolTrueValue)
+            if (this.WeekForm != null && this.WeekForm.Visible)
             {
                 this.WeekForm.UpdateData(null, null, tasklist);
             }
-            if (this.MonthForm != null && this.MonthForm.Visible == boolTrueValue)
+            if (this.MonthForm != null && this.MonthForm.Visible)
             {
                 this.MonthForm.UpdateData(null, null, tasklist);
             }
@@ -586,7 +581,6 @@ namespace ProgramName1GUI
 
         private void ImportMenuItem_Click(object sender, EventArgs e)
         {
-            const bool boolTrueValue = true;
             Task task;
             TaskForm taskForm;
             Task conflictTask;
@@ -599,7 +593,6 @@ namespace ProgramName1GUI
             String item1string = "";
             ToolStripMenuItem menuItem              = null;
 
-            Exception notUsed = null;
 
 
             boolContinueWithImport                  = true;
@@ -657,7 +650,7 @@ namespace ProgramName1GUI
                             }
                         }
 
-                        if (boolContinueWithImport == boolTrueValue && !this.MainObject.TM.IsvalidTask(currentItem))
+                        if (boolContinueWithImport && !this.MainObject.TM.IsvalidTask(currentItem))
                         {
                             task                = this.MainObject.TM.GetNearestLaterTask(currentItem.StartDateTime);
                             conflictTask        = this.MainObject.TM.GetNearestEalierTask(currentItem.StartDateTime);
@@ -690,7 +683,7 @@ namespace ProgramName1GUI
                             taskForm.Dispose();
                         }
 
-                        if (boolContinueWithImport == boolTrueValue)
+                        if (boolContinueWithImport)
                         {
                                 this.MainObject.TM.AddTask(currentItem);
                         }
@@ -700,8 +693,7 @@ namespace ProgramName1GUI
             }
             catch (Exception exc)
             {
-                notUsed = exc;
-                MessageBox.Show(notUsed.ToString());
+                MessageBox.Show(exc.ToString());
             }
 
         }
@@ -714,7 +706,6 @@ namespace ProgramName1GUI
             ToolStripMenuItem       menuItem                    = null;
             DSForm                                              = null;
             menuItem                                            = null;
-            Exception notUsed                                   = null;
 
             try
             {
@@ -733,15 +724,13 @@ namespace ProgramName1GUI
             }
             catch (Exception exc)
             {
-                notUsed = exc;
-                MessageBox.Show(notUsed.ToString());
+                MessageBox.Show(exc.ToString());
             }
         }
 
         private void ExportConfigurationMenuItem_Click(object sender, EventArgs e)
         {
             ToolStripMenuItem       menuItem                    = null;
-            Exception notUsed                                   = null;
 
             try
             {
@@ -751,8 +740,7 @@ namespace ProgramName1GUI
             }
             catch (Exception exc)
             {
-                notUsed = exc;
-                MessageBox.Show(notUsed.ToString());
+                MessageBox.Show(exc.ToString());
             }
 
         }
@@ -777,9 +765,7 @@ namespace ProgramName1GUI
 
         private void generalToolStripMenuItem_Click(object sender, EventArgs e)
         {
-            const bool boolTrueValue                        = true;
             ConfigurationForm CForm                         = null;
-            Exception notUsed                               = null;
             
             CForm                                           = new ConfigurationForm(this.RunTypeManager , this.MainObject.Configuration, this.MainObject.ServiceConfiguration, this.MainObject.RemindMeManager.GetScreenShotFilters(), this.MainObject.TM , this.MainObject.RemindMeManager , this.MainObject.Text);
             CForm.MetadataDirectoryChanged                  += this.SaveMetaDataDirectory;
@@ -807,16 +793,15 @@ namespace ProgramName1GUI
                 }
                 catch(Exception e1)
                 {
-                    notUsed = e1;
-                    MessageBox.Show("Failed to save the configuration.\n" + notUsed.ToString());
+                    MessageBox.Show("Failed to save the configuration.\n" + e1.ToString());
                 }
             }
 
-            if (this.WeekForm != null && this.WeekForm.Visible == boolTrueValue)
+            if (this.WeekForm != null && this.WeekForm.Visible)
             {
                 this.WeekForm.UpdateData(this.MainObject.TM.GetAllClients(), this.MainObject.TM.GetAllProjects(), null);
             }
-            if (this.MonthForm != null && this.MonthForm.Visible == boolTrueValue)
+            if (this.MonthForm != null && this.MonthForm.Visible)
             {
                 this.MonthForm.UpdateData(this.MainObject.TM.GetAllClients(), this.MainObject.TM.GetAllProjects(), null);
             }
@@ -845,9 +830,8 @@ namespace ProgramName1GUI
 
         private void MainForm_Shown(object sender, EventArgs e)
         {
-            const bool boolTrueValue = true;
 
-            if(this.UpdaterIsRunning == boolTrueValue)
+            if(this.UpdaterIsRunning)
             {
                  this.Close();
             }
@@ -988,13 +972,12 @@ namespace ProgramName1GUI
 
         private void TaskChanged()
         {
-            const bool boolTrueValue = true;
             this.weekCalander.Refresh();
-            if (this.WeekForm != null && this.WeekForm.Visible == boolTrueValue)
+            if (this.WeekForm != null && this.WeekForm.Visible)
             {
                 this.WeekForm.UpdateData(null, null, this.MainObject.TM.GetAllTasks());
             }
-            if (this.MonthForm != null && this.MonthForm.Visible == boolTrueValue)
+            if (this.MonthForm != null && this.MonthForm.Visible)
             {
                 this.MonthForm.UpdateData(null, null, this.MainObject.TM.GetAllTasks());
             }
@@ -1006,12 +989,11 @@ namespace ProgramName1GUI
 
         private void ClientorProjectorTaskChanged()
         {
-            const bool boolTrueValue = true;
-            if(this.WeekForm != null && this.WeekForm.Visible == boolTrueValue)
+            if(this.WeekForm != null && this.WeekForm.Visible)
             {
                 this.WeekForm.UpdateData(this.MainObject.TM.GetAllClients(), this.MainObject.TM.GetAllProjects() , null);
             }
-            if (this.MonthForm != null && this.MonthForm.Visible == boolTrueValue)
+            if (this.MonthForm != null && this.MonthForm.Visible)
             {
                 this.MonthForm.UpdateData(this.MainObject.TM.GetAllClients(), this.MainObject.TM.GetAllProjects() , null);
             }          
