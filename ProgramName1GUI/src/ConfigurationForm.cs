@@ -1120,7 +1120,7 @@ namespace ProgramName1GUI
 		{
 
 			int factor =10;
-			int volgens0 = 0;
+			int zero = 0;
 			double roundX = 0.5;
 			double downX = 0.5;
 
@@ -1129,7 +1129,7 @@ namespace ProgramName1GUI
 			{
 				numInDec = numInDec * (decimal)factor;
 			}
-			if (numInDec < (decimal)volgens0)
+			if (numInDec < (decimal)zero)
 			{
 				numInDec = numInDec - (decimal)downX; 
 			}

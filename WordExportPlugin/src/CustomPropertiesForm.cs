@@ -502,10 +502,9 @@ namespace WordExportPlugin
 
 		private void Addbutton_Click(object sender, System.EventArgs e)
 		{
-			bool xDefault = true;
 			CustomPropertyForm frm = null;
 
-			if (tabControl1.Visible == xDefault)
+			if (tabControl1.Visible)
 			{
 				frm = new CustomPropertyForm(new CustomProperty());
 				switch (tabControl1.SelectedIndex)
@@ -561,8 +560,7 @@ namespace WordExportPlugin
 		}
 		private void Deletebutton_Click(object sender, System.EventArgs e)
 		{
-			bool xDefault = true;
-			if (tabControl1.Visible == xDefault)
+			if (tabControl1.Visible)
 			{
 				switch (tabControl1.SelectedIndex)
 				{
@@ -614,9 +612,8 @@ namespace WordExportPlugin
 		}
 		private void Editbutton_Click(object sender, System.EventArgs e)
 		{
-			bool xDefault = true;
 			CustomPropertyForm frm = null;
-			if (tabControl1.Visible == xDefault)
+			if (tabControl1.Visible)
 			{
 				switch (tabControl1.SelectedIndex)
 				{

@@ -191,26 +191,26 @@ namespace IxlaVo.ProgramName1.Objects.DataStructures
 
         public static decimal ArithSym(decimal numToRound, int numOfDec)
         {
-            const int decimalMath = 10;
-            const int zeroPointFive = 0;
-            const double onePointFive = 0.5;
+            const int ten = 10;
+            const int zero = 0;
+            const double point5 = 0.5;
   
             decimal testNum = numToRound;
                   
             for (int i = 1; i <= numOfDec; i++) 
             {
-                decimal decmath = (decimal)decimalMath;
+                decimal decmath = (decimal)ten;
                 testNum *= decmath;
             }
 
-            if (testNum < zeroPointFive) 
+            if (testNum < zero) 
 	        {
-                decimal op = (decimal)onePointFive;
+                decimal op = (decimal)point5;
                 testNum -= op;
 	        }
             else
 	        {
-                decimal op = (decimal)onePointFive;
+                decimal op = (decimal)point5;
                 testNum += op;
 	        }
     
@@ -219,7 +219,7 @@ namespace IxlaVo.ProgramName1.Objects.DataStructures
     
             for (int i = 1; i <= numOfDec; i++) 
             {
-                decimal decmath = (decimal)decimalMath;
+                decimal decmath = (decimal)ten;
                 testNum /= decmath;
             }
             return testNum;

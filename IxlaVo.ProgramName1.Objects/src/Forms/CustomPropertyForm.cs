@@ -649,13 +649,9 @@ namespace IxlaVo.ProgramName1.Objects.Forms
 
 		private void ValuetextBox_MouseDown(object sender, System.Windows.Forms.MouseEventArgs e)
 		{
-			bool ReopenPropertiesForm;
-
-			ReopenPropertiesForm = true;
-
 			if (CustomAndStandartdPropertiesForm != null)
 			{
-				if(CustomAndStandartdPropertiesForm.Visible == ReopenPropertiesForm)
+				if(CustomAndStandartdPropertiesForm.Visible)
 				{
 					CustomAndStandartdPropertiesForm.Close();
 				}
@@ -683,13 +679,9 @@ namespace IxlaVo.ProgramName1.Objects.Forms
 		}
 		private void CustomPropertyForm_MouseDown(object sender, System.Windows.Forms.MouseEventArgs e)
 		{
-			bool ReopenPropertiesForm;
-
-			ReopenPropertiesForm = true;
-
 			if (CustomAndStandartdPropertiesForm != null)
 			{
-				if(CustomAndStandartdPropertiesForm.Visible == ReopenPropertiesForm)
+				if(CustomAndStandartdPropertiesForm.Visible)
 				{
 					CustomAndStandartdPropertiesForm.Close();
 				}
@@ -697,13 +689,9 @@ namespace IxlaVo.ProgramName1.Objects.Forms
 		}
 		private void CustomPropertyForm_MouseClick(object sender, System.Windows.Forms.MouseEventArgs e)
 		{
-			bool ReopenPropertiesForm;
-
-			ReopenPropertiesForm = true;
-
 			if (CustomAndStandartdPropertiesForm != null)
 			{
-				if(CustomAndStandartdPropertiesForm.Visible == ReopenPropertiesForm)
+				if(CustomAndStandartdPropertiesForm.Visible)
 				{
 					CustomAndStandartdPropertiesForm.Close();
 				}
@@ -711,13 +699,9 @@ namespace IxlaVo.ProgramName1.Objects.Forms
 		}
 		private void CustomPropertyForm_FormClosed(object sender, System.Windows.Forms.FormClosedEventArgs e)
 		{
-			bool ReopenPropertiesForm;
-
-			ReopenPropertiesForm = true;
-
 			if (CustomAndStandartdPropertiesForm != null)
 			{
-				if(CustomAndStandartdPropertiesForm.Visible == ReopenPropertiesForm)
+				if(CustomAndStandartdPropertiesForm.Visible)
 				{
 					CustomAndStandartdPropertiesForm.Close();
 				}
@@ -725,13 +709,9 @@ namespace IxlaVo.ProgramName1.Objects.Forms
 		}
 		private void CustomPropertyForm_LocationChanged(object sender, System.EventArgs e)
 		{
-			bool ReopenPropertiesForm;
-
-			ReopenPropertiesForm = true;
-
 			if (CustomAndStandartdPropertiesForm != null)
 			{
-				if(CustomAndStandartdPropertiesForm.Visible == ReopenPropertiesForm)
+				if(CustomAndStandartdPropertiesForm.Visible)
 				{
 					CustomAndStandartdPropertiesForm.Close();
 				}
@@ -739,13 +719,9 @@ namespace IxlaVo.ProgramName1.Objects.Forms
 		}
 		private void CustomPropertyForm_MouseDoubleClick(object sender, System.Windows.Forms.MouseEventArgs e)
 		{
-			bool ReopenPropertiesForm;
-
-			ReopenPropertiesForm = true;
-
 			if (CustomAndStandartdPropertiesForm != null)
 			{
-				if(CustomAndStandartdPropertiesForm.Visible == ReopenPropertiesForm)
+				if(CustomAndStandartdPropertiesForm.Visible)
 				{
 					CustomAndStandartdPropertiesForm.Close();
 				}
