@@ -462,7 +462,6 @@ namespace ProgramName1GUI
         
         private void InitializeExportMenu()
         {
-            const bool EnableItems                      = true;
             ToolStripMenuItem ExportMenu                = null;
             ToolStripMenuItem SubMenu                   = null;
             ToolStripMenuItem ParentMenu                = null;
@@ -489,7 +488,7 @@ namespace ProgramName1GUI
 
             for (i = 0; i < ExportPlugins.Count; i++)
             {
-                if(ExportPlugins[i].IsConfigurationUsed() == EnableItems)
+                if(ExportPlugins[i].IsConfigurationUsed())
                 {
                     ExportMenu                          = this.MainmenuStrip.Items[4] as ToolStripMenuItem;
                     SubMenu                             = ExportMenu.DropDownItems[1] as ToolStripMenuItem;

@@ -356,7 +356,6 @@ namespace IxlaVo.ProgramName1.Objects.Controls
         /// </summary>
         public void RefreshControlBasedOnLastStatus()
         {
-            bool tmp1 = true;
             if (this.HiddenTask != null)
             {
                 if (!this.LastRefreshedWithHiddenTask)
@@ -367,7 +366,7 @@ namespace IxlaVo.ProgramName1.Objects.Controls
             }
             else
             {
-                if (LastRefreshedWithHiddenTask == tmp1)
+                if (LastRefreshedWithHiddenTask)
                 {
                     this.Refresh();
                     LastRefreshedWithHiddenTask = false;

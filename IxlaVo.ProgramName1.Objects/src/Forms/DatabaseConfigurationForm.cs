@@ -879,11 +879,10 @@ namespace IxlaVo.ProgramName1.Objects.Forms
 
 		void DeleteTaskCatbutton_Click(object sender, System.EventArgs e)
 		{
-			const bool WasDeleted = true;
 			if(TaskCategorycomboBox.SelectedItem == null)
 				return;
 			int ProjectID = (TaskCategorycomboBox.SelectedItem as DataStructures.TaskCategory).Projectid;
-			if(DB.DeleteTaskCategory(ProjectID, (TaskCategorycomboBox.SelectedItem as DataStructures.TaskCategory).id) == WasDeleted && TaskCategorycomboBox.Items.Count == 1)
+			if(DB.DeleteTaskCategory(ProjectID, (TaskCategorycomboBox.SelectedItem as DataStructures.TaskCategory).id) && TaskCategorycomboBox.Items.Count == 1)
 			{
 				TaskCategorycomboBox.SelectedItem = null;
 			}

@@ -798,13 +798,11 @@ namespace IxlaVo.ProgramName1.Objects.Forms
 
 		private void CopyCurrentSelectedVarAsCommandToClipBoard()
 		{
-			
-			bool Visible=true;
 			string CommandString=null;
 			switch(GeneralCustomtabControl.SelectedIndex)
 			{
 				case 0:
-					if(StandardTasktabPage.Visible==Visible && TaskStandardPropertiesListView.SelectedItems!=null && TaskStandardPropertiesListView.SelectedItems.Count>0 && TaskStandardPropertiesListView.SelectedItems[0]!=null)
+					if(StandardTasktabPage.Visible && TaskStandardPropertiesListView.SelectedItems!=null && TaskStandardPropertiesListView.SelectedItems.Count>0 && TaskStandardPropertiesListView.SelectedItems[0]!=null)
 					{
 						CommandString=GetCommandBasedOnName(TaskStandardPropertiesListView.SelectedItems[0].Text,DocumentStandProperties.StandardTaskProperties);
 						if (CommandString!=null) 
@@ -813,7 +811,7 @@ namespace IxlaVo.ProgramName1.Objects.Forms
 							break;
 						}
 					}
-					if(StandardTaskCattabPage.Visible==Visible && TaskCategoryStandardPropertiesListView.SelectedItems!=null && TaskCategoryStandardPropertiesListView.SelectedItems.Count>0 && TaskCategoryStandardPropertiesListView.SelectedItems[0]!=null)
+					if(StandardTaskCattabPage.Visible && TaskCategoryStandardPropertiesListView.SelectedItems!=null && TaskCategoryStandardPropertiesListView.SelectedItems.Count>0 && TaskCategoryStandardPropertiesListView.SelectedItems[0]!=null)
 					{
 						CommandString=GetCommandBasedOnName(TaskCategoryStandardPropertiesListView.SelectedItems[0].Text,DocumentStandProperties.StandardTaskCatProperties);
 						if (CommandString!=null) 
@@ -822,7 +820,7 @@ namespace IxlaVo.ProgramName1.Objects.Forms
 							break;
 						}
 					}
-					if(StandardProjecttabPage.Visible==Visible && ProjectStandardPropertiesListView.SelectedItems!=null && ProjectStandardPropertiesListView.SelectedItems.Count>0 && ProjectStandardPropertiesListView.SelectedItems[0]!=null)
+					if(StandardProjecttabPage.Visible && ProjectStandardPropertiesListView.SelectedItems!=null && ProjectStandardPropertiesListView.SelectedItems.Count>0 && ProjectStandardPropertiesListView.SelectedItems[0]!=null)
 					{
 						CommandString=GetCommandBasedOnName(ProjectStandardPropertiesListView.SelectedItems[0].Text,DocumentStandProperties.StandardProjectProperties);
 						if (CommandString!=null) 
@@ -831,7 +829,7 @@ namespace IxlaVo.ProgramName1.Objects.Forms
 							break;
 						}
 					}
-					if(StandardClienttabPage.Visible==Visible && ClientStandardPropertiesListView.SelectedItems!=null && ClientStandardPropertiesListView.SelectedItems.Count>0 && ClientStandardPropertiesListView.SelectedItems[0]!=null)
+					if(StandardClienttabPage.Visible && ClientStandardPropertiesListView.SelectedItems!=null && ClientStandardPropertiesListView.SelectedItems.Count>0 && ClientStandardPropertiesListView.SelectedItems[0]!=null)
 					{
 						CommandString=GetCommandBasedOnName(ClientStandardPropertiesListView.SelectedItems[0].Text,DocumentStandProperties.StandardClientProperties);
 						if (CommandString!=null) 
@@ -840,7 +838,7 @@ namespace IxlaVo.ProgramName1.Objects.Forms
 							break;
 						}
 					}
-					if(StandardGeneraltabPage.Visible==Visible && GeneralStandardPropertiesListView.SelectedItems!=null && GeneralStandardPropertiesListView.SelectedItems.Count>0 && GeneralStandardPropertiesListView.SelectedItems[0]!=null)
+					if(StandardGeneraltabPage.Visible && GeneralStandardPropertiesListView.SelectedItems!=null && GeneralStandardPropertiesListView.SelectedItems.Count>0 && GeneralStandardPropertiesListView.SelectedItems[0]!=null)
 					{
 						CommandString=GetCommandBasedOnName(GeneralStandardPropertiesListView.SelectedItems[0].Text,DocumentStandProperties.StandardGeneralProperties);
 						if (CommandString!=null) 
@@ -851,7 +849,7 @@ namespace IxlaVo.ProgramName1.Objects.Forms
 
 					break;
 				case 1:
-					if(CustomTasktabPage.Visible==Visible && TaskCustomPropertiesListView.SelectedItems!=null && TaskCustomPropertiesListView.SelectedItems.Count>0 && TaskCustomPropertiesListView.SelectedItems[0]!=null)
+					if(CustomTasktabPage.Visible && TaskCustomPropertiesListView.SelectedItems!=null && TaskCustomPropertiesListView.SelectedItems.Count>0 && TaskCustomPropertiesListView.SelectedItems[0]!=null)
 					{
 						CommandString=GetCommandBasedOnName(TaskCustomPropertiesListView.SelectedItems[0].Text,DocumentCustProperties.TaskCustomProperties.ToBasicPropertyList());
 						if (CommandString!=null) 
@@ -860,7 +858,7 @@ namespace IxlaVo.ProgramName1.Objects.Forms
 							break;
 						}
 					}
-					if(CustomTaskCattabPage.Visible==Visible && TaskCatCustomPropertiesListView.SelectedItems!=null && TaskCatCustomPropertiesListView.SelectedItems.Count>0 && TaskCatCustomPropertiesListView.SelectedItems[0]!=null)
+					if(CustomTaskCattabPage.Visible && TaskCatCustomPropertiesListView.SelectedItems!=null && TaskCatCustomPropertiesListView.SelectedItems.Count>0 && TaskCatCustomPropertiesListView.SelectedItems[0]!=null)
 					{
 						CommandString=GetCommandBasedOnName(TaskCatCustomPropertiesListView.SelectedItems[0].Text,DocumentCustProperties.TaskCategoryCustomProperties.ToBasicPropertyList());
 						if (CommandString!=null) 
@@ -869,7 +867,7 @@ namespace IxlaVo.ProgramName1.Objects.Forms
 							break;
 						}
 					}
-					if(CustomProjecttabPage.Visible==Visible && ProjectCustomPropertiesListView.SelectedItems!=null && ProjectCustomPropertiesListView.SelectedItems.Count>0 && ProjectCustomPropertiesListView.SelectedItems[0]!=null)
+					if(CustomProjecttabPage.Visible && ProjectCustomPropertiesListView.SelectedItems!=null && ProjectCustomPropertiesListView.SelectedItems.Count>0 && ProjectCustomPropertiesListView.SelectedItems[0]!=null)
 					{
 						CommandString=GetCommandBasedOnName(ProjectCustomPropertiesListView.SelectedItems[0].Text,DocumentCustProperties.ProjectCustomProperties.ToBasicPropertyList());
 						if (CommandString!=null) 
@@ -878,7 +876,7 @@ namespace IxlaVo.ProgramName1.Objects.Forms
 							break;
 						}
 					}
-					if(CustomClienttabPage.Visible==Visible && ClientCustomPropertiesListView.SelectedItems!=null && ClientCustomPropertiesListView.SelectedItems.Count>0 && ClientCustomPropertiesListView.SelectedItems[0]!=null)
+					if(CustomClienttabPage.Visible && ClientCustomPropertiesListView.SelectedItems!=null && ClientCustomPropertiesListView.SelectedItems.Count>0 && ClientCustomPropertiesListView.SelectedItems[0]!=null)
 					{
 						CommandString=GetCommandBasedOnName(ClientCustomPropertiesListView.SelectedItems[0].Text,DocumentCustProperties.ClientCustomProperties.ToBasicPropertyList());
 						if (CommandString!=null) 
@@ -887,7 +885,7 @@ namespace IxlaVo.ProgramName1.Objects.Forms
 							break;
 						}
 					}
-					if(CustomGeneraltabPage.Visible==Visible && GeneralCustomPropertiesListView.SelectedItems!=null && GeneralCustomPropertiesListView.SelectedItems.Count>0 && GeneralCustomPropertiesListView.SelectedItems[0]!=null)
+					if(CustomGeneraltabPage.Visible && GeneralCustomPropertiesListView.SelectedItems!=null && GeneralCustomPropertiesListView.SelectedItems.Count>0 && GeneralCustomPropertiesListView.SelectedItems[0]!=null)
 					{
 						CommandString=GetCommandBasedOnName(GeneralCustomPropertiesListView.SelectedItems[0].Text,DocumentCustProperties.GeneralCustomProperties.ToBasicPropertyList());
 						if (CommandString!=null) 
@@ -900,7 +898,7 @@ namespace IxlaVo.ProgramName1.Objects.Forms
 					switch(TablestabControl.SelectedIndex)
 					{
 						case 0:
-							if(TaskTableslistView.Visible==Visible && TaskTableslistView.SelectedItems!=null && TaskTableslistView.SelectedItems.Count>0 && TaskTableslistView.SelectedItems[0]!=null)
+							if(TaskTableslistView.Visible && TaskTableslistView.SelectedItems!=null && TaskTableslistView.SelectedItems.Count>0 && TaskTableslistView.SelectedItems[0]!=null)
 							{
 								CommandString=this.GetTableBasedOnName(TaskTableslistView.SelectedItems[0].Text,DocTables.TaskTables);
 								if (CommandString!=null) 
@@ -913,7 +911,7 @@ namespace IxlaVo.ProgramName1.Objects.Forms
 							break;
 
 						case 1:
-							if(TaskCategoryTableslistView.Visible==Visible && TaskCategoryTableslistView.SelectedItems!=null && TaskCategoryTableslistView.SelectedItems.Count>0 && TaskCategoryTableslistView.SelectedItems[0]!=null)
+							if(TaskCategoryTableslistView.Visible && TaskCategoryTableslistView.SelectedItems!=null && TaskCategoryTableslistView.SelectedItems.Count>0 && TaskCategoryTableslistView.SelectedItems[0]!=null)
 							{
 								CommandString=this.GetTableBasedOnName(TaskCategoryTableslistView.SelectedItems[0].Text,DocTables.TaskCategoryTables);
 								if (CommandString!=null) 
@@ -926,7 +924,7 @@ namespace IxlaVo.ProgramName1.Objects.Forms
 							break;
 
 						case 2:
-							if(ProjectTableslistView.Visible==Visible && ProjectTableslistView.SelectedItems!=null && ProjectTableslistView.SelectedItems.Count>0 && ProjectTableslistView.SelectedItems[0]!=null)
+							if(ProjectTableslistView.Visible && ProjectTableslistView.SelectedItems!=null && ProjectTableslistView.SelectedItems.Count>0 && ProjectTableslistView.SelectedItems[0]!=null)
 							{
 								CommandString=this.GetTableBasedOnName(ProjectTableslistView.SelectedItems[0].Text,DocTables.ProjectTables);
 								if (CommandString!=null) 
@@ -939,7 +937,7 @@ namespace IxlaVo.ProgramName1.Objects.Forms
 
 							
 						case 3:
-							if(ClientTableslistView.Visible==Visible && ClientTableslistView.SelectedItems!=null && ClientTableslistView.SelectedItems.Count>0 && ClientTableslistView.SelectedItems[0]!=null)
+							if(ClientTableslistView.Visible && ClientTableslistView.SelectedItems!=null && ClientTableslistView.SelectedItems.Count>0 && ClientTableslistView.SelectedItems[0]!=null)
 							{
 								CommandString=this.GetTableBasedOnName(ClientTableslistView.SelectedItems[0].Text,DocTables.ClientTables);
 								if (CommandString!=null) 
@@ -970,10 +968,9 @@ namespace IxlaVo.ProgramName1.Objects.Forms
 
 		private void ShowVariablesForm_KeyDown(object sender, System.Windows.Forms.KeyEventArgs e)
 		{	
-			bool Visible=true;
 			if(e.KeyCode == Keys.C || e.KeyCode == Keys.X)
 			{
-				if(e.Control==Visible)
+				if(e.Control)
 				{
 					this.CopyCurrentSelectedVarAsCommandToClipBoard();
 				}

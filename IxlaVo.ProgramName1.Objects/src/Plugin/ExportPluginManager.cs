@@ -36,7 +36,6 @@ namespace IxlaVo.ProgramName1.Objects.Plugin
 		/// </summary>
 		public void LoadPlugins()
 		{
-			bool lSubClass = true;
 			int i,v;
 			string[] files = null;
 			Type[] t = null;
@@ -76,7 +75,7 @@ namespace IxlaVo.ProgramName1.Objects.Plugin
 								continue;
 							// Only non-abstract types derived from ExportPluginBase are created,
 							// each through its public parameterless constructor.
-							if (t[v].IsSubclassOf(typeof(ExportPluginBase)) == lSubClass && (!t[v].IsAbstract))  
+							if (t[v].IsSubclassOf(typeof(ExportPluginBase)) && (!t[v].IsAbstract))  
 							{
 								try
 								{

@@ -35,7 +35,6 @@ namespace IxlaVo.ProgramName1.Objects.Plugin
 		/// </summary>
 		public void LoadPlugins()
 		{	
-			bool lSubClass = true;
 			int i,v;
 			string[] files = null;
 			Type[] t = null;
@@ -74,7 +73,7 @@ namespace IxlaVo.ProgramName1.Objects.Plugin
 						{
 							if (t[v] == null)
 								continue;
-							if (t[v].IsSubclassOf(typeof(ImportPluginBase)) == lSubClass && (!t[v].IsAbstract))  
+							if (t[v].IsSubclassOf(typeof(ImportPluginBase)) && (!t[v].IsAbstract))  
 							{
 								// With no arguments, CreateInstance calls the type's public
 								// parameterless constructor.
