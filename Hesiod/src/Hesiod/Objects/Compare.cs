@@ -1,6 +1,6 @@
 /*
- * Holds a raw pointer to an unmanaged compare object; Dispose passes it to Module1.dd once, then
- * clears the field.
+ * Holds a raw pointer to an unmanaged compare object; Dispose passes it to
+ * UnmanagedCompareMemory.Release once, then clears the field.
  */
 using System;
 
@@ -14,8 +14,8 @@ namespace Hesiod.Objects
         {
             var s = UnmanagedCompareobject;
             if (s != null)
-                Module1.dd(s, 1u);
-            // Clearing the pointer means a repeated Dispose skips the dd call.
+                UnmanagedCompareMemory.Release(s, 1u);
+            // Clearing the pointer means a repeated Dispose skips the Release call.
             UnmanagedCompareobject = null;
         }
 

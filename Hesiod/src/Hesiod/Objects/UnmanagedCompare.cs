@@ -1,5 +1,6 @@
 /*
- * The unmanaged compare object that Compare holds by pointer, and Module1.dd, which releases it.
+ * The unmanaged compare object that Compare holds by pointer, and UnmanagedCompareMemory.Release,
+ * which releases it.
  */
 using System;
 using System.Runtime.InteropServices;
@@ -12,13 +13,13 @@ namespace Hesiod.Objects
         public IntPtr Data;
     }
 
-    public static class Module1
+    public static class UnmanagedCompareMemory
     {
         /// <summary>
         /// Releases the unmanaged compare object: when the flag has its lowest bit set, the
         /// object's memory itself (allocated with Marshal.AllocHGlobal) is freed too.
         /// </summary>
-        public static unsafe void dd(UnmanagedCompare* Compare, uint Flags)
+        public static unsafe void Release(UnmanagedCompare* Compare, uint Flags)
         {
             if (Compare == null)
                 return;
