@@ -70,14 +70,14 @@ namespace IxlaVo.ProgramName1.Objects
 
         public static int GetFreeDiskSpace(string Partition)
         {
-            Kernell32.ULARGE_INTEGER i64FreeBytesToCaller = null;
+            Kernel32.ULARGE_INTEGER i64FreeBytesToCaller = null;
             int FreeSpaceInMB;
-            Kernell32.ULARGE_INTEGER i64TotalBytes = null;
-            Kernell32.ULARGE_INTEGER i64FreeBytes = null;
+            Kernel32.ULARGE_INTEGER i64TotalBytes = null;
+            Kernel32.ULARGE_INTEGER i64FreeBytes = null;
 
-            i64FreeBytesToCaller = new Kernell32.ULARGE_INTEGER();
-            i64TotalBytes = new Kernell32.ULARGE_INTEGER();
-            i64FreeBytes = new Kernell32.ULARGE_INTEGER();
+            i64FreeBytesToCaller = new Kernel32.ULARGE_INTEGER();
+            i64TotalBytes = new Kernel32.ULARGE_INTEGER();
+            i64FreeBytes = new Kernel32.ULARGE_INTEGER();
 
             int res = GetDiskFreeSpaceEx(Partition, i64FreeBytesToCaller, i64TotalBytes, i64FreeBytes);
             if (res > 0)

@@ -11,7 +11,7 @@ using System.Windows.Forms;
 
 namespace IxlaVo.ProgramName1.Objects
 {
-    public class Kernell32
+    public class Kernel32
     {
         public class ULARGE_INTEGER
         {
@@ -30,7 +30,7 @@ namespace IxlaVo.ProgramName1.Objects
         /// Fills the free bytes for the caller, the total and the free bytes of the drive that holds
         /// the path; returns 0 when the drive can't be read.
         /// </summary>
-        private static int GetDiskFreeSpaceEx(string DirectoryName, Kernell32.ULARGE_INTEGER FreeBytesAvailable, Kernell32.ULARGE_INTEGER TotalNumberOfBytes, Kernell32.ULARGE_INTEGER TotalNumberOfFreeBytes)
+        private static int GetDiskFreeSpaceEx(string DirectoryName, Kernel32.ULARGE_INTEGER FreeBytesAvailable, Kernel32.ULARGE_INTEGER TotalNumberOfBytes, Kernel32.ULARGE_INTEGER TotalNumberOfFreeBytes)
         {
             try
             {
