@@ -305,7 +305,7 @@ namespace IxlaVo.ProgramName1.Objects.Controls
             PrememberDateTime SelectedHour = null;
             SelectedHour = new PrememberDateTime();
 
-            int selection = MinutecomboBox.SelectedIndex;
+            int selection;
             string selectedMinute = Convert.ToString(MinutecomboBox.SelectedItem);
 
 

@@ -656,6 +656,7 @@ protected override void PaintCalanderItems (Graphics value)
 
         // Every column gets a separator through the header strip and another through the grid to
         // the bottom edge, then its name and its button.
+        SolidBrush daybrush = new SolidBrush ((Color)this.HeaderColor);
         for (count = 0; count < NrVisibleDays; count++)
         {
             el.Color = (Color)this.DarkLineColor;
@@ -669,18 +670,12 @@ protected override void PaintCalanderItems (Graphics value)
       
             if (useshortname == false)
             {
-                using (SolidBrush daybrush = new SolidBrush ((Color)this.HeaderColor))
-                {
-                    value.DrawString (this.GetDayString(System.Convert.ToInt16(count)), daynames, daybrush, TimeBarWidth + (this.Width - TimeBarWidth - (this.Width - HourScrollBar.Left)) / NrVisibleDays * count, HeaderHeight - DayHeaderHeight + y);
-                }
+                value.DrawString (this.GetDayString(System.Convert.ToInt16(count)), daynames, daybrush, TimeBarWidth + (this.Width - TimeBarWidth - (this.Width - HourScrollBar.Left)) / NrVisibleDays * count, HeaderHeight - DayHeaderHeight + y);
             }
             else
             {
                 string shortday = this.GetDayString(System.Convert.ToInt16(count));
-                using (SolidBrush daybrush = new SolidBrush ((Color)this.HeaderColor))
-                {
-                    value.DrawString (shortday.Substring (0, Math.Min (2, shortday.Length)), daynames, daybrush, TimeBarWidth + (this.Width - TimeBarWidth - (this.Width - HourScrollBar.Left)) / NrVisibleDays * count, HeaderHeight - DayHeaderHeight + y);
-                }
+                value.DrawString (shortday.Substring (0, Math.Min (2, shortday.Length)), daynames, daybrush, TimeBarWidth + (this.Width - TimeBarWidth - (this.Width - HourScrollBar.Left)) / NrVisibleDays * count, HeaderHeight - DayHeaderHeight + y);
             }
 
     
@@ -778,6 +773,7 @@ protected override void PaintCalanderItems (Graphics value)
             }
              
         }
+        daybrush.Dispose();
     
 }
 

@@ -232,10 +232,9 @@ namespace IxlaVo.ProgramName1.Objects.Forms
         public void PaintColorRectangle()
         {
 
-            SolidBrush redBrush=null;
             // Create brush object.
            
-            using (redBrush = new SolidBrush(System.Drawing.Color.FromArgb(ScreenShotDisplayFilter.Color.RGBColor)))
+            using (SolidBrush redBrush = new SolidBrush(System.Drawing.Color.FromArgb(ScreenShotDisplayFilter.Color.RGBColor)))
             using (Graphics g = this.CreateGraphics())
             {
                 g.FillRectangle(redBrush, ColorRectangleXPos, ColorRectangleYPos, ColorRectangleWidth, ColorRectangleHeight);
