@@ -181,6 +181,40 @@ namespace ProgramName1.Tests
         }
 
         [Fact]
+        public void AFilterDraggedOntoAnotherIsSavedAfterItAndADropFromAnotherProgramIsRefused()
+        {
+            MainConfiguration Configuration = NewConfiguration();
+            Database DB = new Database(Configuration);
+            RemindMeManager Manager = new RemindMeManager(DB, Configuration);
+            foreach (string Name in new[] { "Mail", "Web", "Edit" })
+                Manager.GetScreenShotFilters().Add(new RemindMeScreenShotDisplayFilter { Name = Name, Title = "*" + Name });
+            FilterControl Filters = new FilterControl();
+            Filters.Set(new TaskManager(DB), Manager, Configuration.RemindMe, new RunTypeManager(), new IxlaVo.ProgramName1.Objects.Text.Text(IxlaVo.ProgramName1.Objects.Text.Language.EnglischGB));
+            using (Form Host = new Form())
+            {
+                Host.Controls.Add(Filters);
+                Host.Show();
+                ListView List = (ListView)typeof(FilterControl).GetField("ScreenShotFilterlistView", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(Filters);
+                Func<string, DragEventArgs, DragDropEffects> Raise = (Handler, Args) =>
+                {
+                    typeof(FilterControl).GetMethod("ScreenShotFilterlistView_" + Handler, BindingFlags.NonPublic | BindingFlags.Instance).Invoke(Filters, new object[] { List, Args });
+                    return Args.Effect;
+                };
+                DragEventArgs Files = new DragEventArgs(new DataObject(DataFormats.FileDrop, new[] { "notes.txt" }), 0, 0, 0, DragDropEffects.All, DragDropEffects.Move);
+                Assert.Equal(DragDropEffects.None, Raise("DragEnter", Files));
+                Assert.Equal(DragDropEffects.None, Raise("DragOver", Files));
+
+                Rectangle Edit = List.Items[2].Bounds;
+                Point OnEdit = List.PointToScreen(new Point(Edit.X + 5, Edit.Y + Edit.Height / 2));
+                DragEventArgs Mail = new DragEventArgs(new DataObject(0), 0, OnEdit.X, OnEdit.Y, DragDropEffects.Move, DragDropEffects.None);
+                Assert.Equal(DragDropEffects.Move, Raise("DragOver", Mail));
+                Raise("DragDrop", Mail);
+            }
+            RemindMeScreenShotDisplayFilterList Saved = new RemindMeManager(new Database(Configuration), Configuration).GetScreenShotFilters();
+            Assert.Equal(new[] { "Web", "Edit", "Mail" }, Saved.ConvertAll(Filter => Filter.Name));
+        }
+
+        [Fact]
         public void DeletingKeepsTheGivenNumberOfDaysUpToTheDate()
         {
             MainConfiguration Configuration = NewConfiguration();

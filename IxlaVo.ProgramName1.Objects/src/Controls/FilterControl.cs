@@ -483,12 +483,12 @@ namespace IxlaVo.ProgramName1.Objects.Controls
 
         private void ScreenShotFilterlistView_DragOver(object sender, DragEventArgs e)
         {
-            e.Effect = DragDropEffects.Move;
+            e.Effect = e.Data.GetDataPresent(typeof(int)) ? DragDropEffects.Move : DragDropEffects.None;
         }
 
         private void ScreenShotFilterlistView_DragEnter(object sender, DragEventArgs e)
         {
-            e.Effect = DragDropEffects.Move;
+            e.Effect = e.Data.GetDataPresent(typeof(int)) ? DragDropEffects.Move : DragDropEffects.None;
         }
         private void ScreenShotFilterlistView_DragDrop(object sender, DragEventArgs e)
         {
