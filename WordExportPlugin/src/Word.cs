@@ -777,18 +777,19 @@ namespace WordExportPlugin
                 }
                 else
                 {
-                    // Client level: one recursive call per entry of the client's ProjectIdList,
+                    // Client level: one recursive call per project of the client's ProjectIdList,
                     // joined the same way.
                     for (int i = 0; i < Clist[ClientPos].ProjectIdList.Count; i++)
                     {
 
                         ProjPos = GetPositionFromProjectId(Plist, Clist[ClientPos].ProjectIdList[i]);
+                        if (ProjPos == -1) { continue; }
 
                         if (tempstr.Length == 1)
                         {
                             tempstr = tempstr.Substring(0, tempstr.Length - 1);
                         }
-                        tempstr = tempstr + GetCustomPropertyTextFromPositionAndUnderlaying(CommandName, Clist, Plist, Tlist, ClientPos, i, TaskCatPos, TaskPos) + "\n";
+                        tempstr = tempstr + GetCustomPropertyTextFromPositionAndUnderlaying(CommandName, Clist, Plist, Tlist, ClientPos, ProjPos, TaskCatPos, TaskPos) + "\n";
 
 
                     }
@@ -2032,14 +2033,16 @@ namespace WordExportPlugin
                 case StandardVariables.ProjectName:
                     if (ProjPos == -1)
                     {
-                        // No project: a client's projects are listed in ProjectIdList order;
-                        // without a client the projects from GetUnassignedProjectIDS are listed
-                        // instead. The same pattern opens every entity case below.
+                        // No project: a client's projects are listed in ProjectIdList order,
+                        // skipping an id with no project; without a client the projects from
+                        // GetUnassignedProjectIDS are listed instead. The same pattern opens every
+                        // entity case below.
                         if (ClientPos != -1)
                         {
                             for (int i1 = 0; i1 < CList[ClientPos].ProjectIdList.Count; i1++)
                             {
                                 ProjPos = GetPositionFromProjectId(Plist, CList[ClientPos].ProjectIdList[i1]);
+                                if (ProjPos == -1) { continue; }
                                 Returntext = Returntext + GetText(StandardVariable, ClientPos, ProjPos, TaskCatPos, TaskPos, CList, Plist, Tlist) + "\n";
                             }
                             // Cuts the newline added after the last piece: projects "A" and "B"
@@ -2076,6 +2079,7 @@ namespace WordExportPlugin
                             for (int i1 = 0; i1 < CList[ClientPos].ProjectIdList.Count; i1++)
                             {
                                 ProjPos = GetPositionFromProjectId(Plist, CList[ClientPos].ProjectIdList[i1]);
+                                if (ProjPos == -1) { continue; }
                                 Returntext = Returntext + GetText(StandardVariable, ClientPos, ProjPos, TaskCatPos, TaskPos, CList, Plist, Tlist) + "\n";
                             }
                             if (Returntext.Length != 0)
@@ -2116,6 +2120,7 @@ namespace WordExportPlugin
                             for (int i2 = 0; i2 < CList[ClientPos].ProjectIdList.Count; i2++)
                             {
                                 ProjPos = GetPositionFromProjectId(Plist, CList[ClientPos].ProjectIdList[i2]);
+                                if (ProjPos == -1) { continue; }
                                 Returntext = Returntext + GetText(StandardVariable, ClientPos, ProjPos, TaskCatPos, TaskPos, CList, Plist, Tlist) + "\n";
                             }
                             if (Returntext.Length != 0)
@@ -2174,6 +2179,7 @@ namespace WordExportPlugin
                             for (int i2 = 0; i2 < CList[ClientPos].ProjectIdList.Count; i2++)
                             {
                                 ProjPos = GetPositionFromProjectId(Plist, CList[ClientPos].ProjectIdList[i2]);
+                                if (ProjPos == -1) { continue; }
                                 Returntext = Returntext + GetText(StandardVariable, ClientPos, ProjPos, TaskCatPos, TaskPos, CList, Plist, Tlist) + "\n";
                             }
                             if (Returntext.Length != 0)
@@ -2234,6 +2240,7 @@ namespace WordExportPlugin
                             for (int i2 = 0; i2 < CList[ClientPos].ProjectIdList.Count; i2++)
                             {
                                 ProjPos = GetPositionFromProjectId(Plist, CList[ClientPos].ProjectIdList[i2]);
+                                if (ProjPos == -1) { continue; }
                                 Returntext = Returntext + GetText(StandardVariable, ClientPos, ProjPos, TaskCatPos, TaskPos, CList, Plist, Tlist) + "\n";
                             }
                             if (Returntext.Length != 0)
@@ -2326,6 +2333,7 @@ namespace WordExportPlugin
                             for (int i2 = 0; i2 < CList[ClientPos].ProjectIdList.Count; i2++)
                             {
                                 ProjPos = GetPositionFromProjectId(Plist, CList[ClientPos].ProjectIdList[i2]);
+                                if (ProjPos == -1) { continue; }
                                 Returntext = Returntext + GetText(StandardVariable, ClientPos, ProjPos, TaskCatPos, TaskPos, CList, Plist, Tlist) + "\n";
                             }
                             if (Returntext.Length != 0)
@@ -2417,6 +2425,7 @@ namespace WordExportPlugin
                             for (int i2 = 0; i2 < CList[ClientPos].ProjectIdList.Count; i2++)
                             {
                                 ProjPos = GetPositionFromProjectId(Plist, CList[ClientPos].ProjectIdList[i2]);
+                                if (ProjPos == -1) { continue; }
                                 Returntext = Returntext + GetText(StandardVariable, ClientPos, ProjPos, TaskCatPos, TaskPos, CList, Plist, Tlist) + "\n";
                             }
                             if (Returntext.Length != 0)
@@ -2507,6 +2516,7 @@ namespace WordExportPlugin
                             for (int i2 = 0; i2 < CList[ClientPos].ProjectIdList.Count; i2++)
                             {
                                 ProjPos = GetPositionFromProjectId(Plist, CList[ClientPos].ProjectIdList[i2]);
+                                if (ProjPos == -1) { continue; }
                                 Returntext = Returntext + GetText(StandardVariable, ClientPos, ProjPos, TaskCatPos, TaskPos, CList, Plist, Tlist) + "\n";
                             }
                             if (Returntext.Length != 0)
@@ -2599,6 +2609,7 @@ namespace WordExportPlugin
                             for (int i2 = 0; i2 < CList[ClientPos].ProjectIdList.Count; i2++)
                             {
                                 ProjPos = GetPositionFromProjectId(Plist, CList[ClientPos].ProjectIdList[i2]);
+                                if (ProjPos == -1) { continue; }
                                 Returntext = Returntext + GetText(StandardVariable, ClientPos, ProjPos, TaskCatPos, TaskPos, CList, Plist, Tlist) + "\n";
                             }
                             if (Returntext.Length != 0)
@@ -2879,6 +2890,7 @@ namespace WordExportPlugin
                 case StandardVariables.ProjectName:
                     return 1;
                 case StandardVariables.ProjectID:
+                    if (ProjPos == -1) { return 1; }
                     return Plist[ProjPos].id;
                 case StandardVariables.ProjectTimeSpend:
                     // The time-spent members break out and reach the final return of 1.
@@ -2963,6 +2975,7 @@ namespace WordExportPlugin
                     return 1;
                 case StandardVariables.ClientID:
                     //Clientid komt hier
+                    if (Clientpos == -1) { return 1; }
                     return Clist[Clientpos].id;
                                 
                 
@@ -3466,17 +3479,18 @@ namespace WordExportPlugin
                 }
                 else
                 {
-                    // One recursive call per entry of the client's ProjectIdList, joined as above.
+                    // One recursive call per project of the client's ProjectIdList, joined as above.
                     for (int i = 0; i < Clist[ClientPos].ProjectIdList.Count; i++)
                     {
 
                         ProjPos = GetPositionFromProjectId(Plist, Clist[ClientPos].ProjectIdList[i]);
+                        if (ProjPos == -1) { continue; }
 
                         if (tempstr.Length == 1)
                         {
                             tempstr = tempstr.Substring(0, tempstr.Length - 1);
                         }
-                        tempstr = tempstr + GetCustomPropertyTextFromPositionAndUnderlaying(CommandName, Clist, Plist, Tlist, ClientPos, i, TaskCatPos, TaskPos) + "\n";
+                        tempstr = tempstr + GetCustomPropertyTextFromPositionAndUnderlaying(CommandName, Clist, Plist, Tlist, ClientPos, ProjPos, TaskCatPos, TaskPos) + "\n";
 
 
                     }

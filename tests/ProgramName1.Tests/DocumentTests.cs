@@ -237,6 +237,28 @@ namespace ProgramName1.Tests
             Assert.Equal(10.23m.ToString(), CustomProperty.ConvertToDisplayValue(CustomPropertyDisplayString.Currency, 10.2345));
         }
 
+        [Fact]
+        public void AClientReadsTheValuesOfItsOwnListedProjectsAndNoSelectionOrAnIdWithoutAProjectIsPassedOver()
+        {
+            ProjectList Projects = new ProjectList();
+            // Intern is no project of the client: a list position taken for a project position reads it.
+            foreach (string Name in new[] { "Intern", "Website", "Hosting" })
+                Projects.Add(new Project { id = Projects.Count + 1, Name = Name });
+            Projects[1].CPL.Add(new CustomProperty("Rate", "rate", CustomPropertyTypes.Double, CustomPropertyDisplayString.Integer, 40));
+            Projects[2].CPL.Add(new CustomProperty("Rate", "rate", CustomPropertyTypes.Double, CustomPropertyDisplayString.Integer, 60));
+            Client Acme = new Client { id = 1, CompanyName = "Acme" };
+            Acme.ProjectIdList.AddRange(new[] { 2, 99, 3 });
+            ClientList Clients = new ClientList { Acme };
+            TaskList Tasks = new TaskList();
+            WordExportPlugin.Word Plugin = new WordExportPlugin.Word();
+
+            Assert.Equal("Website\nHosting", Plugin.GetText(WordExportPlugin.StandardVariables.ProjectName, 0, -1, -1, -1, Clients, Projects, Tasks));
+            Assert.Equal("40\n60", Plugin.GetCustomPropertyText("rate", Clients, Projects, Tasks, 0, -1, -1, -1));
+            Assert.Equal("40\n60", Plugin.GetCustomPropertyTextFromPositionAndUnderlaying("rate", Clients, Projects, Tasks, 0, -1, -1, -1));
+            Assert.Equal(1, Plugin.GetValue(WordExportPlugin.StandardVariables.ProjectID, -1, -1, -1, -1, Clients, Projects, Tasks));
+            Assert.Equal(1, Plugin.GetValue(WordExportPlugin.StandardVariables.ClientID, -1, -1, -1, -1, Clients, Projects, Tasks));
+        }
+
         static Task NewTask(int Projectid, int Categoryid, string Title, int Month, int Day, int StartHour, int StartMinute, int EndHour, int EndMinute)
         {
             return new Task(Projectid, Categoryid, -1, Title, "", new PrememberDateTime(2026, Month, Day, StartHour, StartMinute), new PrememberDateTime(2026, Month, Day, EndHour, EndMinute));
